@@ -1,0 +1,37 @@
+using UnityEngine;
+using System;
+using System.Collections;
+using System.Collections.Generic;
+
+[System.Serializable]
+public class CraftShorteningResponse : ServerWebResponse
+{
+	public SSvPlayerDataFactory dat	;	// プレイヤー工房データ
+
+	public CraftShorteningResponse()
+	{
+		dat	= new SSvPlayerDataFactory();
+
+		__type = "CraftShortening";
+	}
+	
+	public override IEnumerator ParseResponse (Dictionary<string, object> dictionary)
+	{
+		IEnumerator e = ServerResponseParseHelper.ParseClass_CraftShorteningResponse(dictionary, this);
+		while(true)
+		{
+			try
+			{
+				if (e.MoveNext() == false)
+				{ break; }
+			}
+			catch(Exception exception)
+			{
+				Exception error = exception;
+				SetException (error);
+				break;
+			}
+			yield return e;
+		}
+	}
+}

@@ -1,0 +1,81 @@
+using UnityEngine;
+using System.Collections;
+using MagicaClear;
+using System.Collections.Generic;
+using ServerWebRequestDefine;
+
+public class FriendDenyRequest : ServerWebRequestFunctions
+{
+	public long[] ids;
+	private FriendDenyRequest(long[] ids)
+	{
+		this.ReqFactoryDelegate = this.RequestFactory;
+		this.RespFactoryDelegate = ResponseFactory;
+		this.ids = ids;
+	}
+	public static FriendDenyRequest Create(long[] ids)
+	{
+		return new FriendDenyRequest(ids);
+	}
+
+	//Wraps the request
+	public ServerWebRequest RequestFactory_Common(ServerResponseDelegate rspDelegate, ServerResponseDelegate rspErrDelegate, ServerWebAccessManager.ErrorMessageHandler errmsgHandler, ServerWebAccessManager.ErrorMessageHandler errmsgHandlerFatal, ServerWebRequestFunctions funcs,string stBaseURL)
+	{
+		string URL = stBaseURL + "FriendDeny.do";
+		WWWForm form = new WWWForm();
+		if (ids != null && ids.Length > 0)
+		{
+			foreach(var item in ids)
+			{
+				form.AddField("ids",item.ToString());
+			}
+		}
+		var req = new ServerWebRequest(URL, form, rspDelegate, rspErrDelegate, errmsgHandler, errmsgHandlerFatal,"FriendDeny",funcs);
+		req.sessionExist = true;
+		req.ServerType = SERVER_TYPE.SIM;
+		req.isHttpMethodPOST = false;
+		return req;
+	}
+
+
+	public ServerWebRequest RequestFactory(ServerResponseDelegate rspDelegate, ServerResponseDelegate rspErrDelegate, ServerWebAccessManager.ErrorMessageHandler errmsgHandler, ServerWebAccessManager.ErrorMessageHandler errmsgHandlerFatal,ServerWebRequestFunctions funcs)
+	{
+		return RequestFactory_Common(rspDelegate, rspErrDelegate, errmsgHandler, errmsgHandlerFatal,funcs,NetworkContext.baseURL);
+	}
+
+	public static ServerWebResponse ResponseFactory()
+	{
+		return new FriendDenyResponse();
+	}
+}
+
+
+[System.Serializable]
+public class FriendDenyResponse : ServerWebResponse
+{
+	public int[] datas;
+
+	public FriendDenyResponse()
+	{
+		this.datas = null;
+		this.__type = "FriendDeny";
+	}
+
+	public override IEnumerator ParseResponse(Dictionary<string, object> dictionary)
+	{
+		var en = ServerResponseParseHelper.ParseClass_FriendDenyResponse(dictionary, this);
+		while (true)
+		{
+			try
+			{
+				if (!en.MoveNext()) break;
+			}
+			catch (System.Exception e)
+			{
+				SetException(e);
+				break;
+			}
+			yield return en;
+		}
+	}
+}

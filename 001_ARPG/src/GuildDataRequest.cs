@@ -1,0 +1,34 @@
+using UnityEngine;
+
+public class GuildDataRequest : ServerWebRequestFunctions {
+    public long guild_id;
+
+    private GuildDataRequest(long guild_id) {
+        this.ReqFactoryDelegate = new ServerWebRequestFunctions.ServerWebRequestFactoryDelegate(this.RequestFactory);
+        this.RespFactoryDelegate = new ServerWebRequestFunctions.ServerResponseFactoryDelegate(this.ResponseFactory);
+        this.guild_id = guild_id;
+    }
+
+    public static GuildDataRequest Create(long guild_id) {
+        return new GuildDataRequest(guild_id);
+    }
+
+    public ServerWebRequest RequestFactory_Common(ServerResponseDelegate rspDelegate, ServerResponseDelegate rspErrDelegate, ServerWebAccessManager.ErrorMessageHandler errmsgHandler, ServerWebAccessManager.ErrorMessageHandler errmsgHandlerFatal, ServerWebRequestFunctions funcs, string stBaseURL) {
+        string stURL = stBaseURL + "GuildData.do";
+        WWWForm wwwForm = new WWWForm();
+        wwwForm.AddField("guild_id", this.guild_id.ToString());
+        ServerWebRequest serverWebRequest = new ServerWebRequest(stURL, wwwForm, rspDelegate, rspErrDelegate, errmsgHandler, errmsgHandlerFatal, "GuildData", funcs);
+        serverWebRequest.sessionExist = true;
+        serverWebRequest.ServerType = SERVER_TYPE.SIM;
+        serverWebRequest.isHttpMethodPOST = false;
+        return serverWebRequest;
+    }
+
+    public ServerWebRequest RequestFactory(ServerResponseDelegate rspDelegate, ServerResponseDelegate rspErrDelegate, ServerWebAccessManager.ErrorMessageHandler errmsgHandler, ServerWebAccessManager.ErrorMessageHandler errmsgHandlerFatal, ServerWebRequestFunctions funcs) {
+        return this.RequestFactory_Common(rspDelegate, rspErrDelegate, errmsgHandler, errmsgHandlerFatal, funcs, NetworkContext.baseURL);
+    }
+
+    public static ServerWebResponse ResponseFactory() {
+        return new GuildDataResponse();
+    }
+}

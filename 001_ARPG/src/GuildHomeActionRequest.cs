@@ -1,0 +1,67 @@
+public class GuildHomeActionRequest : ServerWebRequestFunctions
+{
+	public long guild_id;
+
+	private GuildHomeActionRequest(long guild_id)
+	{
+		ReqFactoryDelegate = RequestFactory;
+		RespFactoryDelegate = ResponseFactory;
+		this.guild_id = guild_id;
+	}
+	public static GuildHomeActionRequest Create(long guild_id)
+	{
+		return new GuildHomeActionRequest(guild_id);
+	}
+	public ServerWebRequest RequestFactory_Common(ServerResponseDelegate rspDelegate, ServerResponseDelegate rspErrDelegate, ServerWebAccessManager.ErrorMessageHandler errmsgHandler, ServerWebAccessManager.ErrorMessageHandler errmsgHandlerFatal, ServerWebRequestFunctions funcs, string stBaseURL)
+	{
+		string str = stBaseURL + "GuildHomeAction.do";
+		UnityEngine.WWWForm wWWForm = new UnityEngine.WWWForm();
+		wWWForm.AddField("guild_id", guild_id.ToString());
+		ServerWebRequest serverWebRequest = new ServerWebRequest(str, wWWForm, rspDelegate, rspErrDelegate, errmsgHandler, errmsgHandlerFatal, "GuildHomeAction", funcs);
+		serverWebRequest.sessionExist = true;
+		serverWebRequest.ServerType = SERVER_TYPE.SIM;
+		serverWebRequest.isHttpMethodPOST = false;
+		return serverWebRequest;
+	}
+	public ServerWebRequest RequestFactory(ServerResponseDelegate rspDelegate, ServerResponseDelegate rspErrDelegate, ServerWebAccessManager.ErrorMessageHandler errmsgHandler, ServerWebAccessManager.ErrorMessageHandler errmsgHandlerFatal, ServerWebRequestFunctions funcs)
+	{
+		return RequestFactory_Common(rspDelegate, rspErrDelegate, errmsgHandler, errmsgHandlerFatal, funcs, NetworkContext.baseURL);
+	}
+	public static ServerWebResponse ResponseFactory()
+	{
+		return new GuildHomeActionResponse();
+	}
+}
+public class GuildHomeActionResponse : ServerWebResponse
+{
+	public SSvGuildData guild_data;
+
+	public SSvGuildUserData user_data;
+
+	public GuildHomeActionResponse()
+	{
+		guild_data = new SSvGuildData();
+		user_data = new SSvGuildUserData();
+		__type = "GuildHomeAction";
+	}
+	public override System.Collections.IEnumerator ParseResponse(System.Collections.Generic.Dictionary<string, object> dictionary)
+	{
+		System.Collections.IEnumerator iter = ServerResponseParseHelper.ParseClass_GuildHomeActionResponse(dictionary, this);
+		while (true)
+		{
+			try
+			{
+				if (!iter.MoveNext())
+				{
+					break;
+				}
+			}
+			catch (System.Exception ex)
+			{
+				SetException(ex);
+				break;
+			}
+			yield return iter;
+		}
+	}
+}

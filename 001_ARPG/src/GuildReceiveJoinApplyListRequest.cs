@@ -1,0 +1,60 @@
+using UnityEngine;
+
+public class GuildReceiveJoinApplyListRequest : ServerWebRequestFunctions
+{
+    //////////////////////////////////////////////////////////////
+    // 引数
+    //////////////////////////////////////////////////////////////
+    public      long    guild_id;
+    GuildReceiveJoinApplyListRequest(long guild_id)
+    {
+        this.ReqFactoryDelegate = this.RequestFactory;
+        this.RespFactoryDelegate = ResponseFactory;
+        this.guild_id = guild_id;
+    }
+    
+    public static GuildReceiveJoinApplyListRequest Create(long guild_id)
+    {
+        return new GuildReceiveJoinApplyListRequest(guild_id);
+    }
+
+
+    //////////////////////////////////////////////////////////////
+    // Request
+    //////////////////////////////////////////////////////////////
+    /// <summary>
+    /// 要求パラメータ生成(共通)
+    /// </summary>
+    public ServerWebRequest RequestFactory_Common(ServerResponseDelegate rspDelegate, ServerResponseDelegate rspErrDelegate, ServerWebAccessManager.ErrorMessageHandler errmsgHandler, ServerWebAccessManager.ErrorMessageHandler errmsgHandlerFatal, ServerWebRequestFunctions funcs, string stBaseURL)
+    {
+        string url = stBaseURL+"GuildReceiveJoinApplyList.do";
+        WWWForm form = new WWWForm();
+
+        form.AddField( "guild_id", guild_id.ToString() );
+
+        ServerWebRequest request = new ServerWebRequest(url, form, rspDelegate, rspErrDelegate, errmsgHandler, errmsgHandlerFatal, "GuildReceiveJoinApplyList", funcs);
+        request.sessionExist = true;
+        request.ServerType = SERVER_TYPE.SIM;
+        request.isHttpMethodPOST = false;
+        return request;
+    }
+
+    /// <summary>
+    /// 要求パラメータ生成
+    /// </summary>
+    public ServerWebRequest RequestFactory(
+        ServerResponseDelegate rspDelegate, ServerResponseDelegate rspErrDelegate, ServerWebAccessManager.ErrorMessageHandler errmsgHandler, ServerWebAccessManager.ErrorMessageHandler errmsgHandlerFatal, ServerWebRequestFunctions funcs)
+    {
+        return RequestFactory_Common(rspDelegate, rspErrDelegate, errmsgHandler, errmsgHandlerFatal, funcs, NetworkContext.baseURL);
+    }
+
+
+
+    //////////////////////////////////////////////////////////////
+    // Response
+    //////////////////////////////////////////////////////////////
+    public static ServerWebResponse ResponseFactory()
+    {
+        return new GuildReceiveJoinApplyListResponse();
+    }
+};

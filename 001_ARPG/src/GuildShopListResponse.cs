@@ -1,0 +1,34 @@
+using System;
+using System.Collections;
+using System.Collections.Generic;
+/// <summary>
+/// Description  ｷﾞﾙﾄﾞｼｮｯﾌﾟｱｲﾃﾑ一覧の取得
+/// </summary>
+[System.Serializable]
+public class GuildShopListResponse : ServerWebResponse {
+	public SSvShopData	shop_data;
+	
+	public GuildShopListResponse () {
+		//	Type
+		this.shop_data	= new SSvShopData ();
+		this.__type	= "GuildShopList";
+	}
+
+	public override IEnumerator ParseResponse(Dictionary<string, object> dictionary) {
+		IEnumerator en = ServerResponseParseHelper.ParseClass_GuildShopListResponse(dictionary, this);
+		
+		while (true) {
+			try {
+				if (!en.MoveNext()) {
+					break;
+				}
+			}
+			catch(System.Exception ex) {
+				// Let the Lookup function what the nature of the exception was.
+				this.SetException(ex);
+				break;
+			}
+			yield return en;
+		}
+	}
+}

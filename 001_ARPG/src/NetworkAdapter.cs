@@ -1,0 +1,6 @@
+public class NetworkAdapter : Photon.MonoBehaviour
+{
+	public NetworkAdapter()
+	{
+	}
+}

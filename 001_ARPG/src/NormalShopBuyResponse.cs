@@ -1,0 +1,34 @@
+using System;
+using System.Collections;
+using System.Collections.Generic;
+/// <summary>
+/// Description  通常ｼｮｯﾌﾟｱｲﾃﾑ購入
+/// </summary>
+[System.Serializable]
+public class NormalShopBuyResponse : ServerWebResponse {
+	public SSvRewardData[]	reward_data_list;
+	
+	public NormalShopBuyResponse () {
+		//	Type
+		this.reward_data_list =	null;
+		this.__type	= "NormalShopBuy";
+	}
+
+	public override IEnumerator ParseResponse(Dictionary<string, object> dictionary) {
+		IEnumerator en = ServerResponseParseHelper.ParseClass_NormalShopBuyResponse(dictionary, this);
+		
+		while (true) {
+			try {
+				if (!en.MoveNext()) {
+					break;
+				}
+			}
+			catch(System.Exception ex) {
+				// Let the Lookup function what the nature of the exception was.
+				this.SetException(ex);
+				break;
+			}
+			yield return en;
+		}
+	}
+}
