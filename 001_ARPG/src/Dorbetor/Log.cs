@@ -97,6 +97,14 @@ namespace Dorbetor
     {
     }
     
+    /// <summary>
+    /// 開発用デバッグログ
+    /// </summary>
+    /// <param name="mes">出力情報</param>
+    public static void landatia(object mes)
+    {
+    }
+    
      /// <summary>
      /// 画面上へのデバッグ表示
      /// </summary>

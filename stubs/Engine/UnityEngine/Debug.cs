@@ -1,0 +1,13 @@
+// Stand-in for UnityEngine.Debug (Unity is not served by any registry): logs to stdout.
+using System;
+
+namespace UnityEngine
+{
+	public static class Debug
+	{
+		public static void Log(object message)
+		{
+			Console.WriteLine(message);
+		}
+	}
+}
