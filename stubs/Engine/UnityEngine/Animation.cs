@@ -1,0 +1,144 @@
+// Stand-in for Unity's Animation/Animator (Unity is not served by any registry): they hold clip names,
+// the playing clip and parameters; nothing moves.
+using System.Collections;
+using System.Collections.Generic;
+
+namespace UnityEngine
+{
+	public enum WrapMode
+	{
+		Once = 1,
+		Loop = 2,
+		PingPong = 4,
+		Default = 0,
+		ClampForever = 8,
+		Clamp = 1
+	}
+
+	public enum PlayMode
+	{
+		StopSameLayer = 0,
+		StopAll = 4
+	}
+
+	public enum QueueMode
+	{
+		CompleteOthers = 0,
+		PlayNow = 2
+	}
+
+	public class AnimationClip : Object
+	{
+		public float length { get; set; } = 1f;
+		public WrapMode wrapMode { get; set; }
+	}
+
+	public class AnimationState
+	{
+		public string name { get; set; }
+		public AnimationClip clip { get; set; }
+		public float time { get; set; }
+		public float normalizedTime { get; set; }
+		public float speed { get; set; } = 1f;
+		public float length { get { return clip != null ? clip.length : 1f; } }
+		public float weight { get; set; }
+		public bool enabled { get; set; }
+		public WrapMode wrapMode { get; set; }
+		public int layer { get; set; }
+	}
+
+	public class Animation : Behaviour, IEnumerable
+	{
+		Dictionary<string, AnimationState> m_states = new Dictionary<string, AnimationState>();
+		string m_playing;
+
+		public AnimationClip clip { get; set; }
+		public bool playAutomatically { get; set; } = true;
+		public WrapMode wrapMode { get; set; }
+		public bool isPlaying { get { return m_playing != null; } }
+
+		public AnimationState this[string name]
+		{
+			get
+			{
+				AnimationState s;
+				if (!m_states.TryGetValue(name, out s))
+				{
+					AnimationClip c = new AnimationClip();
+					c.name = name;
+					s = new AnimationState { name = name, clip = c };
+					m_states[name] = s;
+				}
+				return s;
+			}
+		}
+
+		public void AddClip(AnimationClip c, string name) { this[name].clip = c; }
+		public AnimationClip GetClip(string name) { return this[name].clip; }
+		public int GetClipCount() { return m_states.Count; }
+		public bool Play() { return Play(clip != null ? clip.name : null); }
+		public bool Play(string name) { return Play(name, PlayMode.StopSameLayer); }
+		public bool Play(string name, PlayMode mode)
+		{
+			if (name == null) return false;
+			this[name].time = 0f;
+			m_playing = name;
+			return true;
+		}
+		public void CrossFade(string name) { Play(name); }
+		public void CrossFade(string name, float fadeLength) { Play(name); }
+		public void CrossFade(string name, float fadeLength, PlayMode mode) { Play(name); }
+		public AnimationState PlayQueued(string name) { Play(name); return this[name]; }
+		public AnimationState PlayQueued(string name, QueueMode queue) { Play(name); return this[name]; }
+		public AnimationState CrossFadeQueued(string name) { Play(name); return this[name]; }
+		public void Stop() { m_playing = null; }
+		public void Stop(string name) { if (m_playing == name) m_playing = null; }
+		public bool IsPlaying(string name) { return m_playing == name; }
+		public void Sample() { }
+		public IEnumerator GetEnumerator() { return new List<AnimationState>(m_states.Values).GetEnumerator(); }
+		public override string DumpInfo() { return m_playing != null ? "anim " + m_playing : null; }
+	}
+
+	public class RuntimeAnimatorController : Object
+	{
+	}
+
+	public struct AnimatorStateInfo
+	{
+		public int nameHash;
+		public float normalizedTime;
+		public float length;
+		public bool IsName(string name) { return nameHash == Animator.StringToHash(name); }
+	}
+
+	public class Animator : Behaviour
+	{
+		Dictionary<string, float> m_params = new Dictionary<string, float>();
+		string m_state;
+
+		public float speed { get; set; } = 1f;
+		public RuntimeAnimatorController runtimeAnimatorController { get; set; }
+
+		public static int StringToHash(string name) { return name == null ? 0 : name.GetHashCode(); }
+		public void Play(string state) { m_state = state; }
+		public void Play(string state, int layer) { m_state = state; }
+		public void Play(string state, int layer, float normalizedTime) { m_state = state; }
+		public void CrossFade(string state, float duration) { m_state = state; }
+		public void SetTrigger(string name) { m_params[name] = 1f; }
+		public void ResetTrigger(string name) { m_params[name] = 0f; }
+		public void SetBool(string name, bool v) { m_params[name] = v ? 1f : 0f; }
+		public bool GetBool(string name) { float v; return m_params.TryGetValue(name, out v) && v != 0f; }
+		public void SetFloat(string name, float v) { m_params[name] = v; }
+		public float GetFloat(string name) { float v; return m_params.TryGetValue(name, out v) ? v : 0f; }
+		public void SetInteger(string name, int v) { m_params[name] = v; }
+		public int GetInteger(string name) { return (int)GetFloat(name); }
+		public AnimatorStateInfo GetCurrentAnimatorStateInfo(int layer)
+		{
+			AnimatorStateInfo i = new AnimatorStateInfo();
+			i.nameHash = StringToHash(m_state);
+			i.normalizedTime = 1f;
+			return i;
+		}
+		public override string DumpInfo() { return m_state != null ? "state " + m_state : null; }
+	}
+}

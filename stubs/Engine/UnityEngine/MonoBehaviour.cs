@@ -1,0 +1,36 @@
+// Stand-in for UnityEngine.MonoBehaviour (Unity is not served by any registry): script base with
+// coroutines and Invoke, run by the stand-in's frame loop (Player).
+using System.Collections;
+
+namespace UnityEngine
+{
+	public class MonoBehaviour : Behaviour
+	{
+		internal bool m_awoken;
+		internal bool m_started;
+
+		public bool useGUILayout { get; set; } = true;
+
+		public Coroutine StartCoroutine(IEnumerator routine) { return Player.StartCoroutine(this, routine); }
+		public Coroutine StartCoroutine(string methodName) { return StartCoroutine(methodName, null); }
+		public Coroutine StartCoroutine(string methodName, object value)
+		{
+			IEnumerator e = Player.CallMethod(this, methodName, value, true) as IEnumerator;
+			return e != null ? Player.StartCoroutine(this, e, methodName) : null;
+		}
+		public Coroutine StartCoroutine_Auto(IEnumerator routine) { return StartCoroutine(routine); }
+		public void StopCoroutine(IEnumerator routine) { Player.StopCoroutines(this, routine, null); }
+		public void StopCoroutine(Coroutine routine) { Player.StopCoroutines(this, routine, null); }
+		public void StopCoroutine(string methodName) { Player.StopCoroutines(this, null, methodName); }
+		public void StopAllCoroutines() { Player.StopCoroutines(this, null, null); }
+
+		public void Invoke(string methodName, float time) { Player.AddInvoke(this, methodName, time, -1f); }
+		public void InvokeRepeating(string methodName, float time, float repeatRate) { Player.AddInvoke(this, methodName, time, repeatRate); }
+		public void CancelInvoke() { Player.CancelInvoke(this, null); }
+		public void CancelInvoke(string methodName) { Player.CancelInvoke(this, methodName); }
+		public bool IsInvoking() { return Player.IsInvoking(this, null); }
+		public bool IsInvoking(string methodName) { return Player.IsInvoking(this, methodName); }
+
+		public static void print(object message) { Debug.Log(message); }
+	}
+}

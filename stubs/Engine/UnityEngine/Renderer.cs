@@ -1,0 +1,53 @@
+// Stand-in for Unity's renderers (Unity is not served by any registry): they hold enabled, material(s),
+// sorting and color state; nothing is drawn.
+namespace UnityEngine
+{
+	public class Renderer : Component
+	{
+		Material m_material;
+		Material[] m_materials;
+
+		public bool enabled { get; set; } = true;
+		public bool isVisible { get { return enabled && gameObject.activeInHierarchy; } }
+		public Material material
+		{
+			get
+			{
+				if (m_material == null) m_material = new Material((Shader)null);
+				return m_material;
+			}
+			set { m_material = value; }
+		}
+		public Material sharedMaterial { get { return material; } set { material = value; } }
+		public Material[] materials
+		{
+			get
+			{
+				if (m_materials == null) m_materials = new Material[] { material };
+				return m_materials;
+			}
+			set { m_materials = value; if (value != null && value.Length > 0) m_material = value[0]; }
+		}
+		public Material[] sharedMaterials { get { return materials; } set { materials = value; } }
+		public int sortingOrder { get; set; }
+		public string sortingLayerName { get; set; } = "Default";
+		public bool castShadows { get; set; }
+		public bool receiveShadows { get; set; }
+		public Bounds bounds { get { return new Bounds(transform.position, Vector3.zero); } }
+	}
+
+	public class MeshRenderer : Renderer
+	{
+	}
+
+	public class SkinnedMeshRenderer : Renderer
+	{
+		public Mesh sharedMesh { get; set; }
+	}
+
+	public class MeshFilter : Component
+	{
+		public Mesh mesh { get; set; }
+		public Mesh sharedMesh { get; set; }
+	}
+}

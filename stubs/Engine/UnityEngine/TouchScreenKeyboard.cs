@@ -1,0 +1,35 @@
+// Stand-in for UnityEngine.TouchScreenKeyboard (Unity is not served by any registry): no soft keyboard here.
+namespace UnityEngine
+{
+	public enum TouchScreenKeyboardType
+	{
+		Default = 0,
+		ASCIICapable = 1,
+		NumbersAndPunctuation = 2,
+		URL = 3,
+		NumberPad = 4,
+		PhonePad = 5,
+		NamePhonePad = 6,
+		EmailAddress = 7
+	}
+
+	public class TouchScreenKeyboard
+	{
+		public static bool isSupported { get { return false; } }
+		public static bool visible { get { return false; } }
+		public static bool hideInput { get; set; }
+
+		public string text { get; set; } = "";
+		public bool active { get; set; }
+		public bool done { get { return true; } }
+		public bool wasCanceled { get { return false; } }
+
+		public static TouchScreenKeyboard Open(string text) { return Open(text, TouchScreenKeyboardType.Default, true, false); }
+		public static TouchScreenKeyboard Open(string text, TouchScreenKeyboardType type, bool autocorrection, bool multiline)
+		{
+			TouchScreenKeyboard k = new TouchScreenKeyboard();
+			k.text = text;
+			return k;
+		}
+	}
+}
