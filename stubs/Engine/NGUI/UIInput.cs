@@ -1,0 +1,29 @@
+// Stand-in for NGUI's UIInput: holds the typed value and the selected flag; Submit runs onSubmit
+// (no keyboard here).
+using System.Collections.Generic;
+using UnityEngine;
+
+public class UIInput : MonoBehaviour
+{
+	public static UIInput current;
+
+	public delegate char OnValidate(string text, int charIndex, char addedChar);
+
+	public string defaultText = "";
+	public bool isSelected;
+	public OnValidate onValidate;
+	public List<EventDelegate> onSubmit = new List<EventDelegate>();
+	string mValue = "";
+
+	public string value { get { return mValue; } set { mValue = value ?? ""; } }
+
+	public void Submit()
+	{
+		if (current != null) return;
+		current = this;
+		EventDelegate.Execute(onSubmit);
+		current = null;
+	}
+
+	public override string DumpInfo() { return "\"" + mValue + "\""; }
+}
