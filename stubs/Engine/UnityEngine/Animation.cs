@@ -95,6 +95,7 @@ namespace UnityEngine
 		public void Stop(string name) { if (m_playing == name) m_playing = null; }
 		public bool IsPlaying(string name) { return m_playing == name; }
 		public void Sample() { }
+		public void Rewind() { foreach (AnimationState st in m_states.Values) st.time = 0f; }
 		public IEnumerator GetEnumerator() { return new List<AnimationState>(m_states.Values).GetEnumerator(); }
 		public override string DumpInfo() { return m_playing != null ? "anim " + m_playing : null; }
 	}
@@ -111,12 +112,28 @@ namespace UnityEngine
 		public bool IsName(string name) { return nameHash == Animator.StringToHash(name); }
 	}
 
+	public struct AnimatorTransitionInfo
+	{
+		public int nameHash;
+		public float normalizedTime;
+		public bool IsName(string name) { return nameHash == Animator.StringToHash(name); }
+	}
+
+	public struct AnimatorClipInfo
+	{
+		public AnimationClip clip;
+		public float weight;
+	}
+
 	public class Animator : Behaviour
 	{
 		Dictionary<string, float> m_params = new Dictionary<string, float>();
 		string m_state;
 
 		public float speed { get; set; } = 1f;
+		public bool applyRootMotion { get; set; }
+		public Vector3 deltaPosition { get { return Vector3.zero; } }
+		public int layerCount { get { return 1; } }
 		public RuntimeAnimatorController runtimeAnimatorController { get; set; }
 
 		public static int StringToHash(string name) { return name == null ? 0 : name.GetHashCode(); }
@@ -138,6 +155,15 @@ namespace UnityEngine
 			i.nameHash = StringToHash(m_state);
 			i.normalizedTime = 1f;
 			return i;
+		}
+		public AnimatorTransitionInfo GetAnimatorTransitionInfo(int layer) { return new AnimatorTransitionInfo(); }
+		public AnimatorClipInfo[] GetCurrentAnimatorClipInfo(int layer)
+		{
+			AnimatorClipInfo i = new AnimatorClipInfo();
+			i.clip = new AnimationClip();
+			i.clip.name = m_state ?? "";
+			i.weight = 1f;
+			return new AnimatorClipInfo[] { i };
 		}
 		public override string DumpInfo() { return m_state != null ? "state " + m_state : null; }
 	}

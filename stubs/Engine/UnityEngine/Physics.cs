@@ -16,6 +16,7 @@ namespace UnityEngine
 		public bool isTrigger { get; set; }
 		public Rigidbody attachedRigidbody { get { return GetComponent<Rigidbody>(); } }
 		public Bounds bounds { get { return new Bounds(transform.position, Vector3.zero); } }
+		public bool Raycast(Ray ray, out RaycastHit hit, float distance) { hit = new RaycastHit(); return false; }
 	}
 
 	public class BoxCollider : Collider
@@ -52,6 +53,7 @@ namespace UnityEngine
 		public Vector3 position { get { return transform.position; } set { transform.position = value; } }
 		public Quaternion rotation { get { return transform.rotation; } set { transform.rotation = value; } }
 		public void AddForce(Vector3 f) { }
+		public void AddForce(float x, float y, float z) { }
 		public void AddForce(Vector3 f, ForceMode mode) { }
 		public void MovePosition(Vector3 p) { transform.position = p; }
 		public void MoveRotation(Quaternion r) { transform.rotation = r; }

@@ -33,6 +33,7 @@ namespace UnityEngine
 		public string sortingLayerName { get; set; } = "Default";
 		public bool castShadows { get; set; }
 		public bool receiveShadows { get; set; }
+		public bool useLightProbes { get; set; }
 		public Bounds bounds { get { return new Bounds(transform.position, Vector3.zero); } }
 	}
 
