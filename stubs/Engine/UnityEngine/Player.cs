@@ -457,12 +457,12 @@ namespace UnityEngine
 		{
 			bool now = g.activeInHierarchy;
 			if (now == wasActive) return;
-			Activate(g, now);
+			Activate(g, now, true);
 		}
 
-		static void Activate(GameObject g, bool on)
+		static void Activate(GameObject g, bool on, bool top)
 		{
-			if (!g.m_activeSelf || g.m_destroyed) return;
+			if ((!top && !g.m_activeSelf) || g.m_destroyed) return;
 			foreach (Component c in g.m_components.ToArray())
 			{
 				MonoBehaviour b = c as MonoBehaviour;
@@ -483,7 +483,7 @@ namespace UnityEngine
 					StopCoroutines(b, null, null);
 				}
 			}
-			foreach (Transform t in g.transform) Activate(t.gameObject, on);
+			foreach (Transform t in g.transform) Activate(t.gameObject, on, false);
 		}
 
 		internal static void SetEnabled(Behaviour b, bool value)
@@ -523,7 +523,6 @@ namespace UnityEngine
 			e.obj = o;
 			e.time = Time.time + t;
 			s_destroys.Add(e);
-			if (!s_inFrame && t <= 0f) RunDestroys();
 		}
 
 		internal static void DestroyNow(Object o)
@@ -737,7 +736,7 @@ namespace UnityEngine
 					foreach (FieldInfo f in t.GetFields(BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic | BindingFlags.DeclaredOnly))
 					{
 						if (!f.IsPublic && !f.IsDefined(typeof(SerializeField), false)) continue;
-						if (f.IsNotSerialized || f.IsInitOnly || f.GetValue(c) != null) continue;
+						if (f.IsDefined(typeof(NonSerializedAttribute), false) || f.IsInitOnly || f.GetValue(c) != null) continue;
 						Type ft = f.FieldType;
 						if (ft.IsArray && IsSceneRef(ft.GetElementType()))
 							f.SetValue(c, Array.CreateInstance(ft.GetElementType(), 0));

@@ -1,0 +1,54 @@
+// The start (DESIGN §3): plays Unity's part. Loads the named scene (default Title), then reads commands
+// from standard input: tap <path>, frames <n>, dump, scene <name>, quit. Exits on quit or end of input.
+using System;
+using System.Threading;
+using UnityEngine;
+
+static class Program
+{
+	static int Main(string[] args)
+	{
+		string scene = args.Length > 0 ? args[0] : "Title";
+
+		// The game-server stand-in is started here (branch `start`), and its address handed to the Boot setting.
+
+		Scenes.Register();
+		Player.LoadScene(scene);
+		Frames(1);
+
+		string line;
+		while ((line = Console.ReadLine()) != null)
+		{
+			line = line.Trim();
+			int sp = line.IndexOf(' ');
+			string cmd = sp < 0 ? line : line.Substring(0, sp);
+			string arg = sp < 0 ? "" : line.Substring(sp + 1).Trim();
+			if (cmd == "quit") break;
+			if (cmd == "tap")
+			{
+				if (!Player.Tap(arg)) Console.WriteLine("no object at " + arg);
+				Frames(1);
+			}
+			else if (cmd == "frames")
+			{
+				int n;
+				Frames(int.TryParse(arg, out n) ? n : 1);
+			}
+			else if (cmd == "dump") Console.Write(Player.Dump());
+			else if (cmd == "scene") Player.LoadScene(arg);
+			else if (cmd.Length > 0) Console.WriteLine("commands: tap <path>, frames <n>, dump, scene <name>, quit");
+			if (Player.QuitRequested) break;
+		}
+		return 0;
+	}
+
+	// Runs frames, sleeping about 1 ms each so real HTTP replies can arrive.
+	static void Frames(int n)
+	{
+		for (int i = 0; i < n; i++)
+		{
+			Player.Step(1);
+			Thread.Sleep(1);
+		}
+	}
+}
