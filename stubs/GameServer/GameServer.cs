@@ -1,11 +1,15 @@
 // Stand-in for the game's HTTP server (a game's server is not rebuilt here): listens on 127.0.0.1 at a free port,
-// answers every ".../<Api>.do" (any prefix) with {"res_code":0} merged with data/<Api>.json when that file exists,
-// and logs each request line.
+// speaks HTTP and, on the same port, HTTPS with a self-signed certificate (the client turns "http:" into "https:" for
+// some calls), answers every ".../<Api>.do" (any prefix) with {"res_code":0} merged with data/<Api>.json when that
+// file exists, and logs each request line.
 using System;
 using System.Collections.Generic;
 using System.IO;
 using System.Net;
+using System.Net.Security;
 using System.Net.Sockets;
+using System.Security.Cryptography;
+using System.Security.Cryptography.X509Certificates;
 using System.Text;
 using System.Text.Json.Nodes;
 using System.Threading.Tasks;
@@ -16,60 +20,101 @@ public class GameServer
 	public string DataDir = Path.Combine(AppContext.BaseDirectory, "data");
 	public List<string> Log = new List<string>();
 	public Dictionary<string, string> Replies = new Dictionary<string, string>();	// Api -> reply text used instead of the data file
-	HttpListener m_Listener = new HttpListener();
+	TcpListener m_Listener;
+	X509Certificate2 m_Cert;
 	int m_Session;
 
 	public static GameServer Start(int port = 0)
 	{
-		if (port == 0)
-		{
-			TcpListener probe = new TcpListener(IPAddress.Loopback, 0);
-			probe.Start();
-			port = ((IPEndPoint)probe.LocalEndpoint).Port;
-			probe.Stop();
-		}
 		GameServer server = new GameServer();
-		server.BaseUrl = "http://127.0.0.1:" + port + "/";
-		server.m_Listener.Prefixes.Add(server.BaseUrl);
+		server.m_Listener = new TcpListener(IPAddress.Loopback, port);
 		server.m_Listener.Start();
+		server.BaseUrl = "http://127.0.0.1:" + ((IPEndPoint)server.m_Listener.LocalEndpoint).Port + "/";
+		using (RSA rsa = RSA.Create(2048))
+		{
+			CertificateRequest req = new CertificateRequest("CN=127.0.0.1", rsa, HashAlgorithmName.SHA256, RSASignaturePadding.Pkcs1);
+			server.m_Cert = X509CertificateLoader.LoadPkcs12(req.CreateSelfSigned(DateTimeOffset.Now.AddDays(-1), DateTimeOffset.Now.AddYears(1)).Export(X509ContentType.Pfx), null);
+		}
 		Task.Run(server.Loop);
 		return server;
 	}
 
 	public void Stop()
 	{
-		m_Listener.Close();
+		m_Listener.Stop();
 	}
 
 	async Task Loop()
 	{
-		while (m_Listener.IsListening)
+		while (true)
 		{
-			HttpListenerContext ctx;
-			try { ctx = await m_Listener.GetContextAsync(); }
+			TcpClient client;
+			try { client = await m_Listener.AcceptTcpClientAsync(); }
 			catch (Exception) { return; }
-			string line = ctx.Request.HttpMethod + " " + ctx.Request.RawUrl;
-			lock (Log) Log.Add(line);
-			Console.WriteLine("GameServer: " + line);
-			string body = Route(ctx, ctx.Request.Url.AbsolutePath);
-			ctx.Response.StatusCode = body == null ? 404 : 200;
-			byte[] bytes = Encoding.UTF8.GetBytes(body ?? "");
-			ctx.Response.ContentType = "application/json; charset=utf-8";
-			ctx.Response.OutputStream.Write(bytes, 0, bytes.Length);
-			ctx.Response.Close();
+			_ = Task.Run(() => Serve(client));
 		}
 	}
 
-	// The answers by path (one line per kind of path).
-	string Route(HttpListenerContext ctx, string path)
+	async Task Serve(TcpClient client)
 	{
-		if (path.EndsWith(".do")) return Api(ctx, Path.GetFileNameWithoutExtension(path));
+		using (client)
+		{
+			try
+			{
+				Stream stream = client.GetStream();
+				byte[] first = new byte[1];
+				if (client.Client.Receive(first, 0, 1, SocketFlags.Peek) == 1 && first[0] == 0x16)	// TLS handshake
+				{
+					SslStream ssl = new SslStream(stream);
+					await ssl.AuthenticateAsServerAsync(m_Cert);
+					stream = ssl;
+				}
+				string head = ReadHead(stream);
+				string[] line = head.Split("\r\n")[0].Split(' ');
+				lock (Log) Log.Add(line[0] + " " + line[1]);
+				Console.WriteLine("GameServer: " + line[0] + " " + line[1]);
+				int length = 0;
+				foreach (string h in head.Split("\r\n"))
+					if (h.StartsWith("Content-Length:", StringComparison.OrdinalIgnoreCase)) length = int.Parse(h.Substring(15).Trim());
+				byte[] body = new byte[length];
+				for (int n = 0; n < length;) n += stream.Read(body, n, length - n);
+				List<string> headers = new List<string>();
+				string reply = Route(line[1].Split('?')[0], headers);
+				byte[] bytes = Encoding.UTF8.GetBytes(reply ?? "");
+				headers.Insert(0, reply == null ? "HTTP/1.1 404 Not Found" : "HTTP/1.1 200 OK");
+				headers.Add("Content-Type: application/json; charset=utf-8");
+				headers.Add("Content-Length: " + bytes.Length);
+				headers.Add("Connection: close");
+				byte[] top = Encoding.ASCII.GetBytes(string.Join("\r\n", headers) + "\r\n\r\n");
+				stream.Write(top, 0, top.Length);
+				stream.Write(bytes, 0, bytes.Length);
+				stream.Flush();
+			}
+			catch (Exception ex)
+			{
+				Console.WriteLine("GameServer: " + ex.Message);
+			}
+		}
+	}
+
+	static string ReadHead(Stream stream)
+	{
+		StringBuilder sb = new StringBuilder();
+		int b;
+		while (!sb.ToString().EndsWith("\r\n\r\n") && (b = stream.ReadByte()) >= 0) sb.Append((char)b);
+		return sb.ToString();
+	}
+
+	// The answers by path (one line per kind of path).
+	string Route(string path, List<string> headers)
+	{
+		if (path.EndsWith(".do")) return Api(Path.GetFileNameWithoutExtension(path), headers);
 		return null;
 	}
 
-	string Api(HttpListenerContext ctx, string api)
+	string Api(string api, List<string> headers)
 	{
-		if (api == "Login") ctx.Response.AppendHeader("Set-Cookie", "JSESSIONID=" + (++m_Session) + "; Path=/");
+		if (api == "Login") headers.Add("Set-Cookie: JSESSIONID=" + (++m_Session) + "; Path=/");
 		lock (Replies) if (Replies.ContainsKey(api)) return Replies[api];
 		JsonObject reply = new JsonObject { ["res_code"] = 0 };
 		string file = Path.Combine(DataDir, api + ".json");
