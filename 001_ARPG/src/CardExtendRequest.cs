@@ -44,7 +44,7 @@ public class CardExtendRequest : ServerWebRequestFunctions
 
 		ServerWebRequest request = new ServerWebRequest(url, postData, rspDelegate, rspErrDelegate, errmsgHandler, errmsgHandlerFatal, "CardExtend", funcs);
 		request.sessionExist = true;
-		request.ServerType = ServerWebRequest.SERVER_TYPE.SIM;
+		request.ServerType = SERVER_TYPE.SIM;
 		request.isHttpMethodPOST = false;
 
 		return request;

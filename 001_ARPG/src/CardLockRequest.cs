@@ -44,7 +44,7 @@ public class CardLockRequest : ServerWebRequestFunctions
 
 		ServerWebRequest request = new ServerWebRequest(url, postData, rspDelegate, rspErrDelegate, errmsgHandler, errmsgHandlerFatal, "CardLock", funcs);
 		request.sessionExist = true;
-		request.ServerType = ServerWebRequest.SERVER_TYPE.SIM;
+		request.ServerType = SERVER_TYPE.SIM;
 		request.isHttpMethodPOST = false;
 
 		return request;

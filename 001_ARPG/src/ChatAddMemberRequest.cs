@@ -47,7 +47,7 @@ public class ChatAddMemberRequest : ServerWebRequestFunctions
 
 		ServerWebRequest request = new ServerWebRequest(url, postData, rspDelegate, rspErrDelegate, errmsgHandler, errmsgHandlerFatal, "ChatAddMember", funcs);
 		request.sessionExist = true;
-		request.ServerType = ServerWebRequest.SERVER_TYPE.CHAT;
+		request.ServerType = SERVER_TYPE.CHAT;
 		request.isHttpMethodPOST = false;
 
 		return request;

@@ -38,7 +38,7 @@ public class ChatEntryRequest : ServerWebRequestFunctions
 
 		ServerWebRequest request = new ServerWebRequest(url, postData, rspDelegate, rspErrDelegate, errmsgHandler, errmsgHandlerFatal, "ChatEntry", funcs);
 		request.sessionExist = true;
-		request.ServerType = ServerWebRequest.SERVER_TYPE.SIM;
+		request.ServerType = SERVER_TYPE.SIM;
 		request.isHttpMethodPOST = false;
 
 		return request;

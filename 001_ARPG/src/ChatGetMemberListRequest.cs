@@ -44,7 +44,7 @@ public class ChatGetMemberListRequest : ServerWebRequestFunctions
 
 		ServerWebRequest request = new ServerWebRequest(url, postData, rspDelegate, rspErrDelegate, errmsgHandler, errmsgHandlerFatal, "ChatGetMemberList", funcs);
 		request.sessionExist = true;
-		request.ServerType = ServerWebRequest.SERVER_TYPE.CHAT;
+		request.ServerType = SERVER_TYPE.CHAT;
 		request.isHttpMethodPOST = false;
 
 		return request;

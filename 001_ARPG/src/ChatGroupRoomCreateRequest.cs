@@ -50,7 +50,7 @@ public class ChatGroupRoomCreateRequest : ServerWebRequestFunctions
 
 		ServerWebRequest request = new ServerWebRequest(url, postData, rspDelegate, rspErrDelegate, errmsgHandler, errmsgHandlerFatal, "ChatGroupRoomCreate", funcs);
 		request.sessionExist = true;
-		request.ServerType = ServerWebRequest.SERVER_TYPE.CHAT;
+		request.ServerType = SERVER_TYPE.CHAT;
 		request.isHttpMethodPOST = false;
 
 		return request;

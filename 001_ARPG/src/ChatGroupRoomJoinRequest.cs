@@ -44,7 +44,7 @@ public class ChatGroupRoomJoinRequest : ServerWebRequestFunctions
 
 		ServerWebRequest request = new ServerWebRequest(url, postData, rspDelegate, rspErrDelegate, errmsgHandler, errmsgHandlerFatal, "ChatGroupRoomJoin", funcs);
 		request.sessionExist = true;
-		request.ServerType = ServerWebRequest.SERVER_TYPE.CHAT;
+		request.ServerType = SERVER_TYPE.CHAT;
 		request.isHttpMethodPOST = false;
 
 		return request;

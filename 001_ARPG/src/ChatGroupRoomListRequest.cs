@@ -38,7 +38,7 @@ public class ChatGroupRoomListRequest : ServerWebRequestFunctions
 
 		ServerWebRequest request = new ServerWebRequest(url, postData, rspDelegate, rspErrDelegate, errmsgHandler, errmsgHandlerFatal, "ChatGroupRoomList", funcs);
 		request.sessionExist = true;
-		request.ServerType = ServerWebRequest.SERVER_TYPE.CHAT;
+		request.ServerType = SERVER_TYPE.CHAT;
 		request.isHttpMethodPOST = false;
 
 		return request;

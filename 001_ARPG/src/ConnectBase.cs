@@ -1,4 +1,5 @@
 using System;
+using SERVER_TYPE = ServerWebRequestFunctions.SERVER_TYPE;
 
 
 public class ConnectBase

@@ -1,6 +1,5 @@
 using UnityEngine;
 using System.Collections;
-using MagicaClear;
 using System.Collections.Generic;
 using ServerWebRequestDefine;
 

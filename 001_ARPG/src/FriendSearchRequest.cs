@@ -6,7 +6,7 @@ public class FriendSearchRequest : ServerWebRequestFunctions {
 
     private FriendSearchRequest(int type, string word) {
         this.ReqFactoryDelegate = new ServerWebRequestFunctions.ServerWebRequestFactoryDelegate(this.RequestFactory);
-        this.RespFactoryDelegate = new ServerWebRequestFunctions.ServerResponseFactoryDelegate(this.ResponseFactory);
+        this.RespFactoryDelegate = new ServerWebRequestFunctions.ServerResponseFactoryDelegate(ResponseFactory);
         this.type = type;
         this.word = word;
     }

@@ -3,7 +3,7 @@ using UnityEngine;
 public class GachaBannerRequest : ServerWebRequestFunctions {
     private GachaBannerRequest() {
         this.ReqFactoryDelegate = new ServerWebRequestFunctions.ServerWebRequestFactoryDelegate(this.RequestFactory);
-        this.RespFactoryDelegate = new ServerWebRequestFunctions.ServerResponseFactoryDelegate(this.ResponseFactory);
+        this.RespFactoryDelegate = new ServerWebRequestFunctions.ServerResponseFactoryDelegate(ResponseFactory);
     }
 
     public static GachaBannerRequest Create() {

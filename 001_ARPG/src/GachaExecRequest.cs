@@ -6,7 +6,7 @@ public class GachaExecRequest : ServerWebRequestFunctions {
 
     private GachaExecRequest(int gacha_id, int c) {
         this.ReqFactoryDelegate = new ServerWebRequestFunctions.ServerWebRequestFactoryDelegate(this.RequestFactory);
-        this.RespFactoryDelegate = new ServerWebRequestFunctions.ServerResponseFactoryDelegate(this.ResponseFactory);
+        this.RespFactoryDelegate = new ServerWebRequestFunctions.ServerResponseFactoryDelegate(ResponseFactory);
         this.gacha_id = gacha_id;
         this.c = c;
     }

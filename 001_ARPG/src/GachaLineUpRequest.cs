@@ -5,7 +5,7 @@ public class GachaLineUpRequest : ServerWebRequestFunctions {
 
     private GachaLineUpRequest(int gacha_id) {
         this.ReqFactoryDelegate = new ServerWebRequestFunctions.ServerWebRequestFactoryDelegate(this.RequestFactory);
-        this.RespFactoryDelegate = new ServerWebRequestFunctions.ServerResponseFactoryDelegate(this.ResponseFactory);
+        this.RespFactoryDelegate = new ServerWebRequestFunctions.ServerResponseFactoryDelegate(ResponseFactory);
         this.gacha_id = gacha_id;
     }
 

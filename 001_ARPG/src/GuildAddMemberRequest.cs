@@ -5,7 +5,7 @@ public class GuildAddMemberRequest : ServerWebRequestFunctions {
 
     private GuildAddMemberRequest(long guild_id) {
         this.ReqFactoryDelegate = new ServerWebRequestFunctions.ServerWebRequestFactoryDelegate(this.RequestFactory);
-        this.RespFactoryDelegate = new ServerWebRequestFunctions.ServerResponseFactoryDelegate(this.ResponseFactory);
+        this.RespFactoryDelegate = new ServerWebRequestFunctions.ServerResponseFactoryDelegate(ResponseFactory);
         this.guild_id = guild_id;
     }
 

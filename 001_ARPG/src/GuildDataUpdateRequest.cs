@@ -11,7 +11,7 @@ public class GuildDataUpdateRequest : ServerWebRequestFunctions {
 
     private GuildDataUpdateRequest(long guild_id, string name, string comment, int permit_flg, int guild_style, int active_time, int exp_recruit) {
         this.ReqFactoryDelegate = new ServerWebRequestFunctions.ServerWebRequestFactoryDelegate(this.RequestFactory);
-        this.RespFactoryDelegate = new ServerWebRequestFunctions.ServerResponseFactoryDelegate(this.ResponseFactory);
+        this.RespFactoryDelegate = new ServerWebRequestFunctions.ServerResponseFactoryDelegate(ResponseFactory);
         this.guild_id = guild_id;
         this.name = name;
         this.comment = comment;

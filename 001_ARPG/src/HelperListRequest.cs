@@ -7,7 +7,7 @@ public class HelperListRequest : ServerWebRequestFunctions {
 
     private HelperListRequest(int world, int area, int id) {
         this.ReqFactoryDelegate = new ServerWebRequestFunctions.ServerWebRequestFactoryDelegate(this.RequestFactory);
-        this.RespFactoryDelegate = new ServerWebRequestFunctions.ServerResponseFactoryDelegate(this.ResponseFactory);
+        this.RespFactoryDelegate = new ServerWebRequestFunctions.ServerResponseFactoryDelegate(ResponseFactory);
         this.world = world;
         this.area = area;
         this.id = id;

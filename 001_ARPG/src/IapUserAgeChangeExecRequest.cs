@@ -2,7 +2,6 @@ using UnityEngine;
 using System;
 using System.Collections;
 using System.Collections.Generic;
-using Ionic.Zlib;
 
 /// <summary>
 /// 年齢変更APIを実行するリクエスト

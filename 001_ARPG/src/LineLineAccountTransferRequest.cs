@@ -2,7 +2,6 @@ using UnityEngine;
 using System;
 using System.Collections;
 using System.Collections.Generic;
-using Ionic.Zlib;
 
 /// <summary>
 /// LINEユーザーとの引き継ぎアカウント移行確認リクエスト

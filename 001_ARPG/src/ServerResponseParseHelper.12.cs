@@ -1,8 +1,6 @@
 using UnityEngine;
 using System.Collections.Generic;
 using System.Text;
-using ExitGames.Client.Photon;
-using PlayerPrefs = ES2;
 
 public partial class ServerResponseParseHelper
 {

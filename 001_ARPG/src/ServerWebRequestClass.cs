@@ -6,6 +6,8 @@ using System.Net;
 
 public abstract class ServerWebRequestFunctions
 {
+	public enum SERVER_TYPE { SIM, CHAT }
+	public delegate void ServerResponseDelegate(SERVER_TYPE serverType);
 	public delegate ServerWebResponse ServerResponseFactoryDelegate();
 	public delegate ServerWebRequest ServerWebRequestFactoryDelegate(
 		ServerResponseDelegate rspDelegate, ServerResponseDelegate rspErrDelegate,

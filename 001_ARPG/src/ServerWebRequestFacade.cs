@@ -2,6 +2,7 @@ using UnityEngine;
 using System.Collections;
 using System.Security.Cryptography;
 using System.Collections.Generic;
+using ServerResponseDelegate = ServerWebRequestFunctions.ServerResponseDelegate;
 
 public class ServerWebRequestFacade : SingletonBase<ServerWebRequestFacade>
 {
@@ -21,6 +22,7 @@ public class ServerWebRequestFacade : SingletonBase<ServerWebRequestFacade>
 	                                       ServerWebAccessManager.ErrorMessageHandler errmsgHandler = null,
 	                                       ServerWebAccessManager.ErrorMessageHandler errmsgHandlerFatal = null)
 	{
+		ServerWebAccessManager.Instance(ServerWebRequestFunctions.SERVER_TYPE.SIM);	// 常駐オブジェクトを初回に作る
 		return ServerWebRequestFacade.Instance._request(rspDelegate, rspErrDelegate, errmsgHandler, errmsgHandlerFatal, funcs);
 	}
 

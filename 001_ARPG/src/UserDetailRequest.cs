@@ -6,7 +6,7 @@ public class UserDetailRequest : ServerWebRequestFunctions {
 
     private UserDetailRequest(int user_id, int is_npc) {
         this.ReqFactoryDelegate = new ServerWebRequestFunctions.ServerWebRequestFactoryDelegate(this.RequestFactory);
-        this.RespFactoryDelegate = new ServerWebRequestFunctions.ServerResponseFactoryDelegate(this.ResponseFactory);
+        this.RespFactoryDelegate = new ServerWebRequestFunctions.ServerResponseFactoryDelegate(ResponseFactory);
         this.user_id = user_id;
         this.is_npc = is_npc;
     }

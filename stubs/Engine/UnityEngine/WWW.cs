@@ -38,7 +38,8 @@ namespace UnityEngine
 
 	public class WWW : YieldInstruction, IDisposable
 	{
-		static readonly HttpClient s_client = new HttpClient();
+		// Cookies are sent only as the caller's headers say; the local game-server stand-in (127.0.0.1) answers https with a self-signed certificate.
+		static readonly HttpClient s_client = new HttpClient(new HttpClientHandler { UseCookies = false, ServerCertificateCustomValidationCallback = (m, c, ch, e) => e == System.Net.Security.SslPolicyErrors.None || m.RequestUri.IsLoopback });
 
 		readonly string m_url;
 		Task m_task;
