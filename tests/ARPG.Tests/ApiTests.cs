@@ -109,4 +109,16 @@ public class ApiTests : IDisposable
 		Assert.False(dropOk);
 		Assert.Equal(1, dropRes.res_code);
 	}
+
+	[Fact]
+	public void AbortedRequestCallsNothing()
+	{
+		bool called = false;
+		ConnectBase conn = new ConnectBase();
+		conn.Request(CardListRequest.Create(), (ok, r) => called = true);
+		conn.Abort();
+		Assert.False(conn.IsConnecting);
+		Assert.False(Player.RunUntil(() => called, 200));
+		Assert.Single(m_Server.Log);
+	}
 }
