@@ -79,7 +79,7 @@ public class GameServer
 				byte[] body = new byte[length];
 				for (int n = 0; n < length;) n += stream.Read(body, n, length - n);
 				List<string> headers = new List<string>();
-				string reply = Route(line[1].Split('?')[0], headers);
+				string reply = Route(line[1], headers);
 				byte[] bytes = Encoding.UTF8.GetBytes(reply ?? "");
 				headers.Insert(0, reply == null ? "HTTP/1.1 404 Not Found" : "HTTP/1.1 200 OK");
 				headers.Add("Content-Type: application/json; charset=utf-8");
@@ -105,9 +105,10 @@ public class GameServer
 		return sb.ToString();
 	}
 
-	// The answers by path (one line per kind of path).
-	string Route(string path, List<string> headers)
+	// The answers by request target (path and query; one line per kind of path).
+	string Route(string target, List<string> headers)
 	{
+		string path = target.Split('?')[0];
 		if (path.EndsWith(".do")) return Api(Path.GetFileNameWithoutExtension(path), headers);
 		return null;
 	}
