@@ -25,7 +25,7 @@ public class ApiTests : IDisposable
 	{
 		string result = null;
 		ServerWebRequestFacade.Request(t => result = "rsp", t => result = "err", funcs, errmsg, errmsgFatal);
-		Assert.True(Player.RunUntil(() => result != null));
+		Assert.True(Player.RunUntil(() => result != null, 5000));
 		response = ServerWebAccessManager.Instance(ServerWebRequestFunctions.SERVER_TYPE.SIM).GetResponseData();
 		return result;
 	}
@@ -101,10 +101,10 @@ public class ApiTests : IDisposable
 		ConnectBase card = new ConnectBase();
 		card.Request(CardListRequest.Create(), (ok, r) => cardOk = ok);
 		Assert.True(card.IsConnecting);
-		Assert.True(Player.RunUntil(() => cardOk != null));
+		Assert.True(Player.RunUntil(() => cardOk != null, 5000));
 		Assert.False(card.IsConnecting);
 		new ConnectBase().Request(GuildDropRequest.Create(), (ok, r) => { dropOk = ok; dropRes = r; });
-		Assert.True(Player.RunUntil(() => dropOk != null));
+		Assert.True(Player.RunUntil(() => dropOk != null, 5000));
 		Assert.True(cardOk);
 		Assert.False(dropOk);
 		Assert.Equal(1, dropRes.res_code);
