@@ -17,6 +17,7 @@ public class ApiTests : IDisposable
 	public void Dispose()
 	{
 		Player.Reset();
+		NetworkContext.baseURL = null;
 		m_Server.Stop();
 	}
 
