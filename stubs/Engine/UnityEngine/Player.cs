@@ -177,6 +177,7 @@ namespace UnityEngine
 				foreach (MonoBehaviour b in live) if (b.isActiveAndEnabled && !b.m_destroyed && b.m_started) Message(b, "OnGUI");
 				RunCoroutines(true);
 				RunDestroys();
+				Input.EndFrame();
 			}
 			finally { s_inFrame = false; }
 			if (s_pendingScene != null)
