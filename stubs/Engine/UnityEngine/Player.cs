@@ -35,6 +35,7 @@ namespace UnityEngine
 		static readonly Dictionary<string, Action> s_scenes = new Dictionary<string, Action>();
 		static readonly List<string> s_sceneOrder = new List<string>();
 		static readonly Dictionary<string, MethodInfo> s_methods = new Dictionary<string, MethodInfo>();
+		static readonly HashSet<string> s_logged = new HashSet<string>();
 		static bool s_building;
 		static bool s_inFrame;
 		static string s_pendingScene;
@@ -369,9 +370,12 @@ namespace UnityEngine
 			return m;
 		}
 
+		// Logged as Unity does, and the loop goes on; the same exception at the same place is logged once.
 		static void LogException(Component c, string where, Exception e)
 		{
 			if (e is TargetInvocationException && e.InnerException != null) e = e.InnerException;
+			string at = c.GetType().Name + "." + where + ": " + e.GetType().Name + " " + e.Message;
+			if (!s_logged.Add(at)) return;
 			Console.WriteLine("Exception in " + c.GetType().Name + "." + where + " (" + c.name + "): " + e);
 		}
 
