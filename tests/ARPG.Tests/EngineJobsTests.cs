@@ -1,3 +1,4 @@
+using System.Collections.Generic;
 using System.Reflection;
 using UnityEngine;
 using Xunit;
@@ -30,5 +31,79 @@ public class EngineJobsTests
 		Player.Step(10);
 		Assert.True(go == null);
 		Assert.False(FadeOutIn.FadeNow);
+	}
+
+	[Fact]
+	public void ProceduralTweenPosMovesItsTargetFromStartToEndOverItsTime()
+	{
+		Player.Reset();
+		Transform target = new GameObject("Target").transform;
+		ProceduralTweenPos ptp = new ProceduralTweenPos(new Vector3(0f, 0f, 0f), new Vector3(100f, 50f, 0f), target);
+		int shown = 0, hidden = 0;
+		ProceduralTweenPos.PtpDlg onShown = () => shown++;
+		ProceduralTweenPos.PtpDlg onHidden = () => hidden++;
+
+		ptp.Activate(0.3f);
+		for (int i = 0; i < 8; i++)	// 8 of the 9 frames of 0.3 s
+		{
+			Player.Step(1);
+			Assert.True(ptp.Step(onShown, onHidden));
+		}
+		Assert.InRange(target.localPosition.x, 50f, 99.9f);
+		Assert.Equal(target.localPosition.x / 2f, target.localPosition.y, 3);
+		Assert.Equal(0, shown);
+		for (int i = 0; i < 2; i++)
+		{
+			Player.Step(1);
+			ptp.Step(onShown, onHidden);
+		}
+		Assert.Equal(new Vector3(100f, 50f, 0f), target.localPosition);
+		Assert.Equal(1, shown);
+		Assert.False(ptp.Step(onShown, onHidden));
+
+		ptp.Deactivate(0.3f);
+		for (int i = 0; i < 12; i++)
+		{
+			Player.Step(1);
+			ptp.Step(onShown, onHidden);
+		}
+		Assert.Equal(Vector3.zero, target.localPosition);
+		Assert.Equal(1, hidden);
+	}
+
+	static void PressSelect(float seconds)
+	{
+		Input.SetKey(KeyCode.Return, true);
+		KeyboardGamepad.Step();
+		Player.Step(Mathf.RoundToInt(seconds * 30f));
+		KeyboardGamepad.Step();
+		Input.SetKey(KeyCode.Return, false);
+		KeyboardGamepad.Step();
+		Player.Step(1);
+	}
+
+	[Fact]
+	public void KeyboardGamepadSendsSelectToTheTopOfItsFocusStack()
+	{
+		Player.Reset();
+		KeyboardGamepad.CleanCb();
+		List<string> got = new List<string>();
+		KeyboardGamepad.Event under = new KeyboardGamepad.Event();
+		under.mSelectBtnCb = () => got.Add("under");
+		KeyboardGamepad.Event top = new KeyboardGamepad.Event();
+		top.mSelectBtnCb = () => got.Add("top");
+		top.mSelectBtnDelayCb = () => got.Add("top long");
+		KeyboardGamepad.push(under);
+		KeyboardGamepad.push(top);
+
+		PressSelect(0.1f);
+		Assert.Equal(new[] { "top" }, got);
+		PressSelect(0.7f);		// held past 0.5 s: the long-press callback, not the short one
+		Assert.Equal(new[] { "top", "top long" }, got);
+
+		KeyboardGamepad.pop();
+		PressSelect(0.1f);
+		Assert.Equal(new[] { "top", "top long", "under" }, got);
+		KeyboardGamepad.CleanCb();
 	}
 }
