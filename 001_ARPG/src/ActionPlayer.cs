@@ -726,9 +726,9 @@ public partial class ActionPlayer : Photon.MonoBehaviour
 		initShader();
 		ate = new AttackEffect (model.transform, dparam);
 		anim = model.GetComponent<Animation>();
-		AttackCollision.Offset ofst = (weapon_type == 1) ? AttackCollision.Offset.Type1
-			: (weapon_type == 2) ? AttackCollision.Offset.Type2
-			: AttackCollision.Offset.Normal;
+		AttackCollision.Offset ofst = (weapon_type == 1) ? AttackCollision.Offset.Sword
+			: (weapon_type == 2) ? AttackCollision.Offset.Hammer
+			: AttackCollision.Offset.None;
 		acol = new AttackCollision (model.transform, hit_attack, Layer.ID.PlayerAttack, ofst);
 		if (weapon_type == 1) {
 			acol.setDefaultScale(new Vector3(1.0f, 1.17f, 1.0f));

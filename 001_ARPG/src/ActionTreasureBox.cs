@@ -3,6 +3,7 @@ using UnityEngine;
 using System.Collections.Generic;
 using ARPG.ResourceManager;
 using ARPG.Action;
+using Define = ARPG.Action.Define;
 
 public class ActionTreasureBox : MonoBehaviour
 {

@@ -32,7 +32,7 @@ namespace ARPG.Action
 			int i = 0;
 			while( true ) {
 				string s = string.Format( "ac{0}", i );
-				Transform a = Utility.FindChild( t, s );
+				Transform a = global::Utility.FindChild( t, s );
 				if( a != null ) {
 					GameObject o = a.gameObject;
 					o.layer = (int)layer_id;
