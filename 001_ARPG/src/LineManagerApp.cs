@@ -1,0 +1,6 @@
+/// <summary>
+/// このアプリのLINE管理(キットのLineManagerをそのまま使う).
+/// </summary>
+public class LineManagerApp : LineManager
+{
+}
