@@ -51,7 +51,7 @@ namespace Dcs
 						byte l2 = (byte)(modNumByte >> 8);
 						ms.Insert( 0, l1 );
 						ms.Insert( 0, l2 );
-						ms.Add( 0x82 );
+						ms.Insert( 0, 0x82 );
 					}
 					else
 					{
@@ -125,12 +125,14 @@ namespace Dcs
 				const int add_len = 117;
 				var collected = new List<byte>();
 				
-				for( int ofs=0; ofs<data.Length; ofs+=add_len )
+				var src = Encoding.UTF8.GetBytes(data);
+				for( int ofs=0; ofs<src.Length; ofs+=add_len )
 				{
-					int remain = data.Length-ofs;
-					var temp   = data.Substring( ofs, remain > add_len ? add_len : remain );
+					int remain = src.Length-ofs;
+					var temp   = new byte[ remain > add_len ? add_len : remain ];
+					Array.Copy( src, ofs, temp, 0, temp.Length );
 					
-					byte[] bytes = RSA.Encrypt( Encoding.UTF8.GetBytes(temp), false );
+					byte[] bytes = RSA.Encrypt( temp, false );
 					
 					for( int i=0, l=bytes.Length; i < l; i++ )
 					{
@@ -178,9 +180,9 @@ namespace Dcs
 				}
 				
 				var client = RSA.org;
-				const int decrypt_len = 128;
+				int decrypt_len = client.KeySize / 8;
 				var bytes = Convert.FromBase64String( data.Replace("_", "/") );
-				var res   = string.Empty;
+				var res   = new List<byte>();
 				
 				for( int ofs=0; ofs<bytes.Length; ofs+=decrypt_len )
 				{
@@ -189,9 +191,9 @@ namespace Dcs
 					var temp = new byte[len];
 					Array.Copy( bytes, ofs, temp, 0, len );
 	
-					res += Encoding.UTF8.GetString(client.Decrypt( temp, false ));
+					res.AddRange(client.Decrypt( temp, false ));
 				}
-				return res;
+				return Encoding.UTF8.GetString(res.ToArray());
 			}
 			return null;
 		}

@@ -2,7 +2,6 @@
 /// HTTP通信処理管理クラス(UniWebライブラリ版)
 /// </summary>
 using UnityEngine;
-using UnityRawDeflate;
 
 namespace Dorbetor
 {

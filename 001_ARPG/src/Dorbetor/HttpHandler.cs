@@ -4,7 +4,6 @@
 using UnityEngine;
 using System;
 using System.Collections.Generic;
-using UnityRawDeflate;
 
 namespace Dorbetor
 {
@@ -39,6 +38,7 @@ namespace Dorbetor
 			work.mForm = new Dictionary<string, string>(mForm);
 			work.mCacheKey = mCacheKey;
 			work.mTimeout = mTimeout;
+			work.mIsAbsolute = mIsAbsolute;
 			
 			return work;
 		}

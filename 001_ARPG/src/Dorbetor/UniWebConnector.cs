@@ -4,7 +4,6 @@
 using UnityEngine;
 using System;
 using System.Collections.Generic;
-using UnityRawDeflate;
 
 namespace Dorbetor
 {
