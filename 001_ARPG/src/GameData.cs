@@ -1,3 +1,5 @@
+using System.Collections.Generic;
+
 /// <summary>
 /// ゲーム全体の定義とデータ.
 /// </summary>
@@ -10,5 +12,94 @@ public class GameData
 	{
 		public string assetbundleServer = string.Empty;	// アセットバンドルのサーバ(host:port)
 		public int assetbundleVersion = 0;				// アセットバンドルの版数
+	}
+
+	// ナビキャラの種類 (NaviCharaDef と同じ ID)
+	public enum NAVI_CHARA_TYPE
+	{
+		PHARMACY = 1,
+		MATERIAL = 2,
+		MAGIC = 3,
+		TRAIN = 4,
+		EVO = 5,
+		ADDON = 6,
+		MISSION_LIST = 7,
+		MISSION_CLEAR = 8,
+		SHOP = 9,
+		RARE_STONE = 10,
+		EVENT1 = 11,
+		EVENT2 = 12,
+		CP_PURCHASE = 13,
+		ARTIFACT = 14,
+		GRAND_BATTLE = 15,
+		GUILD_SHOP = 17,
+	}
+
+	// お知らせ・バナーを押したときの動作
+	public enum BANNER_ACTION
+	{
+		NONE = 0,
+		WEB,
+		WEB_VIEW,
+		GACHA,
+		SP_DUNGEON,
+		MULTI_DUNGEON,
+		FRIEND_DUNGEON,
+		DUNGEON_INFO,
+		GROUP_CHAT,
+		LINE_INVITE,
+		LINE_WEB,
+		CP_PURCHASE,
+		SHOP,
+		TRADE_SPIRIT,
+		TRADE_CHANGE,
+		TRADE_ACCEPT,
+		GUILD_SHOP,
+		MISSION,
+		TRAIN,
+		EVO,
+		ADDON,
+		PHARMACY,
+		MAGIC,
+		FRIEND,
+		PICKUP_USER,
+	}
+
+	// ホームの交換メニュー
+	public class TradeMenu
+	{
+		public int type;
+		public int eventId;
+		public string name;
+	}
+
+	// ナビキャラ
+	public class NaviChara
+	{
+		public class Message
+		{
+			public int eventId;
+			public string message;
+			public string fileVoice;
+		}
+
+		public string fileChara;
+		// セリフの切り替え時間(秒)
+		public float voiceTime;
+		public List<Message> messageList = new List<Message>();
+
+		// event_id のセリフ
+		public List<Message> messages(int _eventId)
+		{
+			List<Message> list = new List<Message>();
+			foreach (Message mes in messageList)
+			{
+				if (mes.eventId == _eventId)
+				{
+					list.Add(mes);
+				}
+			}
+			return list;
+		}
 	}
 }

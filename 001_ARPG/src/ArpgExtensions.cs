@@ -1,0 +1,72 @@
+using UnityEngine;
+
+// Transform / GameObject の検索の拡張.
+public static class ArpgExtensions
+{
+	// 子孫を名前(またはパス)で深く探す. 見つからなければ Find の結果.
+	public static Transform BrutalFind(this Transform tr, string name, bool includeInactive = true)
+	{
+		Transform found = FindDeep(tr, name, includeInactive);
+		if (found != null)
+		{
+			return found;
+		}
+		return tr.Find(name);
+	}
+
+	public static Transform BrutalFind(this GameObject go, string name, bool includeInactive = true)
+	{
+		return go.transform.BrutalFind(name, includeInactive);
+	}
+
+	static Transform FindDeep(Transform tr, string name, bool includeInactive)
+	{
+		for (int i = 0; i < tr.childCount; i++)
+		{
+			Transform child = tr.GetChild(i);
+			if (!includeInactive && !child.gameObject.activeSelf)
+			{
+				continue;
+			}
+			string path = name;
+			int slash = name.IndexOf('/');
+			if (slash >= 0)
+			{
+				path = name.Substring(0, slash);
+			}
+			if (child.name == path)
+			{
+				if (slash < 0)
+				{
+					return child;
+				}
+				Transform rest = child.Find(name.Substring(slash + 1));
+				if (rest != null)
+				{
+					return rest;
+				}
+			}
+			Transform found = FindDeep(child, name, includeInactive);
+			if (found != null)
+			{
+				return found;
+			}
+		}
+		return null;
+	}
+
+	public static T GetSafeComponent<T>(this Transform tr) where T : Component
+	{
+		T comp = tr.GetComponent<T>();
+		if (comp == null)
+		{
+			Debug.LogError(tr.name + " has no " + typeof(T).Name);
+		}
+		return comp;
+	}
+
+	public static T GetSafeComponent<T>(this GameObject go) where T : Component
+	{
+		return go.transform.GetSafeComponent<T>();
+	}
+}

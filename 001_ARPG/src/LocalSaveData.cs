@@ -1,0 +1,51 @@
+using UnityEngine;
+
+// 端末に保存する設定 (PlayerPrefs).
+public class LocalSaveData : Singleton<LocalSaveData>
+{
+	public enum CamCtrlDir
+	{
+		Normal,
+		Opposite,
+	}
+
+	// 操作タイプ (0:オート 1:マニュアル 2:スワイプ)
+	public int m_controlType;
+	// カメラのスワイプ操作
+	public bool m_CamControl;
+	// カメラの操作方向
+	public CamCtrlDir m_CamCtrlDir;
+	// カメラの操作速度
+	public float m_CamCtrlSpd;
+	// ホーム呼び出しを受ける
+	public bool allowHomeCall;
+	// 音量
+	public float m_soundVolBgm;
+	public float m_soundVolSe;
+	public float m_soundVolVoice;
+
+	public LocalSaveData()
+	{
+		m_controlType = PlayerPrefs.GetInt("controlType", 0);
+		m_CamControl = PlayerPrefs.GetInt("camControl", 1) == 1;
+		m_CamCtrlDir = (CamCtrlDir)PlayerPrefs.GetInt("camCtrlDir", (int)CamCtrlDir.Normal);
+		m_CamCtrlSpd = PlayerPrefs.GetFloat("camCtrlSpd", 0.5f);
+		allowHomeCall = PlayerPrefs.GetInt("allowHomeCall", 1) == 1;
+		m_soundVolBgm = PlayerPrefs.GetFloat("soundVolBgm", 1.0f);
+		m_soundVolSe = PlayerPrefs.GetFloat("soundVolSe", 1.0f);
+		m_soundVolVoice = PlayerPrefs.GetFloat("soundVolVoice", 1.0f);
+	}
+
+	public void Save()
+	{
+		PlayerPrefs.SetInt("controlType", m_controlType);
+		PlayerPrefs.SetInt("camControl", m_CamControl ? 1 : 0);
+		PlayerPrefs.SetInt("camCtrlDir", (int)m_CamCtrlDir);
+		PlayerPrefs.SetFloat("camCtrlSpd", m_CamCtrlSpd);
+		PlayerPrefs.SetInt("allowHomeCall", allowHomeCall ? 1 : 0);
+		PlayerPrefs.SetFloat("soundVolBgm", m_soundVolBgm);
+		PlayerPrefs.SetFloat("soundVolSe", m_soundVolSe);
+		PlayerPrefs.SetFloat("soundVolVoice", m_soundVolVoice);
+		PlayerPrefs.Save();
+	}
+}

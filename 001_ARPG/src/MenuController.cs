@@ -1,0 +1,22 @@
+// メニューシーンの画面切り替え.
+public class MenuController : Base
+{
+	public enum MODE
+	{
+		NO,
+		TRAIN,
+		EVOLUTION,
+		ADDON,
+		PHARMACY,
+		MAGIC,
+		EQUIP,
+		GACHA,
+		ITEM_SHOP,
+		RARE_CHANGE,
+		EVENT_CHANGE,
+		EVENT_REWARD,
+	}
+
+	// シーン読み込み後に開く画面
+	public static MODE mInitModeRedirect = MODE.NO;
+}

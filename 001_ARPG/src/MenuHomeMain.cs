@@ -1,0 +1,23 @@
+// ホーム画面.
+public class MenuHomeMain : Base
+{
+	// 交換メニューの何番目を開くか (-1: 指定なし)
+	public static int tradeMenuIdx = -1;
+
+	// 交換メニューのボタン順の画面 (MenuHomeSubExchange.ShopType の順)
+	static readonly MenuController.MODE[] SHOP_MODES =
+	{
+		MenuController.MODE.ITEM_SHOP,
+		MenuController.MODE.RARE_CHANGE,
+		MenuController.MODE.EVENT_CHANGE,
+		MenuController.MODE.EVENT_REWARD,
+	};
+
+	// 交換メニューのボタン: その画面でメニューシーンを開き直す.
+	public void PressOpenShopBtn(int _idx)
+	{
+		tradeMenuIdx = _idx;
+		MenuController.mInitModeRedirect = SHOP_MODES[System.Math.Min(_idx, SHOP_MODES.Length - 1)];
+		Dorbetor.Scene.LoadLevel("Menu", false);
+	}
+}

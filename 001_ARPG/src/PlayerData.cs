@@ -1,0 +1,127 @@
+using System;
+using System.Collections.Generic;
+
+// プレイヤーのデータ (サーバーの返答から作る).
+public class PlayerData
+{
+	// 基本データ
+	public class Basic
+	{
+		public int tutorialStep;
+		// サーバー時刻と端末時刻の差(秒)
+		public long serverTimeDiff;
+
+		// 現在のサーバー時刻 (UnixTime秒)
+		public long now()
+		{
+			return DateTimeOffset.UtcNow.ToUnixTimeSeconds() + serverTimeDiff;
+		}
+	}
+
+	// ホームのお知らせ
+	public class PubInfo
+	{
+		public string name;
+		public GameData.BANNER_ACTION action;
+		public string actionValue;
+	}
+
+	public class HomePub
+	{
+		public List<PubInfo> infoList = new List<PubInfo>();
+	}
+
+	// ホーム呼び出し (参加募集)
+	public class HomePopup
+	{
+		public enum ACT
+		{
+			NO,
+			JOIN,
+			TICKET,
+		}
+
+		public ACT action;
+		public string actorName;
+		public string questName;
+		public long roomId;
+
+		public HomePopup()
+		{
+		}
+
+		public HomePopup(HomePopup _src)
+		{
+			action = _src.action;
+			actorName = _src.actorName;
+			questName = _src.questName;
+			roomId = _src.roomId;
+		}
+	}
+
+	// グループチャットの新着
+	public class ChatPopup
+	{
+		public long tid;
+		public string msg;
+
+		public ChatPopup()
+		{
+		}
+
+		public ChatPopup(ChatPopup _src)
+		{
+			tid = _src.tid;
+			msg = _src.msg;
+		}
+	}
+
+	// LINE の URL スキームから来た呼び出し
+	public class LinePopup
+	{
+		public string value;
+		public string cId;
+		public string serial;
+
+		public LinePopup()
+		{
+		}
+
+		public LinePopup(LinePopup _src)
+		{
+			value = _src.value;
+			cId = _src.cId;
+			serial = _src.serial;
+		}
+	}
+
+	// 工房
+	public class Factory
+	{
+		public int lv;
+		public int createNum;
+		public long createEndTime;
+	}
+
+	// ログインボーナス
+	public class LoginBonusItem
+	{
+		public int stdId;
+		public int num;
+	}
+
+	public class LoginBonus
+	{
+		public int month;
+		public int loginNum;
+		public string message;
+		public List<LoginBonusItem> itemList = new List<LoginBonusItem>();
+	}
+
+	// 引き継ぎ情報
+	public class TakeOverInfo
+	{
+		public string id;
+		public long limitTime;
+	}
+}
