@@ -1,4 +1,4 @@
-// ホーム画面.
+// ホーム画面: 開くときにホームのデータを取り, 交換メニューとログインボーナスを出す.
 public class MenuHomeMain : Base
 {
 	// 交換メニューの何番目を開くか (-1: 指定なし)
@@ -12,6 +12,32 @@ public class MenuHomeMain : Base
 		MenuController.MODE.EVENT_CHANGE,
 		MenuController.MODE.EVENT_REWARD,
 	};
+
+	public MenuHomeSubExchange m_subExchange;
+	public MenuLoginBonus m_loginBonus;
+
+	void Awake()
+	{
+		RequestManager requestManager = MonoSingleton<RequestManager>.GetInstance();
+		requestManager.RequestPlayerBasic();
+		requestManager.RequestHome(SetSubExchange);
+		requestManager.RequestLoginBonus(OpenLoginBonus);
+	}
+
+	void SetSubExchange()
+	{
+		m_subExchange.homeMain = this;
+		m_subExchange.Set(Singleton<UserStatus>.GetInstance().tradeMenus);
+	}
+
+	// 今日のログインボーナスがあれば出す.
+	void OpenLoginBonus()
+	{
+		if (Singleton<UserStatus>.GetInstance().playerLoginBonus.loginNum > 0)
+		{
+			m_loginBonus.SetBegin();
+		}
+	}
 
 	// 交換メニューのボタン: その画面でメニューシーンを開き直す.
 	public void PressOpenShopBtn(int _idx)

@@ -18,6 +18,12 @@ public class PlayerData
 		}
 	}
 
+	// 使用中のキャラクター
+	public class Actor
+	{
+		public string name = string.Empty;
+	}
+
 	// ホームのお知らせ
 	public class PubInfo
 	{

@@ -1,4 +1,5 @@
 using UnityEngine;
+using System.Collections.Generic;
 
 /// <summary>
 /// 画面からのサーバリクエストの窓口.
@@ -40,5 +41,277 @@ public class RequestManager : MonoSingleton<RequestManager>
 		m_isEnableMasterData = false;
 		PlayerPrefs.DeleteKey(MASTER_DATA_HASH_KEY);
 		PlayerPrefs.Save();
+	}
+
+	//------------------------------------------------------------
+	// ホーム(Menuシーン)のリクエスト.
+	//------------------------------------------------------------
+
+	// ポップアップの問い合わせ間隔の既定値(秒).
+	private const float HOME_POPUP_SPAN = 30.0f;
+	private const float CHAT_POPUP_SPAN = 10.0f;
+
+	private bool m_isHomePopupRequesting = false;
+	private float m_nextHomePopupTime = 0.0f;
+	private bool m_isChatPopupRequesting = false;
+	private float m_nextChatPopupTime = 0.0f;
+	private long m_chatPopupPreTime = 0;
+
+	// 送って、応答が来たら成功ならonOk、失敗ならエラーウィンドウを出してresultCb(false).
+	private void SendHome(ServerWebRequestFunctions funcs, bool isOrder, System.Action<ServerWebResponse> onOk, voidBoolDlg resultCb)
+	{
+		++m_requestCount;
+		if (isOrder)
+		{
+			++m_orderRequestCount;
+		}
+		ServerWebRequestFacade.Request(
+			delegate(SERVER_TYPE type)
+			{
+				ServerWebResponse res = ServerWebAccessManager.Instance(type).GetResponseData();
+				EndHome(isOrder);
+				onOk(res);
+				if (resultCb != null)
+				{
+					resultCb(true);
+				}
+			},
+			delegate(SERVER_TYPE type)
+			{
+				ServerWebResponse res = ServerWebAccessManager.Instance(type).GetResponseData();
+				EndHome(isOrder);
+				MonoSingleton<CommonWindow>.GetInstance().Open(res, null);
+				if (resultCb != null)
+				{
+					resultCb(false);
+				}
+			},
+			funcs);
+	}
+
+	private void EndHome(bool isOrder)
+	{
+		--m_requestCount;
+		if (isOrder)
+		{
+			--m_orderRequestCount;
+		}
+	}
+
+	// プレイヤー基本データ(チュートリアル段階、工房、サーバ時刻).
+	public void RequestPlayerBasic()
+	{
+		SendHome(UserBasicDataRequest.Create(), false, delegate(ServerWebResponse res)
+		{
+			SSvPlayerBasicData data = ((UserBasicDataResponse)res).player_basic;
+			UserStatus userStatus = Singleton<UserStatus>.GetInstance();
+			userStatus.playerBasic.tutorialStep = data.tutorial_step;
+			userStatus.playerBasic.serverTimeDiff = data.serverTime - System.DateTimeOffset.UtcNow.ToUnixTimeSeconds();
+			SetFactory(data.factory_chemist);
+			SetFactory(data.factory_magic);
+		}, null);
+	}
+
+	private void SetFactory(SSvPlayerDataFactory data)
+	{
+		if (data == null || data.type == 0)
+		{
+			return;
+		}
+		PlayerData.Factory factory = new PlayerData.Factory();
+		factory.lv = data.lv;
+		factory.createNum = data.create_num;
+		factory.createEndTime = data.create_end_time;
+		Singleton<UserStatus>.GetInstance().playerFactories[data.type] = factory;
+	}
+
+	// ホーム(交換メニュー).
+	public void RequestHome(RequestCb cb)
+	{
+		SendHome(HomeRequest.Create(), false, delegate(ServerWebResponse res)
+		{
+			HomeResponse home = (HomeResponse)res;
+			UserStatus userStatus = Singleton<UserStatus>.GetInstance();
+			userStatus.tradeMenus.Clear();
+			if (home.shop_menu != null)
+			{
+				foreach (SSvShopType shop in home.shop_menu)
+				{
+					GameData.TradeMenu menu = new GameData.TradeMenu();
+					menu.type = shop.type;
+					menu.eventId = shop.event_id;
+					menu.name = shop.button;
+					userStatus.tradeMenus.Add(menu);
+				}
+			}
+			if (cb != null)
+			{
+				cb();
+			}
+		}, null);
+	}
+
+	// ログインボーナス.
+	public void RequestLoginBonus(RequestCb cb)
+	{
+		SendHome(LoginBonusRequest.Create(), false, delegate(ServerWebResponse res)
+		{
+			SSvLoginBonus data = ((LoginBonusResponse)res).login_bonus_data;
+			PlayerData.LoginBonus bonus = new PlayerData.LoginBonus();
+			bonus.month = data.month;
+			bonus.loginNum = data.login_num;
+			bonus.message = data.message == null ? string.Empty : data.message;
+			if (data.item_list != null)
+			{
+				foreach (SSvLoginBonusItem item in data.item_list)
+				{
+					PlayerData.LoginBonusItem bonusItem = new PlayerData.LoginBonusItem();
+					bonusItem.stdId = item.stdid;
+					bonusItem.num = item.num;
+					bonus.itemList.Add(bonusItem);
+				}
+			}
+			Singleton<UserStatus>.GetInstance().playerLoginBonus = bonus;
+			if (cb != null)
+			{
+				cb();
+			}
+		}, null);
+	}
+
+	// ホーム呼び出し(参加中のゲーム). 間隔をあけて問い合わせる.
+	public void RequestPlayerHomePopup()
+	{
+		if (m_isHomePopupRequesting || Time.time < m_nextHomePopupTime)
+		{
+			return;
+		}
+		m_isHomePopupRequesting = true;
+		SendHome(MatchingFindCurrentStatusRequest.Create(), false, delegate(ServerWebResponse res)
+		{
+			MatchingFindCurrentStatusResponse status = (MatchingFindCurrentStatusResponse)res;
+			m_isHomePopupRequesting = false;
+			m_nextHomePopupTime = Time.time + (status.reload_time > 0 ? status.reload_time : HOME_POPUP_SPAN);
+			if (status.room_id != 0 && !string.IsNullOrEmpty(status.actor_name))
+			{
+				PlayerData.HomePopup popup = new PlayerData.HomePopup();
+				popup.action = PlayerData.HomePopup.ACT.JOIN;
+				popup.actorName = status.actor_name;
+				popup.questName = status.quest_name;
+				popup.roomId = status.room_id;
+				Singleton<UserStatus>.GetInstance().playerHomePopup = popup;
+			}
+		}, delegate(bool success)
+		{
+			m_isHomePopupRequesting = false;
+			if (!success)
+			{
+				m_nextHomePopupTime = Time.time + HOME_POPUP_SPAN;
+			}
+		});
+	}
+
+	// グループチャットの新着. 間隔をあけて問い合わせる.
+	public void RequestChatPopup()
+	{
+		if (m_isChatPopupRequesting || Time.time < m_nextChatPopupTime)
+		{
+			return;
+		}
+		m_isChatPopupRequesting = true;
+		SendHome(ChatPopupRequest.Create(m_chatPopupPreTime), false, delegate(ServerWebResponse res)
+		{
+			ChatPopupResponse chat = (ChatPopupResponse)res;
+			m_isChatPopupRequesting = false;
+			m_nextChatPopupTime = Time.time + (chat.reloadTime > 0 ? chat.reloadTime : CHAT_POPUP_SPAN);
+			if (!string.IsNullOrEmpty(chat.msg) && chat.time > m_chatPopupPreTime)
+			{
+				m_chatPopupPreTime = chat.time;
+				PlayerData.ChatPopup popup = new PlayerData.ChatPopup();
+				popup.tid = chat.tid;
+				popup.msg = chat.msg;
+				Singleton<UserStatus>.GetInstance().chatPopup = popup;
+			}
+		}, delegate(bool success)
+		{
+			m_isChatPopupRequesting = false;
+			if (!success)
+			{
+				m_nextChatPopupTime = Time.time + CHAT_POPUP_SPAN;
+			}
+		});
+	}
+
+	// 引き継ぎ情報.
+	public void RequestTakeoverInfo(System.Action<PlayerData.TakeOverInfo> cb)
+	{
+		SendHome(CommonGetAccountTransferInfoRequest.Create(), false, delegate(ServerWebResponse res)
+		{
+			CommonGetAccountTransferInfoResponse info = (CommonGetAccountTransferInfoResponse)res;
+			PlayerData.TakeOverInfo takeOver = new PlayerData.TakeOverInfo();
+			takeOver.id = info.transfer_id;
+			takeOver.limitTime = info.limit_time;
+			Singleton<UserStatus>.GetInstance().takeOverInfo = takeOver;
+			cb(takeOver);
+		}, null);
+	}
+
+	// チャットの定型文.
+	public void RequestMsgSetting()
+	{
+		SendHome(PresetListRequest.Create(), false, delegate(ServerWebResponse res)
+		{
+			string[] datas = ((PresetListResponse)res).datas;
+			string[] msgs = Singleton<UserStatus>.GetInstance().mPresetMsgs;
+			for (int i = 0; i < msgs.Length; i++)
+			{
+				msgs[i] = datas != null && i < datas.Length ? datas[i] : string.Empty;
+			}
+		}, null);
+	}
+
+	public void RequestOrderEditMsgSetting(voidBoolDlg cb, int[] ids, string[] messages)
+	{
+		SendHome(PresetEditRequest.Create(ids, messages), true, delegate(ServerWebResponse res)
+		{
+			string[] msgs = Singleton<UserStatus>.GetInstance().mPresetMsgs;
+			for (int i = 0; i < ids.Length; i++)
+			{
+				msgs[ids[i] - 1] = messages[i];
+			}
+		}, cb);
+	}
+
+	// 自動発言.
+	public void RequestAutoWords(RequestCb cb)
+	{
+		SendHome(AutowordsListRequest.Create(), false, delegate(ServerWebResponse res)
+		{
+			SSvAutoWord[] awords = ((AutowordsListResponse)res).awords;
+			List<SSvAutoWord> words = Singleton<UserStatus>.GetInstance().mAutoWords;
+			words.Clear();
+			if (awords != null)
+			{
+				words.AddRange(awords);
+			}
+			if (cb != null)
+			{
+				cb();
+			}
+		}, null);
+	}
+
+	public void RequestOrderEditAutoWords(voidBoolDlg cb, int[] ids, string[] titles, string[] msgs, int[] toggles)
+	{
+		SendHome(AutowordsEditRequest.Create(ids, titles, msgs, toggles), true, delegate(ServerWebResponse res)
+		{
+			List<SSvAutoWord> words = Singleton<UserStatus>.GetInstance().mAutoWords;
+			for (int i = 0; i < ids.Length && i < words.Count; i++)
+			{
+				words[i].title = titles[i];
+				words[i].msg = msgs[i];
+				words[i].toggle = toggles[i];
+			}
+		}, cb);
 	}
 }
