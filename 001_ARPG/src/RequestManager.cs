@@ -66,7 +66,7 @@ public class RequestManager : MonoSingleton<RequestManager>
 			++m_orderRequestCount;
 		}
 		ServerWebRequestFacade.Request(
-			delegate(SERVER_TYPE type)
+			delegate(ServerWebRequestFunctions.SERVER_TYPE type)
 			{
 				ServerWebResponse res = ServerWebAccessManager.Instance(type).GetResponseData();
 				EndHome(isOrder);
@@ -76,7 +76,7 @@ public class RequestManager : MonoSingleton<RequestManager>
 					resultCb(true);
 				}
 			},
-			delegate(SERVER_TYPE type)
+			delegate(ServerWebRequestFunctions.SERVER_TYPE type)
 			{
 				ServerWebResponse res = ServerWebAccessManager.Instance(type).GetResponseData();
 				EndHome(isOrder);
