@@ -10,7 +10,14 @@ static class Program
 	{
 		string scene = args.Length > 0 ? args[0] : "Title";
 
-		// The game-server stand-in is started here (branch `start`), and its address handed to the Boot setting.
+		// The game-server stand-in, unless a server address is given in the Boot setting.
+		GameServer server = null;
+		if (string.IsNullOrEmpty(Environment.GetEnvironmentVariable(Boot.SERVER_ADDR_ENV)))
+		{
+			server = GameServer.Start();
+			Environment.SetEnvironmentVariable(Boot.SERVER_ADDR_ENV, new Uri(server.BaseUrl).Authority);
+			Console.WriteLine("GameServer stand-in on " + server.BaseUrl);
+		}
 
 		Scenes.Register();
 		Player.LoadScene(scene);
@@ -39,6 +46,7 @@ static class Program
 			else if (cmd.Length > 0) Console.WriteLine("commands: tap <path>, frames <n>, dump, scene <name>, quit");
 			if (Player.QuitRequested) break;
 		}
+		if (server != null) server.Stop();
 		return 0;
 	}
 

@@ -16,8 +16,9 @@ public class SoundManager : MonoSingleton<SoundManager>
 	public const string VOL_SE = "vol_se";
 	public const string VOL_VOICE = "vol_voice";
 
-	// アセットバンドル上の音の置き場.
+	// アセットバンドル上の音の置き場と拡張子.
 	private const string AB_FOLDER = "Sound/";
+	private const string AB_EXT = ".ogg";
 
 	public enum PlayMode
 	{
@@ -81,7 +82,7 @@ public class SoundManager : MonoSingleton<SoundManager>
 		src.audio.pitch = pitch;
 		src.audio.loop = loop;
 		AudioSource audio = src.audio;
-		AssetbundleLoader2.getInstance().Load(AB_FOLDER + file, (Object obj) =>
+		AssetbundleLoader2.getInstance().Load(AB_FOLDER + file + AB_EXT, (Object obj) =>
 		{
 			// 読み込み中に別の音に替わっていたら鳴らさない.
 			if (src.file != file)
@@ -109,7 +110,7 @@ public class SoundManager : MonoSingleton<SoundManager>
 	// 先に読み込んでおく.
 	public void PreLoadAb(string file)
 	{
-		AssetbundleLoader2.getInstance().Load(AB_FOLDER + file, null);
+		AssetbundleLoader2.getInstance().Load(AB_FOLDER + file + AB_EXT, null);
 	}
 
 	public void Stop(string key)

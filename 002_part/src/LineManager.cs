@@ -1,10 +1,6 @@
-using LGCoreUnityHelper;
-using Useful;
 using LGCoreLite;
 using System;
-using SingleFramework;
 using UnityEngine;
-using SysUIProject.SysUI;
 
 public abstract class LineManager : SingletonBase<LineManager>
 {

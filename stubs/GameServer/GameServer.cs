@@ -111,6 +111,7 @@ public class GameServer
 		string path = target.Split('?')[0];
 		if (path.EndsWith(".do")) return Api(Path.GetFileNameWithoutExtension(path), headers);
 		if (path.StartsWith("/dcs/connector/")) return DcsConnector.Reply(BaseUrl);
+		if (path.StartsWith("/AssetBundle/")) return "";	// a blank asset bundle
 		return null;
 	}
 

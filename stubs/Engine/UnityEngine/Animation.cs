@@ -51,11 +51,17 @@ namespace UnityEngine
 	{
 		Dictionary<string, AnimationState> m_states = new Dictionary<string, AnimationState>();
 		string m_playing;
+		float m_playStart;	// Time.time at Play: a clip that does not loop stops after its length
 
 		public AnimationClip clip { get; set; }
 		public bool playAutomatically { get; set; } = true;
 		public WrapMode wrapMode { get; set; }
-		public bool isPlaying { get { return m_playing != null; } }
+		public bool isPlaying { get { return m_playing != null && Running(this[m_playing]); } }
+
+		bool Running(AnimationState s)
+		{
+			return wrapMode == WrapMode.Loop || s.wrapMode == WrapMode.Loop || s.clip.wrapMode == WrapMode.Loop || Time.time - m_playStart < s.length;
+		}
 
 		public AnimationState this[string name]
 		{
@@ -83,6 +89,7 @@ namespace UnityEngine
 			if (name == null) return false;
 			this[name].time = 0f;
 			m_playing = name;
+			m_playStart = Time.time;
 			return true;
 		}
 		public void CrossFade(string name) { Play(name); }
@@ -93,11 +100,11 @@ namespace UnityEngine
 		public AnimationState CrossFadeQueued(string name) { Play(name); return this[name]; }
 		public void Stop() { m_playing = null; }
 		public void Stop(string name) { if (m_playing == name) m_playing = null; }
-		public bool IsPlaying(string name) { return m_playing == name; }
+		public bool IsPlaying(string name) { return m_playing == name && isPlaying; }
 		public void Sample() { }
 		public void Rewind() { foreach (AnimationState st in m_states.Values) st.time = 0f; }
 		public IEnumerator GetEnumerator() { return new List<AnimationState>(m_states.Values).GetEnumerator(); }
-		public override string DumpInfo() { return m_playing != null ? "anim " + m_playing : null; }
+		public override string DumpInfo() { return isPlaying ? "anim " + m_playing : null; }
 	}
 
 	public class RuntimeAnimatorController : Object

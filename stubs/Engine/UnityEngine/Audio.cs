@@ -22,6 +22,7 @@ namespace UnityEngine
 
 		public void Play() { m_playing = clip != null; }
 		public void Play(ulong delay) { Play(); }
+		public void PlayDelayed(float delay) { Play(); }
 		public void PlayOneShot(AudioClip c) { }
 		public void PlayOneShot(AudioClip c, float volumeScale) { }
 		public void Stop() { m_playing = false; }

@@ -847,7 +847,7 @@ namespace UnityEngine
 				return;
 			}
 			sb.Append(path);
-			foreach (Component c in g.m_components)
+			foreach (Component c in g.m_components.ToArray())
 			{
 				if (c.m_destroyed) continue;
 				string info = null;
