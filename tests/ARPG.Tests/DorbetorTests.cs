@@ -35,12 +35,14 @@ public class DorbetorTests : IDisposable
 	}
 
 	// Http.connect with a handler; steps frames until a callback came; returns "loaded:<body>" or "error:<code>".
-	static string Connect(string connector, string baseUrl, string url)
+	static string Connect(string connector, string baseUrl, string url, bool absolute = false)
 	{
 		Dorbetor.Http.Init(Factory(connector));
 		Dorbetor.Http.base_url = baseUrl;
 		string result = null;
-		Dorbetor.Http.connect(new HttpHandler(url, -1, data => result = "loaded:" + Encoding.UTF8.GetString(data), (code, hdl) => result = "error:" + code));
+		var handler = new HttpHandler(url, -1, data => result = "loaded:" + Encoding.UTF8.GetString(data), (code, hdl) => result = "error:" + code);
+		handler.isAbsoluteUrl = absolute;
+		Dorbetor.Http.connect(handler);
 		Assert.True(Player.RunUntil(() => result != null, 5000));
 		return result;
 	}
@@ -59,25 +61,49 @@ public class DorbetorTests : IDisposable
 	[InlineData("UniWeb", "error:408")]
 	public void HttpConnectCallsErrorOnARefusedPort(string connector, string expected)
 	{
+		Assert.Equal(expected, Connect(connector, "http://127.0.0.1:" + ClosedPort() + "/", "Probe.do"));
+	}
+
+	[Fact]
+	public void HttpConnectSendsAnAbsoluteUrlAsItIs()
+	{
+		Assert.Equal("loaded:{\"res_code\":0}", Connect("WWW", "http://127.0.0.1:" + ClosedPort() + "/", m_Server.BaseUrl + "Probe.do", true));
+	}
+
+	static int ClosedPort()
+	{
 		var listener = new TcpListener(IPAddress.Loopback, 0);
 		listener.Start();
 		int port = ((IPEndPoint)listener.LocalEndpoint).Port;
 		listener.Stop();
-		Assert.Equal(expected, Connect(connector, "http://127.0.0.1:" + port + "/", "Probe.do"));
+		return port;
+	}
+
+	static ServerConnector.RetMes? Lookup(ServerConnector scon, string baseUrl)
+	{
+		Dorbetor.Http.Init(WWWConnector.Factory);
+		Dorbetor.Http.base_url = baseUrl;
+		ServerConnector.RetMes? mes = null;
+		scon.connections((m, s, code) => mes = m);
+		Assert.True(Player.RunUntil(() => mes != null, 5000));
+		return mes;
 	}
 
 	[Fact]
 	public void ServerConnectorGetsTheUrlFromTheDcsReply()
 	{
-		Dorbetor.Http.Init(WWWConnector.Factory);
-		Dorbetor.Http.base_url = m_Server.BaseUrl;
 		var scon = new ServerConnector();
-		ServerConnector.RetMes? mes = null;
-		scon.connections((m, s, code) => mes = m);
-		Assert.True(Player.RunUntil(() => mes != null, 5000));
-		Assert.Equal(ServerConnector.RetMes.SUCCESS, mes);
+		Assert.Equal(ServerConnector.RetMes.SUCCESS, Lookup(scon, m_Server.BaseUrl));
 		Assert.Equal(m_Server.BaseUrl, scon.ResultBaseUrl);
 		Assert.Contains(m_Server.Log, line => line.StartsWith("POST /dcs/connector/"));
+	}
+
+	[Fact]
+	public void ServerConnectorReportsSvErrorWhenTheServerIsDown()
+	{
+		var scon = new ServerConnector();
+		Assert.Equal(ServerConnector.RetMes.SVERROR, Lookup(scon, "http://127.0.0.1:" + ClosedPort() + "/"));
+		Assert.Null(scon.ResultBaseUrl);
 	}
 
 	[Fact]
