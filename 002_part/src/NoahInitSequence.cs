@@ -1,4 +1,3 @@
-using SingleFramework;
 using NoahUnity;
 
 public class NoahInitSequence : SingletonBase<NoahInitSequence>

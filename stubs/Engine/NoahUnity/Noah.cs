@@ -1,6 +1,6 @@
 // Stand-in for the NoahUnity ad SDK: connects at once and shows no ad. Each call answers as the
 // native side would, with a JSON message {"result":n,...} to the active NoahHandlerInterface
-// components: connect, commit and GUID succeed (the GUID is kept), banners, reward views and offers
+// components on the next frame: connect, commit and GUID succeed (the GUID is kept), banners, reward views and offers
 // fail (no ad).
 using UnityEngine;
 
@@ -45,8 +45,15 @@ namespace NoahUnity
 			foreach (MonoBehaviour mb in Object.FindObjectsOfType<MonoBehaviour>())
 			{
 				NoahHandlerInterface h = mb as NoahHandlerInterface;
-				if (h != null) call(h, "{\"result\":" + (int)result + extra + "}");
+				if (h != null) mb.StartCoroutine(Deliver(call, h, "{\"result\":" + (int)result + extra + "}"));
 			}
+		}
+
+		// The native side answers through UnitySendMessage, which arrives on a later frame.
+		static System.Collections.IEnumerator Deliver(System.Action<NoahHandlerInterface, string> call, NoahHandlerInterface h, string arg)
+		{
+			yield return null;
+			call(h, arg);
 		}
 
 		public void Connect(string consumerKey, string secretKey, string actionId)

@@ -1,6 +1,7 @@
 // Stand-in for UnityEngine.AndroidJavaClass/AndroidJavaObject (Unity is not served by any registry):
 // there is no Java here; calls do nothing and return defaults (a blank object where an object is asked),
-// or the answer set in Answers (stand-in only: the device's reply to a method name, for host and tests).
+// or the answer set in Answers (stand-in only: the device's reply to a method name, for host and tests);
+// Calls (stand-in only) keeps each void call made, as "method(arg,...)".
 using System;
 using System.Collections.Generic;
 
@@ -9,6 +10,7 @@ namespace UnityEngine
 	public class AndroidJavaObject : IDisposable
 	{
 		public static readonly Dictionary<string, object> Answers = new Dictionary<string, object>();
+		public static readonly List<string> Calls = new List<string>();
 
 		public AndroidJavaObject(string className, params object[] args) { }
 
@@ -20,7 +22,7 @@ namespace UnityEngine
 			return default(T);
 		}
 
-		public void Call(string methodName, params object[] args) { }
+		public void Call(string methodName, params object[] args) { Calls.Add(methodName + "(" + string.Join(",", args) + ")"); }
 		public T Call<T>(string methodName, params object[] args) { return Answer<T>(methodName); }
 		public void CallStatic(string methodName, params object[] args) { }
 		public T CallStatic<T>(string methodName, params object[] args) { return Answer<T>(methodName); }
