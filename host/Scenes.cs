@@ -7,6 +7,7 @@ static class Scenes
 	public static void Register()
 	{
 		Player.RegisterScene("Title", Title);
+		Player.RegisterScene("KitExample", KitExample.Build);
 	}
 
 	static void Title()
