@@ -1,5 +1,5 @@
 // Stand-in for Unity's Animation/Animator (Unity is not served by any registry): they hold clip names,
-// the playing clip and parameters; nothing moves.
+// the playing clip (its time runs with the frame clock) and parameters; nothing moves.
 using System.Collections;
 using System.Collections.Generic;
 
@@ -37,8 +37,15 @@ namespace UnityEngine
 	{
 		public string name { get; set; }
 		public AnimationClip clip { get; set; }
-		public float time { get; set; }
-		public float normalizedTime { get; set; }
+		internal float m_start;
+
+		// the state's time runs with the frame clock from Play (0) at its speed
+		public float time
+		{
+			get { return (Time.time - m_start) * speed; }
+			set { m_start = Time.time - (speed != 0f ? value / speed : 0f); }
+		}
+		public float normalizedTime { get { return time / length; } set { time = value * length; } }
 		public float speed { get; set; } = 1f;
 		public float length { get { return clip != null ? clip.length : 1f; } }
 		public float weight { get; set; }
@@ -55,7 +62,15 @@ namespace UnityEngine
 		public AnimationClip clip { get; set; }
 		public bool playAutomatically { get; set; } = true;
 		public WrapMode wrapMode { get; set; }
-		public bool isPlaying { get { return m_playing != null; } }
+		// a clip that does not loop stops playing once its length has run
+		public bool isPlaying { get { return m_playing != null && Running(m_playing); } }
+
+		bool Running(string name)
+		{
+			AnimationState s = this[name];
+			WrapMode w = s.wrapMode != WrapMode.Default ? s.wrapMode : (wrapMode != WrapMode.Default ? wrapMode : s.clip.wrapMode);
+			return w == WrapMode.Loop || w == WrapMode.PingPong || w == WrapMode.ClampForever || s.time < s.length;
+		}
 
 		public AnimationState this[string name]
 		{
@@ -93,11 +108,11 @@ namespace UnityEngine
 		public AnimationState CrossFadeQueued(string name) { Play(name); return this[name]; }
 		public void Stop() { m_playing = null; }
 		public void Stop(string name) { if (m_playing == name) m_playing = null; }
-		public bool IsPlaying(string name) { return m_playing == name; }
+		public bool IsPlaying(string name) { return m_playing == name && Running(name); }
 		public void Sample() { }
 		public void Rewind() { foreach (AnimationState st in m_states.Values) st.time = 0f; }
 		public IEnumerator GetEnumerator() { return new List<AnimationState>(m_states.Values).GetEnumerator(); }
-		public override string DumpInfo() { return m_playing != null ? "anim " + m_playing : null; }
+		public override string DumpInfo() { return isPlaying ? "anim " + m_playing : null; }
 	}
 
 	public class RuntimeAnimatorController : Object

@@ -10,6 +10,7 @@ namespace UnityEngine
 	public class AudioSource : Behaviour
 	{
 		bool m_playing;
+		float m_start;
 
 		public AudioClip clip { get; set; }
 		public float volume { get; set; } = 1f;
@@ -18,15 +19,15 @@ namespace UnityEngine
 		public bool mute { get; set; }
 		public bool playOnAwake { get; set; } = true;
 		public float time { get; set; }
-		public bool isPlaying { get { return m_playing; } }
+		public bool isPlaying { get { return m_playing && (loop || Time.time - m_start < clip.length); } }
 
-		public void Play() { m_playing = clip != null; }
+		public void Play() { m_playing = clip != null; m_start = Time.time; }
 		public void Play(ulong delay) { Play(); }
 		public void PlayOneShot(AudioClip c) { }
 		public void PlayOneShot(AudioClip c, float volumeScale) { }
 		public void Stop() { m_playing = false; }
 		public void Pause() { m_playing = false; }
-		public override string DumpInfo() { return m_playing && clip != null ? "playing " + clip.name : null; }
+		public override string DumpInfo() { return isPlaying ? "playing " + clip.name : null; }
 	}
 
 	public class AudioListener : Behaviour
