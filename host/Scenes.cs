@@ -7,6 +7,7 @@ public static class Scenes
 	public static void Register()
 	{
 		Player.RegisterScene("Title", Title);
+		Player.RegisterScene("KitExample", KitExample.Build);
 	}
 
 	// Title: TitleAct with the children it finds by path and the scene objects its fields point at; the
