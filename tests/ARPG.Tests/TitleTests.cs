@@ -1,0 +1,131 @@
+using System;
+using System.IO;
+using System.Net;
+using System.Net.Sockets;
+using UnityEngine;
+using Xunit;
+
+// Program start: the Title scene (TitleAct) as the host builds it, CommonWindow, AssetbundleLoader2, Boot.
+[Collection("Engine")]
+public class TitleTests : IDisposable
+{
+	GameServer m_Server = GameServer.Start();
+	string m_Prefs = Path.GetTempFileName();
+	string m_Addr = Environment.GetEnvironmentVariable(Boot.SERVER_ADDR_ENV);
+
+	public TitleTests()
+	{
+		Player.Reset();
+		PlayerPrefs.SetPath(m_Prefs);
+		Scenes.Register();
+		Environment.SetEnvironmentVariable(Boot.SERVER_ADDR_ENV, new Uri(m_Server.BaseUrl).Authority);
+	}
+
+	public void Dispose()
+	{
+		Boot.reboot(Boot.Reboot.Logout);
+		Dorbetor.Http.Destroy();
+		Player.Reset();
+		Environment.SetEnvironmentVariable(Boot.SERVER_ADDR_ENV, m_Addr);
+		m_Server.Stop();
+		File.Delete(m_Prefs);
+	}
+
+	static bool Shown(string path)
+	{
+		return GameObject.Find(path).activeInHierarchy;
+	}
+
+	static string Text(string path)
+	{
+		return GameObject.Find(path).GetComponent<UILabel>().text;
+	}
+
+	[Fact]
+	public void TitleShowsInitialWithoutAccountIdAndContinueWithOne()
+	{
+		Player.LoadScene("Title");
+		Player.Step(60);
+		Assert.False(Shown("TitleAct/Title"));	// logo still playing
+		Assert.True(Player.RunUntil(() => Shown("TitleAct/Title"), 400));
+		Assert.True(Shown("TitleAct/Title/TitlePanel/Btn_FirstStart"));
+		Assert.False(Shown("TitleAct/Touch Screen"));
+		Assert.Equal("", Text("TitleAct/Title/BottomRight/AcountID"));
+
+		string id = Boot.GetAccountID(true);
+		Player.LoadScene("Title");
+		Assert.True(Player.RunUntil(() => Shown("TitleAct/Title"), 400));
+		Assert.False(Shown("TitleAct/Title/TitlePanel/Btn_FirstStart"));
+		Assert.True(Shown("TitleAct/Touch Screen/Sprite"));
+		Assert.Equal("ID:" + id, Text("TitleAct/Title/BottomRight/AcountID"));
+	}
+
+	[Fact]
+	public void TapOnTheTouchScreenSkipsTheLogo()
+	{
+		Player.LoadScene("Title");
+		Player.Step(2);
+		Assert.True(Player.Tap("TitleAct/Touch Screen"));
+		Player.Step(1);
+		Assert.True(Shown("TitleAct/Title/TitlePanel/Btn_FirstStart"));
+	}
+
+	// Loads a bundle asset and returns how many times the server was asked for it so far.
+	int LoadCard()
+	{
+		bool loaded = false;
+		AssetbundleLoader2.getInstance().Load("Card/card_s_1.png", obj => loaded = obj is Texture2D);
+		Assert.True(Player.RunUntil(() => loaded, 2000));
+		lock (m_Server.Log) return m_Server.Log.FindAll(l => l.Contains("/Card/card_s_1.png")).Count;
+	}
+
+	[Fact]
+	public void ClearCacheAsksFirstThenClearsOnConfirm()
+	{
+		Player.LoadScene("Title");
+		Player.Step(2);
+		Player.Tap("TitleAct/Touch Screen");
+		Player.Step(1);
+		Assert.Equal(1, LoadCard());
+		Assert.Equal(1, LoadCard());	// kept
+
+		Assert.True(Player.Tap("TitleAct/Title/BottomLeft/BtnClearCache"));
+		Assert.Contains("(データ版数:1)", Text("CommonWindow/Window/Body"));
+		Assert.True(Player.Tap("CommonWindow/Window/Btn2"));	// back
+		Assert.False(MonoSingleton<CommonWindow>.GetInstance().GetActive());
+		Assert.Equal(1, LoadCard());
+
+		PlayerPrefs.SetString("MasterDataHash", "hash");
+		Player.Tap("TitleAct/Title/BottomLeft/BtnClearCache");
+		Assert.True(Player.Tap("CommonWindow/Window/Btn1"));	// clear
+		Assert.Equal("キャッシュを消去しました。", Text("CommonWindow/Window/Body"));
+		Assert.False(PlayerPrefs.HasKey("MasterDataHash"));
+		Assert.Equal(2, LoadCard());
+	}
+
+	[Fact]
+	public void BootFindsTheGameServerThroughDcs()
+	{
+		Boot.reboot(Boot.Reboot.Logout);
+		Boot.Init();
+		Assert.True(Player.RunUntil(Boot.isFinishedBoot, 2000));
+		Assert.Equal(m_Server.BaseUrl, NetworkContext.baseURL);
+		Assert.Equal(m_Server.BaseUrl, NetworkContext.commonURL);
+		Assert.Contains(m_Server.Log, l => l.Contains(" /dcs/connector/"));
+	}
+
+	[Fact]
+	public void BootDoesNotFinishOnAClosedPortAndShowsTheError()
+	{
+		TcpListener l = new TcpListener(IPAddress.Loopback, 0);
+		l.Start();
+		int port = ((IPEndPoint)l.LocalEndpoint).Port;
+		l.Stop();
+		Environment.SetEnvironmentVariable(Boot.SERVER_ADDR_ENV, "127.0.0.1:" + port);
+		Boot.reboot(Boot.Reboot.Logout);
+		Boot.Init();
+		Assert.True(Player.RunUntil(() => MonoSingleton<CommonWindow>.GetInstance().GetActive(), 2000));
+		Assert.False(Boot.isFinishedBoot());
+		Assert.Equal("通信エラー", Text("CommonWindow/Window/Head"));
+	}
+}
