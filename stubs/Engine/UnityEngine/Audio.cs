@@ -23,6 +23,7 @@ namespace UnityEngine
 
 		public void Play() { m_playing = clip != null; m_start = Time.time; }
 		public void Play(ulong delay) { Play(); }
+		public void PlayDelayed(float delay) { Play(); }
 		public void PlayOneShot(AudioClip c) { }
 		public void PlayOneShot(AudioClip c, float volumeScale) { }
 		public void Stop() { m_playing = false; }
