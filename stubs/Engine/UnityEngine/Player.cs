@@ -35,6 +35,7 @@ namespace UnityEngine
 		static readonly Dictionary<string, Action> s_scenes = new Dictionary<string, Action>();
 		static readonly List<string> s_sceneOrder = new List<string>();
 		static readonly Dictionary<string, MethodInfo> s_methods = new Dictionary<string, MethodInfo>();
+		static readonly HashSet<string> s_logged = new HashSet<string>();
 		static bool s_building;
 		static bool s_inFrame;
 		static string s_pendingScene;
@@ -177,6 +178,7 @@ namespace UnityEngine
 				foreach (MonoBehaviour b in live) if (b.isActiveAndEnabled && !b.m_destroyed && b.m_started) Message(b, "OnGUI");
 				RunCoroutines(true);
 				RunDestroys();
+				Input.EndFrame();
 			}
 			finally { s_inFrame = false; }
 			if (s_pendingScene != null)
@@ -368,9 +370,12 @@ namespace UnityEngine
 			return m;
 		}
 
+		// Logged as Unity does, and the loop goes on; the same exception at the same place is logged once.
 		static void LogException(Component c, string where, Exception e)
 		{
 			if (e is TargetInvocationException && e.InnerException != null) e = e.InnerException;
+			string at = c.GetType().Name + "." + where + ": " + e.GetType().Name + " " + e.Message;
+			if (!s_logged.Add(at)) return;
 			Console.WriteLine("Exception in " + c.GetType().Name + "." + where + " (" + c.name + "): " + e);
 		}
 
@@ -457,12 +462,12 @@ namespace UnityEngine
 		{
 			bool now = g.activeInHierarchy;
 			if (now == wasActive) return;
-			Activate(g, now);
+			Activate(g, now, true);
 		}
 
-		static void Activate(GameObject g, bool on)
+		static void Activate(GameObject g, bool on, bool top)
 		{
-			if (!g.m_activeSelf || g.m_destroyed) return;
+			if ((!top && !g.m_activeSelf) || g.m_destroyed) return;
 			foreach (Component c in g.m_components.ToArray())
 			{
 				MonoBehaviour b = c as MonoBehaviour;
@@ -483,7 +488,7 @@ namespace UnityEngine
 					StopCoroutines(b, null, null);
 				}
 			}
-			foreach (Transform t in g.transform) Activate(t.gameObject, on);
+			foreach (Transform t in g.transform) Activate(t.gameObject, on, false);
 		}
 
 		internal static void SetEnabled(Behaviour b, bool value)
@@ -523,7 +528,6 @@ namespace UnityEngine
 			e.obj = o;
 			e.time = Time.time + t;
 			s_destroys.Add(e);
-			if (!s_inFrame && t <= 0f) RunDestroys();
 		}
 
 		internal static void DestroyNow(Object o)
@@ -737,7 +741,7 @@ namespace UnityEngine
 					foreach (FieldInfo f in t.GetFields(BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic | BindingFlags.DeclaredOnly))
 					{
 						if (!f.IsPublic && !f.IsDefined(typeof(SerializeField), false)) continue;
-						if (f.IsNotSerialized || f.IsInitOnly || f.GetValue(c) != null) continue;
+						if (f.IsDefined(typeof(NonSerializedAttribute), false) || f.IsInitOnly || f.GetValue(c) != null) continue;
 						Type ft = f.FieldType;
 						if (ft.IsArray && IsSceneRef(ft.GetElementType()))
 							f.SetValue(c, Array.CreateInstance(ft.GetElementType(), 0));
