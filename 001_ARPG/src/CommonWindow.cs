@@ -117,10 +117,25 @@ public class CommonWindow : MonoSingleton<CommonWindow>
 		m_window.SetActive(true);
 	}
 
-	// サーバのエラー応答を出す.
+	// サーバのエラー応答を出す. メンテナンス中なら閉じたらタイトルへ戻る.
 	public void Open(ServerWebResponse res, CallBack cb)
 	{
-		Open(KEY_SERVER_ERROR, cb, null);
+		if (res.IsMaintenance())
+		{
+			Singleton<UserStatus>.GetInstance().isMaintenance = true;
+			Open(KEY_SERVER_ERROR, () =>
+			{
+				if (cb != null)
+				{
+					cb();
+				}
+				Boot.reboot(Boot.Reboot.Logout);
+			}, null);
+		}
+		else
+		{
+			Open(KEY_SERVER_ERROR, cb, null);
+		}
 		string msg = res.msg;
 		if (string.IsNullOrEmpty(msg) && res.exception != null)
 		{

@@ -12,6 +12,7 @@ public class TitleTests : IDisposable
 	GameServer m_Server = GameServer.Start();
 	string m_Prefs = Path.GetTempFileName();
 	string m_Addr = Environment.GetEnvironmentVariable(Boot.SERVER_ADDR_ENV);
+	string m_BaseUrl = NetworkContext.baseURL;
 
 	public TitleTests()
 	{
@@ -27,6 +28,8 @@ public class TitleTests : IDisposable
 		Dorbetor.Http.Destroy();
 		Player.Reset();
 		Environment.SetEnvironmentVariable(Boot.SERVER_ADDR_ENV, m_Addr);
+		NetworkContext.baseURL = NetworkContext.chatURL = NetworkContext.commonURL = NetworkContext.rootURL = m_BaseUrl;
+		Singleton<UserStatus>.GetInstance().isMaintenance = false;
 		m_Server.Stop();
 		File.Delete(m_Prefs);
 	}
@@ -101,6 +104,25 @@ public class TitleTests : IDisposable
 		Assert.Equal("キャッシュを消去しました。", Text("CommonWindow/Window/Body"));
 		Assert.False(PlayerPrefs.HasKey("MasterDataHash"));
 		Assert.Equal(2, LoadCard());
+	}
+
+	[Fact]
+	public void MaintenanceFromTheServerReturnsToATitleWithoutStartButtons()
+	{
+		NetworkContext.baseURL = m_Server.BaseUrl;
+		m_Server.Replies["UserBasicData"] = "{\"res_code\":-4,\"msg\":\"ただいまメンテナンス中です\"}";
+		MonoSingleton<RequestManager>.GetInstance().RequestPlayerBasic();
+		Assert.True(Player.RunUntil(() => MonoSingleton<CommonWindow>.GetInstance().GetActive(), 2000));
+		Assert.StartsWith("ただいまメンテナンス中です", Text("CommonWindow/Window/Body"));
+		Assert.True(Singleton<UserStatus>.GetInstance().isMaintenance);
+
+		Player.Tap("CommonWindow/Window/Btn1");
+		Player.Step(1);
+		Player.Tap("TitleAct/Touch Screen");
+		Player.Step(1);
+		Assert.True(Shown("TitleAct/Title"));
+		Assert.False(Shown("TitleAct/Title/TitlePanel/Btn_FirstStart"));
+		Assert.False(Shown("TitleAct/Title/BottomLeft/BtnClearCache"));
 	}
 
 	[Fact]
