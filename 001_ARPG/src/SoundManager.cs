@@ -40,9 +40,15 @@ public class SoundManager : MonoSingleton<SoundManager>
 	private List<AudioSource> m_oneTimes = new List<AudioSource>();
 	private AudioSource m_se = null;
 
+	// 端末に保存した音量で始める.
 	void Awake()
 	{
+		LocalSaveData save = Singleton<LocalSaveData>.GetInstance();
+		m_volumes[VOL_BGM] = save.m_soundVolBgm;
+		m_volumes[VOL_SE] = save.m_soundVolSe;
+		m_volumes[VOL_VOICE] = save.m_soundVolVoice;
 		m_se = gameObject.AddComponent<AudioSource>();
+		m_se.volume = save.m_soundVolSe;
 	}
 
 	// キーに音量があればそれを、無ければ音量名の音量.
@@ -128,7 +134,7 @@ public class SoundManager : MonoSingleton<SoundManager>
 	{
 		AudioClip clip = Resources.Load(path, typeof(AudioClip)) as AudioClip;
 		m_se.pitch = pitch;
-		m_se.PlayOneShot(clip, GetVolume(VOL_SE, VOL_SE) * volume);
+		m_se.PlayOneShot(clip, volume);
 	}
 
 	public void PlayDelayed(string path, float delay)
@@ -141,7 +147,7 @@ public class SoundManager : MonoSingleton<SoundManager>
 	{
 		AudioSource audio = gameObject.AddComponent<AudioSource>();
 		audio.clip = Resources.Load(path, typeof(AudioClip)) as AudioClip;
-		audio.volume = GetVolume(VOL_SE, VOL_SE) * m_se.volume;
+		audio.volume = GetVolume(VOL_SE, VOL_SE);
 		audio.PlayDelayed(delay);
 		m_oneTimes.Add(audio);
 	}
