@@ -107,7 +107,6 @@ public static class Boot
 		Dorbetor.Log.d("Boot reboot:" + type);
 		s_step = STEP.NONE;
 		s_connector = null;
-		AppButtonManager.getInstance().unlock();
 		Dorbetor.Scene.LoadLevel("Title", false);
 	}
 }

@@ -126,6 +126,19 @@ public class TitleTests : IDisposable
 	}
 
 	[Fact]
+	public void SoundVolumeOfAKeyGoesBeforeItsVolumeName()
+	{
+		SoundManager sm = SoundManager.GetInstance();
+		AudioSource voice = sm.Play("voiceTest", SoundManager.VOL_VOICE, "voice_home_1", 1f, 1f, false, SoundManager.PlayMode.Normal, 0f);
+		sm.SetVolume(SoundManager.VOL_VOICE, 0.5f);
+		sm.ResetSoundSourceVolume(SoundManager.VOL_VOICE);
+		Assert.Equal(0.5f, voice.volume);
+		sm.SetVolume("voiceTest", 0.2f);
+		sm.ResetSoundSourceVolume(SoundManager.VOL_VOICE);
+		Assert.Equal(0.2f, voice.volume);
+	}
+
+	[Fact]
 	public void BootFindsTheGameServerThroughDcs()
 	{
 		Boot.reboot(Boot.Reboot.Logout);
