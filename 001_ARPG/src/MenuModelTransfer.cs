@@ -1,21 +1,5 @@
 using UnityEngine;
-using SoftGear.Strix.Constants;
-using SoftGear.Strix.Client.Core;
-using SoftGear.Strix.Client.Photon;
-using SoftGear.Strix.Net.Photon;
-using SoftGear.Strix.Client.Core.Log;
-using SoftGear.Strix.Iface;
-using SoftGear.Strix.Client.Core.Enum;
 using System;
-using Ionic.Zlib;
-using SoftGear.Strix.Client.Core.Log.Listener;
-using SoftGear.Strix.Client.Core.Log.Appender;
-using SoftGear.Strix.Unity;
-using SoftGear.Strix.Net.Web.Rest.Dto;
-using UnityEngine.SocialPlatforms;
-using SoftGear.Strix.Net.Web.Soap.Dto;
-using SoftGear.Strix.Client.Photon.Lib;
-using SoftGear.Strix.Client.Core.Authenticate.TokenBoy;
 
 
 
