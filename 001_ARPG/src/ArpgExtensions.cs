@@ -69,4 +69,15 @@ public static class ArpgExtensions
 	{
 		return go.transform.GetSafeComponent<T>();
 	}
+
+	// パスで子を探す. 無ければエラーを出す.
+	public static Transform SafeFind(this Transform tr, string path)
+	{
+		Transform found = tr.Find(path);
+		if (found == null)
+		{
+			Debug.LogError(tr.name + " has no child " + path);
+		}
+		return found;
+	}
 }

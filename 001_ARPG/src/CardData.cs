@@ -9,4 +9,50 @@ public class CardData
 
 	public TYPE type;
 	public int stdId;
+
+	// 属性 (サーバの attr)
+	public enum ATTRIBUTE
+	{
+		NO,
+		FIRE,
+		WATER,
+		WIND,
+		LIGHT,
+		DARK,
+		NEUTRAL,
+		INVALID,
+	}
+
+	// 属性ごとの有利な属性 (火←水←風←火, 光⇔闇, 無属性はなし)
+	public static readonly ATTRIBUTE[] AdvantageAttrs =
+	{
+		ATTRIBUTE.INVALID,
+		ATTRIBUTE.WATER,
+		ATTRIBUTE.WIND,
+		ATTRIBUTE.FIRE,
+		ATTRIBUTE.DARK,
+		ATTRIBUTE.LIGHT,
+		ATTRIBUTE.INVALID,
+		ATTRIBUTE.INVALID,
+	};
+
+	// 属性名のテキストリソースのキー
+	public static readonly string[] AttrNameTexts =
+	{
+		"AttrNameNo",
+		"AttrNameFire",
+		"AttrNameWater",
+		"AttrNameWind",
+		"AttrNameLight",
+		"AttrNameDark",
+		"AttrNameNeutral",
+		"AttrNameNo",
+	};
+
+	// 装備したアクターの戦力
+	public class ActorParam
+	{
+		public int actorScore;
+		public ATTRIBUTE weaponAttr;
+	}
 }

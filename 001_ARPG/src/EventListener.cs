@@ -68,4 +68,7 @@ public class EventListener : MonoBehaviour
 			}
 		}
 	}
+
+	// 長押しで詳細を出すアイテム
+	public ItemData mItemData;
 }

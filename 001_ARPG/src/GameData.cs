@@ -102,4 +102,23 @@ public class GameData
 			return list;
 		}
 	}
+
+	// シークエンスチュートリアルを見た・遊んだ印
+	public enum SEQ_TUTORIAL_FLAG
+	{
+		SHOW_BOOST,
+		PLAY_BOOST,
+		SHOW_DUN_SINGLE,
+		SHOW_DUN_MULTI,
+		SHOW_DUN_SPECIAL,
+		PLAY_DUN_MULTI,
+		PLAY_DUN_SPECIAL,
+		SHOW_EVO,
+	}
+
+	// プレイヤーランク (レベルごとの経験値・スタミナ上限) とスタミナの回復秒 (マスターデータ)
+	public static List<SSvPlayerRank> playerRank = new List<SSvPlayerRank>();
+	public static int stpHealSec = 0;
+	// スタミナ全回復に使うCP (マスターデータ)
+	public static int stpRecoverCp = 0;
 }

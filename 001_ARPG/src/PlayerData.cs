@@ -130,4 +130,55 @@ public class PlayerData
 		public string id;
 		public long limitTime;
 	}
+
+	// プレイヤーの状態 (レベル・経験値・スタミナ・ブースト)
+	public class State
+	{
+		public int level;
+		public int exp;
+		// 次のレベルに必要な経験値
+		public int expMax;
+		public int money;
+		public int cp;
+		// ブースト終了時刻 (UnixTime秒) とタイトル
+		public long boostTime;
+		public string boostTitle;
+		// スタミナ: stpTime の時点で stpVal, stpHealSec 秒ごとに 1 回復, stpMax まで
+		public int stpVal;
+		public long stpTime;
+		public int stpMax;
+		public long stpHealSec;
+
+		// 今のスタミナ
+		public int stpNow
+		{
+			get
+			{
+				if (stpVal >= stpMax || stpHealSec <= 0)
+				{
+					return stpVal;
+				}
+				long stp = stpVal + Utility.GetElapSec(stpTime) / stpHealSec;
+				return (int)Math.Min(stp, stpMax);
+			}
+		}
+
+		public float stpRate
+		{
+			get { return stpMax > 0 ? Math.Min(1.0f, (float)stpNow / stpMax) : 0.0f; }
+		}
+	}
+
+	// エリア
+	public class Area
+	{
+		public string title;
+		public string fileBg;
+	}
+
+	// 装備中のアクター (セットごとの戦力)
+	public class ActorEquiped
+	{
+		public List<CardData.ActorParam> sheet = new List<CardData.ActorParam>();
+	}
 }

@@ -314,4 +314,225 @@ public class RequestManager : MonoSingleton<RequestManager>
 			}
 		}, cb);
 	}
+
+	//------------------------------------------------------------
+	// マップ(Mapシーン)のリクエスト.
+	//------------------------------------------------------------
+
+	// STP回復の即時回復魔法の種類.
+	private const int CP_IMMEDIATE_STP = 1;
+
+	// マスターデータ(プレイヤーランク、スタミナ回復秒、即時回復のCP、開放コンテンツ).
+	public void RequestMasterData(RequestCb cb = null)
+	{
+		SendHome(GetBaseDataRequest.Create(0, 0, 1), false, delegate(ServerWebResponse res)
+		{
+			GetBaseDataResponse data = (GetBaseDataResponse)res;
+			GameData.playerRank.Clear();
+			if (data.player_rank_list != null)
+			{
+				GameData.playerRank.AddRange(data.player_rank_list);
+			}
+			GameData.stpHealSec = data.sv_def.stp_heal_sec;
+			if (data.cp_immediate_list != null)
+			{
+				foreach (SSvCpImmediate cpImmediate in data.cp_immediate_list)
+				{
+					if (cpImmediate.type == CP_IMMEDIATE_STP)
+					{
+						GameData.stpRecoverCp = cpImmediate.value;
+					}
+				}
+			}
+			UserStatus userStatus = Singleton<UserStatus>.GetInstance();
+			if (data.menu_list != null)
+			{
+				foreach (SSvMenuInfo menu in data.menu_list)
+				{
+					userStatus.openContents[menu.id] = menu.enable_flag != 0;
+				}
+			}
+			m_isEnableMasterData = true;
+			if (cb != null)
+			{
+				cb();
+			}
+		}, null);
+	}
+
+	// プレイヤーの状態 (ホームの応答の state). 上限はプレイヤーランクから.
+	public void RequestPlayerState(RequestCb cb = null)
+	{
+		SendHome(HomeRequest.Create(), false, delegate(ServerWebResponse res)
+		{
+			HomeResponse home = (HomeResponse)res;
+			SSvPlayerState data = home.state;
+			UserStatus userStatus = Singleton<UserStatus>.GetInstance();
+			userStatus.playerBasic.serverTimeDiff = home.server_time - System.DateTimeOffset.UtcNow.ToUnixTimeSeconds();
+			PlayerData.State state = new PlayerData.State();
+			state.level = data.level;
+			state.exp = data.exp;
+			state.money = data.money;
+			state.cp = data.cp;
+			state.boostTime = data.boost_time;
+			state.boostTitle = data.boost_title;
+			state.stpVal = data.stp_val;
+			state.stpTime = data.stp_time;
+			state.stpHealSec = GameData.stpHealSec;
+			foreach (SSvPlayerRank rank in GameData.playerRank)
+			{
+				if (rank.rank == data.level)
+				{
+					state.expMax = rank.exp;
+					state.stpMax = rank.stp;
+				}
+			}
+			userStatus.playerState = state;
+			if (cb != null)
+			{
+				cb();
+			}
+		}, null);
+	}
+
+	// 所持アイテム.
+	public void RequestItemStock(RequestCb cb = null)
+	{
+		SendHome(ItemListRequest.Create(), false, delegate(ServerWebResponse res)
+		{
+			SSvItemData[] list = ((ItemListResponse)res).list;
+			Dictionary<int, ItemData> stock = new Dictionary<int, ItemData>();
+			if (list != null)
+			{
+				foreach (SSvItemData data in list)
+				{
+					ItemData item = new ItemData();
+					item.stdId = data.std_id;
+					item.type = (ItemData.TYPE)data.type;
+					item.name = data.name;
+					item.num = data.num;
+					item.flavorText = data.flavor_text == null ? string.Empty : data.flavor_text;
+					item.fileIconS = "Item/item_" + data.std_id + "_s.png";
+					stock[item.stdId] = item;
+				}
+			}
+			Singleton<UserStatus>.GetInstance().itemStock = stock;
+			if (cb != null)
+			{
+				cb();
+			}
+		}, null);
+	}
+
+	// ワールドのエリア.
+	public void RequestQuestArea(int _worldId, RequestCb cb = null)
+	{
+		SendHome(QuestAreaRequest.Create(_worldId, 0), false, delegate(ServerWebResponse res)
+		{
+			SSvQuestArea[] list = ((QuestAreaResponse)res).area_data_list;
+			Dictionary<int, PlayerData.Area> areas = new Dictionary<int, PlayerData.Area>();
+			if (list != null)
+			{
+				foreach (SSvQuestArea data in list)
+				{
+					PlayerData.Area area = new PlayerData.Area();
+					area.title = data.title;
+					area.fileBg = data.file_bg;
+					areas[data.area_id] = area;
+				}
+			}
+			Singleton<UserStatus>.GetInstance().playerAreas[_worldId] = areas;
+			if (cb != null)
+			{
+				cb();
+			}
+		}, null);
+	}
+
+	// エリアのダンジョン.
+	public void RequestQuestDungeon(int _worldId, int _areaId, RequestCb cb = null)
+	{
+		SendHome(QuestDungeonRequest.Create(_worldId, _areaId, 0), false, delegate(ServerWebResponse res)
+		{
+			SSvQuestDungeon[] list = ((QuestDungeonResponse)res).dungeon_data_list;
+			List<Quest.Dungeon> dungeons = Singleton<UserStatus>.GetInstance().mapDungeons;
+			dungeons.Clear();
+			if (list != null)
+			{
+				foreach (SSvQuestDungeon data in list)
+				{
+					dungeons.Add(new Quest.Dungeon(data));
+				}
+			}
+			if (cb != null)
+			{
+				cb();
+			}
+		}, null);
+	}
+
+	// 参加募集中のダンジョン.
+	public void RequestQuestDungeonJoin(RequestCb cb = null)
+	{
+		SendHome(QuestDungeonJoinRequest.Create(0), false, delegate(ServerWebResponse res)
+		{
+			SSvQuestDungeonJoin[] list = ((QuestDungeonJoinResponse)res).dungeon_join_data_list;
+			List<Quest.DungeonJoin> joins = Singleton<UserStatus>.GetInstance().joinDungeons;
+			joins.Clear();
+			if (list != null)
+			{
+				foreach (SSvQuestDungeonJoin data in list)
+				{
+					joins.Add(new Quest.DungeonJoin(data));
+				}
+			}
+			if (cb != null)
+			{
+				cb();
+			}
+		}, null);
+	}
+
+	// ブーストアイテムを使う. 成功したらブースト時間を入れ、_isShowResult なら知らせる.
+	public void RequestOrderUseBoostItem(int _stdId, bool _isShowResult)
+	{
+		SendHome(BoostItemUseRequest.Create(_stdId), true, delegate(ServerWebResponse res)
+		{
+			BoostItemUseResponse boost = (BoostItemUseResponse)res;
+			UserStatus userStatus = Singleton<UserStatus>.GetInstance();
+			userStatus.playerState.boostTime = boost.boost_time;
+			userStatus.playerState.boostTitle = boost.boost_title;
+			ItemData item;
+			if (userStatus.itemStock.TryGetValue(_stdId, out item))
+			{
+				--item.num;
+			}
+			if (_isShowResult)
+			{
+				MonoSingleton<CommonWindow>.GetInstance().Open("MapUseBoostComplete", null);
+				MonoSingleton<CommonWindow>.GetInstance().SetBodyReplace("[name]", boost.boost_title);
+			}
+		}, null);
+	}
+
+	// CPでスタミナを全回復する.
+	public void SendRecoverStpRequest(RequestCb cb)
+	{
+		SendHome(UserRecoverApRequest.Create(CP_IMMEDIATE_STP), true, delegate(ServerWebResponse res)
+		{
+			if (((UserRecoverApResponse)res).is_success == 0)
+			{
+				return;
+			}
+			UserStatus userStatus = Singleton<UserStatus>.GetInstance();
+			PlayerData.State state = userStatus.playerState;
+			state.cp -= GameData.stpRecoverCp;
+			state.stpVal = state.stpMax;
+			state.stpTime = userStatus.playerBasic.now();
+			if (cb != null)
+			{
+				cb();
+			}
+		}, null);
+	}
 }

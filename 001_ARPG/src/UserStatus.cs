@@ -45,4 +45,45 @@ public class UserStatus : Singleton<UserStatus>
 		}
 		return null;
 	}
+
+	//------------------------------------------------------------
+	// マップ(Mapシーン)で読むもの.
+	//------------------------------------------------------------
+	public PlayerData.State playerState = null;
+	// 所持アイテム (stdId → アイテム)
+	public Dictionary<int, ItemData> itemStock = null;
+	// エリア (ワールドID → エリアID → エリア)
+	public Dictionary<int, Dictionary<int, PlayerData.Area>> playerAreas = new Dictionary<int, Dictionary<int, PlayerData.Area>>();
+	// 表示中エリアのダンジョン
+	public List<Quest.Dungeon> mapDungeons = new List<Quest.Dungeon>();
+	// 参加募集中のダンジョン
+	public List<Quest.DungeonJoin> joinDungeons = new List<Quest.DungeonJoin>();
+	public PlayerData.ActorEquiped actorEquiped = new PlayerData.ActorEquiped();
+	// 開放中のコンテンツ (メニューID → 開放)
+	public Dictionary<int, bool> openContents = new Dictionary<int, bool>();
+
+	public bool GetIsOpenContent(int _id)
+	{
+		bool open;
+		return openContents.TryGetValue(_id, out open) && open;
+	}
+
+	// 種類が _from から _to の所持アイテム.
+	public List<ItemData> CategorisedItemStock(ItemData.TYPE _from, ItemData.TYPE _to)
+	{
+		List<ItemData> list = new List<ItemData>();
+		foreach (ItemData item in itemStock.Values)
+		{
+			if (_from <= item.type && item.type <= _to && 0 < item.num)
+			{
+				list.Add(item);
+			}
+		}
+		return list;
+	}
+
+	public CardData.ActorParam GetEquipActorParam(int _idx)
+	{
+		return actorEquiped.sheet[_idx];
+	}
 }

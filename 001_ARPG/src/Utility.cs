@@ -50,4 +50,10 @@ public class Utility
 		}
 		return str;
 	}
+
+	// 時刻(UnixTime秒)からの経過秒.
+	public static long GetElapSec(long _time)
+	{
+		return Singleton<UserStatus>.GetInstance().playerBasic.now() - _time;
+	}
 }

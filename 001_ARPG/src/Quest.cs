@@ -1,0 +1,48 @@
+// クエスト (ダンジョンと参加募集).
+public class Quest
+{
+	// ダンジョン (QuestDungeon の応答から作る)
+	public class Dungeon
+	{
+		public int stdId;
+		public int worldId;
+		public int areaId;
+		public string title;
+		public CardData.ATTRIBUTE attr;
+		public int enemyLv;
+		// 推奨戦力 (有利属性の武器のとき)
+		public int recommendedAScore;
+		// 推奨戦力 (属性を問わないとき)
+		public int nonmachingRecommendedAScore;
+		// 消費スタミナ
+		public int stp;
+
+		public Dungeon(SSvQuestDungeon _data)
+		{
+			stdId = _data.dungeon_id;
+			worldId = _data.world_id;
+			areaId = _data.area_id;
+			title = _data.title;
+			attr = (CardData.ATTRIBUTE)_data.attr;
+			enemyLv = _data.enemy_level;
+			recommendedAScore = _data.enemy_level;
+			nonmachingRecommendedAScore = _data.unmached_recommended_tp;
+			stp = _data.stp;
+		}
+	}
+
+	// 参加募集中のダンジョン (QuestDungeonJoin の応答から作る)
+	public class DungeonJoin
+	{
+		public long ticketId;
+		public string actorName;
+		public Dungeon dungeon;
+
+		public DungeonJoin(SSvQuestDungeonJoin _data)
+		{
+			ticketId = _data.ticket_id;
+			actorName = _data.actor_name;
+			dungeon = new Dungeon(_data.dungeon);
+		}
+	}
+}
