@@ -7,6 +7,7 @@ public static class Scenes
 	public static void Register()
 	{
 		Player.RegisterScene("Title", Title);
+		Player.RegisterScene("Menu", Menu);
 	}
 
 	// Title: TitleAct with the children it finds by path and the scene objects its fields point at; the
@@ -60,5 +61,112 @@ public static class Scenes
 	static void Button(GameObject go, EventDelegate.Callback onClick)
 	{
 		EventDelegate.Add(go.AddComponent<UIButton>().onClick, onClick);
+	}
+	// Menu: the home panels under "MenuPanel" (UIRoot). Started here directly, it boots first (the Title/story
+	// flow has booted before it otherwise). Their opener (the menu controller) is not in the commit: the
+	// builder opens each panel through its own entry; MenuHomeMain loads the home data and opens the exchange
+	// menu and the login bonus itself.
+	static void Menu()
+	{
+		if (!Boot.isFinishedBoot())
+		{
+			Boot.Init();
+			Player.RunUntil(Boot.isFinishedBoot, 300);
+		}
+		Transform root = new GameObject("MenuPanel").transform;
+		root.gameObject.AddComponent<UIRoot>();
+
+		// Info ticker and the home call it opens.
+		MenuHomeInfo info = Panel<MenuHomeInfo>(root, "MenuHomeInfo");
+		info.m_textAnim = info.m_trTextBase.gameObject.AddComponent<TweenAlpha>();
+		info.m_homeCall.m_message = info.m_homeCall.transform.Find("Message").gameObject.AddComponent<UILabel>();
+		info.m_homeCall.gameObject.SetActive(false);
+		info.Init();
+		info.Show();
+
+		// Options.
+		MenuHomeControlSetting control = Panel<MenuHomeControlSetting>(root, "MenuHomeControlSetting");
+		control.gameObject.AddComponent<UIWidget>();
+		control.Init();
+		control.Activate(true);
+		new GameObject("MenuHomeSoundSetting").transform.parent = root;
+		root.Find("MenuHomeSoundSetting").gameObject.AddComponent<MenuHomeSoundSetting>();
+		new GameObject("MenuHomeInviRequestSetting").transform.parent = root;
+		root.Find("MenuHomeInviRequestSetting").gameObject.AddComponent<MenuHomeInviRequestSetting>();
+
+		// Chat presets and auto words.
+		MenuMsgSetting msg = Panel<MenuMsgSetting>(root, "MenuMsgSetting");
+		msg.Init();
+		msg.gameObject.SetActive(true);
+
+		// Facility badges (1: chemist, 2: magic).
+		for (int type = 1; type <= 2; type++)
+		{
+			MenuHomeFactory factory = Panel<MenuHomeFactory>(root, "Factory" + type);
+			factory.m_type = type;
+			factory.m_lv.m_lvClass10 = factory.m_lv.transform.Find("Lv10").GetComponent<UISprite>();
+			factory.m_lv.m_lvClass1 = factory.m_lv.transform.Find("Lv1").GetComponent<UISprite>();
+			factory.gameObject.SetActive(true);
+		}
+
+		// Exchange menu: one button the list grows from.
+		MenuHomeSubExchange exchange = Panel<MenuHomeSubExchange>(root, "SubExchange");
+		exchange.gameObject.AddComponent<UISprite>();
+		GameObject btn = new GameObject("Btn0");
+		btn.transform.parent = exchange.transform;
+		btn.AddComponent<UIButton>();
+		btn.AddComponent<BoxCollider>();
+		exchange.m_goList = new System.Collections.Generic.List<GameObject> { btn };
+		exchange.m_labelList1 = new System.Collections.Generic.List<UILabel> { btn.transform.Find("Str1").gameObject.AddComponent<UILabel>() };
+		exchange.m_labelList2 = new System.Collections.Generic.List<UILabel> { btn.transform.Find("Str2").gameObject.AddComponent<UILabel>() };
+		exchange.gameObject.SetActive(true);
+
+		// Login bonus card: 25 day icons, each with its three stamp animations.
+		MenuLoginBonus bonus = Panel<MenuLoginBonus>(root, "LoginBonus");
+		bonus.gameObject.AddComponent<UIWidget>();
+		Animation bonusAnim = bonus.gameObject.AddComponent<Animation>();
+		bonusAnim.clip = bonusAnim["MenuLoginBonus"].clip;
+		bonus.m_fairy.m_voiceText = bonus.m_fairy.transform.Find("Voice").gameObject.AddComponent<UILabel>();
+		bonus.m_iconList = new System.Collections.Generic.List<MenuLoginBonusIcon>();
+		for (int i = 0; i < 25; i++)
+		{
+			GameObject go = new GameObject("Icon" + (i + 1));
+			go.transform.parent = bonus.transform.Find("Frame");
+			go.SetActive(false);
+			MenuLoginBonusIcon icon = go.AddComponent<MenuLoginBonusIcon>();
+			icon.m_animList = new System.Collections.Generic.List<Animation>();
+			for (int j = 1; j <= 3; j++)
+			{
+				icon.m_animList.Add(go.transform.Find("Stamp" + j).gameObject.AddComponent<Animation>());
+			}
+			go.SetActive(true);
+			bonus.m_iconList.Add(icon);
+		}
+
+		// Account transfer page.
+		MenuModelTransfer transfer = Panel<MenuModelTransfer>(root, "MenuModelTransfer");
+		transfer.gameObject.AddComponent<UIWidget>();
+		transfer.Init();
+		transfer.Show();
+
+		// The home screen itself: loads the home data, then fills the exchange menu and opens the login bonus.
+		GameObject home = new GameObject("MenuHomeMain");
+		home.transform.parent = root;
+		home.SetActive(false);
+		MenuHomeMain main = home.AddComponent<MenuHomeMain>();
+		Object.DestroyImmediate(main.m_subExchange.gameObject);
+		Object.DestroyImmediate(main.m_loginBonus.gameObject);
+		main.m_subExchange = exchange;
+		main.m_loginBonus = bonus;
+		home.SetActive(true);
+	}
+
+	// A panel object under root, inactive, with its component (fields filled with placeholders).
+	static T Panel<T>(Transform root, string name) where T : Component
+	{
+		GameObject go = new GameObject(name);
+		go.transform.parent = root;
+		go.SetActive(false);
+		return go.AddComponent<T>();
 	}
 }
