@@ -8,6 +8,7 @@ public static class Scenes
 	{
 		Player.RegisterScene("Title", Title);
 		Player.RegisterScene("Menu", Menu);
+		Player.RegisterScene("Map", Map);
 	}
 
 	// Title: TitleAct with the children it finds by path and the scene objects its fields point at; the
@@ -168,5 +169,96 @@ public static class Scenes
 		go.transform.parent = root;
 		go.SetActive(false);
 		return go.AddComponent<T>();
+	}
+
+	// Map: MapController, the header MapBg, the boost picker MapBoostSel and the dungeon rows. Started here
+	// directly, it boots first (the Title/home flow has booted before it otherwise). The header's boost
+	// button opens the picker and its close button shuts it (as their UIButton onClick would in the scene);
+	// the row and boost prefabs sit under an inactive "Prefabs" holder.
+	static void Map()
+	{
+		if (!Boot.isFinishedBoot())
+		{
+			Boot.Init();
+			Player.RunUntil(Boot.isFinishedBoot, 300);
+		}
+		Transform prefabs = new GameObject("Prefabs").transform;
+		prefabs.gameObject.SetActive(false);
+
+		// A dungeon row: title, STP cost, the lock cover (off).
+		GameObject row = new GameObject("MapDungeonFrameTarget");
+		row.transform.parent = prefabs;
+		row.AddComponent<MapDungeonFrameTarget>();
+		row.AddComponent<UISprite>().spriteName = "map_dungeon_frame";
+		row.AddComponent<BoxCollider>();
+		Child(row, "Title").AddComponent<UILabel>();
+		Child(row, "Stp").AddComponent<UILabel>();
+		GameObject cover = Child(row, "LimitCover");
+		cover.AddComponent<BoxCollider>();
+		cover.SetActive(false);
+
+		// A boost item: frame button, use mark, title and count, text, icon.
+		GameObject item = new GameObject("MapBoostTarget");
+		item.transform.parent = prefabs;
+		MapBoostTarget target = item.AddComponent<MapBoostTarget>();
+		item.AddComponent<UISprite>().spriteName = "map_boost_frame";
+		item.AddComponent<UIButton>();
+		item.AddComponent<BoxCollider>();
+		target.m_goUseIcon = Use(target.m_goUseIcon, Child(item, "UseIcon"));
+		target.m_goUseIcon.AddComponent<UISprite>().spriteName = "map_boost_use";
+		Child(item, "TitleFrame").AddComponent<UISprite>();
+		Child(item.transform.Find("TitleFrame").gameObject, "Title").AddComponent<UILabel>();
+		Child(item.transform.Find("TitleFrame").gameObject, "Num").AddComponent<UILabel>();
+		Child(Child(item, "InfoFrame"), "Info").AddComponent<UILabel>();
+		target.m_goIcon = Use(target.m_goIcon, Child(item, "Icon"));
+		target.m_goIcon.AddComponent<UITexture>();
+
+		GameObject ctrlGo = new GameObject("MapController");
+		ctrlGo.SetActive(false);
+		MapController ctrl = ctrlGo.AddComponent<MapController>();
+
+		GameObject bgGo = new GameObject("MapBg");
+		bgGo.SetActive(false);
+		MapBg bg = bgGo.AddComponent<MapBg>();
+		bg.texBgSystem = new Texture2D(2, 2);
+		bg.texBgSystem.name = "map_bg_system";
+		ctrl.m_mapBg = (MapBg)Use(ctrl.m_mapBg, bg);
+
+		GameObject listGo = new GameObject("MapDungeonFrameList");
+		MapDungeonFrameList list = listGo.AddComponent<MapDungeonFrameList>();
+		list.m_prefab = Use(list.m_prefab, row);
+		ctrl.m_dungeonList = (MapDungeonFrameList)Use(ctrl.m_dungeonList, list);
+		GameObject categoryGo = new GameObject("MapDungeonCategory");
+		MapDungeonCategory category = categoryGo.AddComponent<MapDungeonCategory>();
+		category.m_prefab = Use(category.m_prefab, row);
+		ctrl.m_dungeonCategory = (MapDungeonCategory)Use(ctrl.m_dungeonCategory, category);
+
+		GameObject selGo = new GameObject("MapBoostSel");
+		selGo.SetActive(false);
+		MapBoostSel sel = selGo.AddComponent<MapBoostSel>();
+		GameObject boostListGo = Child(selGo, "MapBoostList");
+		MapBoostList boostList = boostListGo.AddComponent<MapBoostList>();
+		boostList.m_prefab = Use(boostList.m_prefab, item);
+		Child(boostListGo, "List");
+		Button(Child(selGo, "BtnClose"), sel.SetEnd);
+		Button(bgGo.transform.Find("Head/HomeInfo/Boost/BtnBoost").gameObject, sel.SetBegin);
+
+		ctrlGo.SetActive(true);
+		bgGo.SetActive(true);
+	}
+
+	// A new child object (not a placeholder).
+	static GameObject Child(GameObject parent, string name)
+	{
+		GameObject go = new GameObject(name);
+		go.transform.parent = parent.transform;
+		return go;
+	}
+
+	// Drops the blank placeholder component the engine filled a field with, for the scene's own.
+	static Component Use(Component placeholder, Component obj)
+	{
+		Object.DestroyImmediate(placeholder.gameObject);
+		return obj;
 	}
 }
