@@ -40,14 +40,20 @@ public class MapController : MonoBehaviour
 			rm.RequestMasterData();
 			yield return WaitRequest();
 		}
-		rm.RequestPlayerState();
+		m_loaded = 0;
+		rm.RequestPlayerState(Loaded);
 		yield return WaitRequest();
-		rm.RequestItemStock();
+		rm.RequestItemStock(Loaded);
 		yield return WaitRequest();
-		rm.RequestQuestArea(m_worldId);
+		rm.RequestQuestArea(m_worldId, Loaded);
 		yield return WaitRequest();
-		rm.RequestQuestDungeon(m_worldId, m_areaId);
+		rm.RequestQuestDungeon(m_worldId, m_areaId, Loaded);
 		yield return WaitRequest();
+		// 失敗したものがあればエラーウィンドウが出ている.
+		if (!rm.GetIsEnableMasterData() || m_loaded < 4)
+		{
+			yield break;
+		}
 
 		UserStatus us = Singleton<UserStatus>.GetInstance();
 		m_mapBg.SetData();
@@ -60,6 +66,13 @@ public class MapController : MonoBehaviour
 		m_mapBg.SetActiveBtnSingle(true);
 		m_dungeonList.SetData(us.mapDungeons);
 		m_step = STEP.DUNGEON_SEL;
+	}
+
+	private int m_loaded = 0;
+
+	private void Loaded()
+	{
+		++m_loaded;
 	}
 
 	private IEnumerator WaitRequest()

@@ -193,4 +193,16 @@ public class MapTests : IDisposable
 		Player.Tap("CommonWindow/Window/Btn1");
 		Assert.False(CpPurchase.visible);
 	}
+
+	[Fact]
+	public void AFailedLoadShowsTheErrorAndLeavesTheMapUnfilled()
+	{
+		m_Server.Replies["QuestDungeon"] = "{\"res_code\":2001,\"msg\":\"メンテナンス中のエリアです\"}";
+		Player.LoadScene("Map");
+		Assert.True(Player.RunUntil(() => MonoSingleton<CommonWindow>.GetInstance().GetActive(), 3000));
+		Player.Step(5);
+		Assert.StartsWith("メンテナンス中のエリアです", Text("CommonWindow/Window/Body"));
+		Assert.Equal(MapController.STEP.LOAD, GameObject.Find("MapController").GetComponent<MapController>().step);
+		Assert.Equal(0, GameObject.Find("MapDungeonFrameList").transform.childCount);
+	}
 }
