@@ -1,0 +1,200 @@
+using System;
+using System.IO;
+using System.Reflection;
+using UnityEngine;
+using Xunit;
+
+// Home (Menu scene) panels as the host builds them, against the game-server stand-in.
+[Collection("Engine")]
+public class HomeTests : IDisposable
+{
+	GameServer m_Server = GameServer.Start();
+	string m_Prefs = Path.GetTempFileName();
+	string m_Addr = Environment.GetEnvironmentVariable(Boot.SERVER_ADDR_ENV);
+
+	public HomeTests()
+	{
+		Player.Reset();
+		PlayerPrefs.SetPath(m_Prefs);
+		Scenes.Register();
+		Environment.SetEnvironmentVariable(Boot.SERVER_ADDR_ENV, new Uri(m_Server.BaseUrl).Authority);
+		Fresh<UserStatus>();
+		Fresh<LocalSaveData>();
+		MenuHomeMain.tradeMenuIdx = -1;
+		MenuController.mInitModeRedirect = MenuController.MODE.NO;
+		CopyClipBoardPlugin.text = string.Empty;
+	}
+
+	public void Dispose()
+	{
+		Boot.reboot(Boot.Reboot.Logout);
+		Dorbetor.Http.Destroy();
+		Player.Reset();
+		Fresh<UserStatus>();
+		Fresh<LocalSaveData>();
+		Environment.SetEnvironmentVariable(Boot.SERVER_ADDR_ENV, m_Addr);
+		m_Server.Stop();
+		File.Delete(m_Prefs);
+	}
+
+	// The program's plain singletons start empty, as on a fresh start.
+	static void Fresh<T>() where T : class, new()
+	{
+		typeof(Singleton<T>).GetField("s_instance", BindingFlags.NonPublic | BindingFlags.Static).SetValue(null, null);
+	}
+
+	static GameObject Go(string path)
+	{
+		return GameObject.Find("MenuPanel/" + path);
+	}
+
+	static string Text(string path)
+	{
+		return Go(path).GetComponent<UILabel>().text;
+	}
+
+	static bool Shown(string path)
+	{
+		return Go(path).activeInHierarchy;
+	}
+
+	void LoadMenu()
+	{
+		Player.LoadScene("Menu");
+		Assert.True(Player.RunUntil(() => Singleton<UserStatus>.GetInstance().playerLoginBonus != null
+			&& !MonoSingleton<RequestManager>.GetInstance().GetIsRequesting(), 1000));
+	}
+
+	[Fact]
+	public void TickerCyclesItsInfosAndShowsThePopupsTheServerReports()
+	{
+		PlayerData.PubInfo info1 = new PlayerData.PubInfo();
+		info1.name = "メンテナンスのお知らせ";
+		PlayerData.PubInfo info2 = new PlayerData.PubInfo();
+		info2.name = "[blink]新イベント開催中";
+		Singleton<UserStatus>.GetInstance().playerHomePub.infoList.Add(info1);
+		Singleton<UserStatus>.GetInstance().playerHomePub.infoList.Add(info2);
+		LoadMenu();
+		string label = "MenuHomeInfo/m_trTextBase/InformationText";
+		Assert.True(Player.RunUntil(() => Text(label) == "メンテナンスのお知らせ"));
+		Assert.True(Player.RunUntil(() => Text(label) == "アリアさんがはじまりの森の参加者を募集中！", 400));
+		Assert.True(Player.RunUntil(() => Text(label) == "グループチャット：今夜ボス行きませんか？", 400));
+		Assert.True(Player.RunUntil(() => Text(label) == "新イベント開催中", 400));
+		Assert.Contains(m_Server.Log, l => l.Contains("/MatchingFindCurrentStatus.do"));
+		Assert.Contains(m_Server.Log, l => l.Contains("/ChatPopup.do?pre_time=0"));
+	}
+
+	[Fact]
+	public void OptionsChangeAndSurviveARestart()
+	{
+		LoadMenu();
+		Assert.True(Player.Tap("MenuPanel/MenuHomeControlSetting/Setting1/BtnWrapper/ManualBtn"));
+		Assert.True(Player.Tap("MenuPanel/MenuHomeControlSetting/Setting1/RightBtn"));
+		Assert.True(Player.Tap("MenuPanel/MenuHomeControlSetting/Setting2/Scroll/CameraDirection/ReverseBtn"));
+		Assert.True(Player.Tap("MenuPanel/MenuHomeInviRequestSetting/BtnAll/Toggle"));
+		Go("MenuHomeSoundSetting/SliderBGM").GetComponent<UISlider>().value = 0.25f;
+		Player.Step(1);
+		Go("MenuHomeSoundSetting").SetActive(false);	// closing the sound page saves
+
+		Player.Reset();
+		Fresh<LocalSaveData>();
+		LoadMenu();
+		LocalSaveData save = Singleton<LocalSaveData>.GetInstance();
+		Assert.Equal(1, save.m_controlType);
+		Assert.Equal(LocalSaveData.CamCtrlDir.Opposite, save.m_CamCtrlDir);
+		Assert.False(save.allowHomeCall);
+		Assert.Equal(0.25f, save.m_soundVolBgm);
+		Assert.False(Go("MenuHomeControlSetting/Setting1/BtnWrapper/ManualBtn").GetComponent<UIButton>().isEnabled);
+		Assert.True(Shown("MenuHomeInviRequestSetting/BtnAll/Toggle/Off"));
+		Assert.Equal(0.25f, Go("MenuHomeSoundSetting/SliderBGM").GetComponent<UISlider>().value);
+	}
+
+	[Fact]
+	public void ChatPresetsAreEditedAndSavedAndAMissingOneIsEmpty()
+	{
+		m_Server.Replies["PresetList"] = "{\"res_code\":0,\"datas\":[\"よろしく！\"]}";
+		LoadMenu();
+		Assert.True(Player.RunUntil(() => Text("MenuMsgSetting/MenuMsgPreset/Preset1/Lbl") == "よろしく！"));
+		Assert.Equal("", Text("MenuMsgSetting/MenuMsgPreset/Preset2/Lbl"));
+
+		Go("MenuMsgSetting/MenuMsgPreset/Preset2/Lbl").GetComponent<UILabel>().text = "またね";
+		Assert.True(Player.Tap("MenuPanel/MenuMsgSetting/Options/OptionsGoAutoWord"));	// saves the presets, then shows the auto words
+		Assert.True(Player.RunUntil(() => Singleton<UserStatus>.GetInstance().mPresetMsgs[1] == "またね"));
+		Assert.Contains(m_Server.Log, l => l.Contains("/PresetEdit.do?ids=1&ids=2&messages=") && l.EndsWith("&messages=%E3%81%BE%E3%81%9F%E3%81%AD"));
+		MenuAutoWord autoWord = Go("MenuMsgSetting/MenuAutoWord").GetComponent<MenuAutoWord>();
+		Assert.True(Player.RunUntil(() => autoWord.isShown && Singleton<UserStatus>.GetInstance().mAutoWords.Count == 3));
+		Player.Step(1);
+		Assert.Equal("開始", Text("MenuMsgSetting/MenuAutoWord/List/Word1/Title"));
+		Assert.Equal("回復ありがとう！", Text("MenuMsgSetting/MenuAutoWord/List/Word2/Msg"));
+		Assert.False(Shown("MenuMsgSetting/MenuMsgPreset"));
+	}
+
+	[Fact]
+	public void FacilityBadgesShowLevelAndRemainingCraftTime()
+	{
+		LoadMenu();
+		Assert.True(Player.RunUntil(() => Text("Factory1/m_remainLabel").StartsWith("あと")));
+		Assert.Equal("BgHeadingNum3", Go("Factory1/m_lv/Lv10").GetComponent<UISprite>().spriteName);
+		Assert.False(Shown("Factory1/m_lv/Lv1"));
+		Assert.False(Shown("Factory1/m_completeObj"));
+		string remain = Text("Factory1/m_remainLabel");
+		Assert.Matches("^あと(01:00:00|00:59:[0-5][0-9])$", remain);
+		Assert.True(Player.RunUntil(() => Text("Factory1/m_remainLabel") != remain, 3000));	// counts down
+
+		Assert.Equal("BgHeadingNum1", Go("Factory2/m_lv/Lv10").GetComponent<UISprite>().spriteName);
+		Assert.Equal("BgHeadingNum2", Go("Factory2/m_lv/Lv1").GetComponent<UISprite>().spriteName);
+		Assert.True(Shown("Factory2/m_completeObj"));
+		Assert.False(Shown("Factory2/m_remainObj"));
+	}
+
+	[Fact]
+	public void LoginBonusCardStampsTodayAndLongPressShowsTheItem()
+	{
+		LoadMenu();
+		MenuLoginBonusIcon today = Go("LoginBonus/Frame/Icon11").GetComponent<MenuLoginBonusIcon>();
+		Assert.True(Player.RunUntil(() => today.isPlay));
+		Assert.True(Shown("LoginBonus/Frame/Icon11/m_goEff"));
+		Assert.False(Go("LoginBonus/Frame/Icon10").GetComponent<MenuLoginBonusIcon>().isPlay);
+		Assert.True(Shown("LoginBonus/Frame/Icon10/m_goEff"));
+		Assert.False(Shown("LoginBonus/Frame/Icon12/m_goEff"));
+		Assert.True(Shown("LoginBonus/Frame/Icon12/m_goFeature"));
+		Assert.Equal("12月のログインボーナス", Text("LoginBonus/m_title"));
+
+		GameObject target = Go("LoginBonus/m_todayTarget");
+		target.SendMessage("OnPress", true);
+		Player.Step(30);
+		target.SendMessage("OnPress", false);
+		Assert.True(MonoSingleton<CommonMiscStatus>.GetInstance().isActive);
+		Assert.Equal(900001, MonoSingleton<CommonMiscStatus>.GetInstance().stdId);
+		Assert.True(Shown("LoginBonus"));
+
+		Assert.True(Player.Tap("MenuPanel/LoginBonus/m_todayTarget"));	// a touch closes the card
+		Assert.True(Player.RunUntil(() => Go("LoginBonus").GetComponent<MenuLoginBonus>().isEnd));
+	}
+
+	[Fact]
+	public void AccountTransferPageShowsTheIdAndPeriodFromTheServerAndCopiesIt()
+	{
+		LoadMenu();
+		Assert.Equal("K7Q2M9XA", Text("MenuModelTransfer/EmailRegister2/PasswordWrapper/Bg/PasswordLbl"));
+		Assert.StartsWith("あと", Text("MenuModelTransfer/EmailRegister2/PasswordWrapper/LblPrefixPeriod"));
+		Assert.False(Shown("MenuModelTransfer/EmailRegister2/Declaration"));
+		Assert.Contains(m_Server.Log, l => l.Contains("/common/GetAccountTransferInfo.do"));
+
+		Assert.True(Player.Tap("MenuPanel/MenuModelTransfer/EmailRegister2/PasswordWrapper/CopyBtn"));
+		Assert.Equal("K7Q2M9XA", CopyClipBoardPlugin.text);
+		Assert.Equal("パスワードをコピーしました。", GameObject.Find("CommonWindow/Window/Body").GetComponent<UILabel>().text);
+	}
+
+	[Fact]
+	public void ServerErrorOfTheTransferInfoShowsTheErrorWindow()
+	{
+		m_Server.Replies["GetAccountTransferInfo"] = "{\"res_code\":105,\"msg\":\"引き継ぎ情報がありません\"}";
+		LoadMenu();
+		Assert.True(MonoSingleton<CommonWindow>.GetInstance().GetActive());
+		Assert.Contains("引き継ぎ情報がありません", GameObject.Find("CommonWindow/Window/Body").GetComponent<UILabel>().text);
+		Assert.Contains("105", GameObject.Find("CommonWindow/Window/Body").GetComponent<UILabel>().text);
+		Assert.Null(Singleton<UserStatus>.GetInstance().takeOverInfo);
+		Assert.Equal("", Text("MenuModelTransfer/EmailRegister2/PasswordWrapper/Bg/PasswordLbl"));
+	}
+}
