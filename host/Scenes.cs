@@ -7,11 +7,8 @@ public static class Scenes
 	public static void Register()
 	{
 		Player.RegisterScene("Title", Title);
-<<<<<<< HEAD
 		Player.RegisterScene("Menu", Menu);
-=======
 		Player.RegisterScene("KitExample", KitExample.Build);
->>>>>>> engine
 	}
 
 	// Title: TitleAct with the children it finds by path and the scene objects its fields point at; the
