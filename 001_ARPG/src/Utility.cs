@@ -69,4 +69,10 @@ public class Utility
 		}
 		return null;
 	}
+
+	// 時刻(UnixTime秒)からの経過秒.
+	public static long GetElapSec(long _time)
+	{
+		return Singleton<UserStatus>.GetInstance().playerBasic.now() - _time;
+	}
 }
