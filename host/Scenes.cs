@@ -8,6 +8,7 @@ public static class Scenes
 	{
 		Player.RegisterScene("Title", Title);
 		Player.RegisterScene("Menu", Menu);
+		Player.RegisterScene("KitExample", KitExample.Build);
 	}
 
 	// Title: TitleAct with the children it finds by path and the scene objects its fields point at; the
