@@ -1,4 +1,8 @@
+using System.Collections;
+using System.Collections.Generic;
 using UnityEngine;
+using ARPG.Action;
+using ARPG.Action.Define;
 
 /// <summary>
 /// 戦闘シーンの管理
@@ -18,9 +22,81 @@ public class ActionMain : MonoBehaviour
 		get { return Time.realtimeSinceStartup; }
 	}
 
+	/// <summary>自動発言</summary>
+	public class AutoWord
+	{
+		public enum ID
+		{
+			Start,
+			HpRecovered,
+			Fortis,
+			Clear,
+		}
+	}
+
+	/// <summary>戦闘結果（ボスへのダメージ）</summary>
+	public class Result
+	{
+		public Dictionary<int, int> boss_damage = new Dictionary<int, int>();
+
+		public void addBossDamage(int boss_id, int damage)
+		{
+			int d;
+			boss_damage.TryGetValue(boss_id, out d);
+			boss_damage[boss_id] = d + damage;
+		}
+	}
+
+	/// <summary>行動記録（スキル・ソウルの使用回数）</summary>
+	public class ApolloData
+	{
+		public int[] mSkillCount = new int[2];
+		public int mSoulCount;
+	}
+
+	/// <summary>ステージの敵配置（Data/stage の1行）</summary>
+	class StageEnemy
+	{
+		public int stage;
+		public int enemy;
+		public Vector3 pos;
+	}
+
+	static Dictionary<int, SSvEnemy> enemy_tbl;
+	static Dictionary<int, SSvEnemyAttack> enemy_attack_tbl;
+
+	List<ActionPlayer> players = new List<ActionPlayer>();
+	List<ActionEnemy> enemies = new List<ActionEnemy>();
+	Dictionary<int, List<ActionPlayer>> stage_players = new Dictionary<int, List<ActionPlayer>>();
+	Dictionary<int, ActionPlayer.EquipParameter> equip = new Dictionary<int, ActionPlayer.EquipParameter>();
+	List<StageEnemy> layout = new List<StageEnemy>();
+	List<long> treasures = new List<long>();
+	Result result = new Result();
+	ApolloData apollo = new ApolloData();
+	ActionPlayer my_player;
+	Action2D act2d;
+	int stage = -1;
+	int last_stage;
+	int kill;
+	int total_damage;
+	float start_time;
+	bool equip_loaded;
+	bool ready;
+	bool started;
+	bool paused;
+	bool cleared;
+	bool finished;
+	bool result_sent;
+
+	/// <summary>誰かがステージをクリアした</summary>
+	public bool AnyoneCleared;
+	/// <summary>ミーティングルーム中</summary>
+	public bool Meeting;
+
 	void Awake()
 	{
 		instance = this;
+		gameObject.AddComponent<ActionRPC>();
 	}
 
 	void OnDestroy()
@@ -31,12 +107,618 @@ public class ActionMain : MonoBehaviour
 		}
 	}
 
-	/// <summary>ライトプローブの影響を受けるかどうか（o 配下の全レンダラー）</summary>
+	IEnumerator Start()
+	{
+		act2d = Action2D.get();
+		RequestManager rm = MonoSingleton<RequestManager>.GetInstance();
+		if (enemy_tbl == null)
+		{
+			bool loaded = false;
+			rm.RequestBaseData(delegate(GetBaseDataResponse res)
+			{
+				setBaseData(res);
+				loaded = true;
+			});
+			while (!loaded)
+			{
+				yield return 0;
+			}
+		}
+		loadLayout();
+		UserStatus us = Singleton<UserStatus>.GetInstance();
+		List<int> users = new List<int>();
+		users.Add(us.userId);
+		if (ActionSettings.getUserList() != null)
+		{
+			users.AddRange(ActionSettings.getUserList());
+		}
+		bool started_quest = false;
+		rm.RequestQuestStart(ActionSettings.ticketId, (int)ActionSettings.matchingType, users.ToArray(), delegate(bool ok)
+		{
+			started_quest = ok;
+		});
+		rm.RequestUserEquipList(users.ToArray(), delegate(SSvActionEquip[] list)
+		{
+			setEquipParameter(list);
+		});
+		while (!equip_loaded || !started_quest)
+		{
+			yield return 0;
+		}
+		createPlayers();
+		stage = 0;
+		createEnemies(stage);
+		ready = true;
+	}
+
+	/// <summary>マスターデータ（コンボ、スキル攻撃、Tips、敵）を戦闘に渡す</summary>
+	public static void setBaseData(GetBaseDataResponse res)
+	{
+		ActionPlayer.setInitData(res.equip_attack != null ? res.equip_attack : new SSvPlayerCombo[0]);
+		ActionPlayer.setInitData(res.skill_attack_list != null ? res.skill_attack_list : new SSvSkillAttack[0]);
+		if (res.tips_list != null)
+		{
+			ActionTutorial.initData(res.tips_list);
+		}
+		enemy_tbl = new Dictionary<int, SSvEnemy>();
+		if (res.enemy_list != null)
+		{
+			foreach (SSvEnemy e in res.enemy_list)
+			{
+				enemy_tbl[e.id] = e;
+			}
+		}
+		enemy_attack_tbl = new Dictionary<int, SSvEnemyAttack>();
+		if (res.enemy_attack_list != null)
+		{
+			foreach (SSvEnemyAttack a in res.enemy_attack_list)
+			{
+				enemy_attack_tbl[a.id] = a;
+			}
+		}
+	}
+
+	/// <summary>ダンジョンの敵配置（Data/stage：dungeon stage enemy x z のタブ区切り）</summary>
+	void loadLayout()
+	{
+		Quest.Dungeon d = ActionSettings.getDungeon();
+		int id = (d != null) ? d.stdId : 0;
+		TextAsset t = Resources.Load<TextAsset>("Data/stage");
+		string[] lines = (t != null && t.text != null) ? t.text.Replace("\r", "").Split('\n') : new string[0];
+		for (int i = 1; i < lines.Length; ++i)
+		{
+			string[] c = lines[i].Split('\t');
+			if (c.Length < 5 || (int.Parse(c[0]) != id && id != 0))
+			{
+				continue;
+			}
+			if (id == 0)
+			{
+				id = int.Parse(c[0]);
+			}
+			StageEnemy se = new StageEnemy();
+			se.stage = int.Parse(c[1]);
+			se.enemy = int.Parse(c[2]);
+			se.pos = new Vector3(float.Parse(c[3], System.Globalization.CultureInfo.InvariantCulture), 0, float.Parse(c[4], System.Globalization.CultureInfo.InvariantCulture));
+			layout.Add(se);
+			if (se.stage > last_stage)
+			{
+				last_stage = se.stage;
+			}
+		}
+	}
+
+	void setEquipParameter(SSvActionEquip[] list)
+	{
+		UserStatus us = Singleton<UserStatus>.GetInstance();
+		if (list != null)
+		{
+			foreach (SSvActionEquip e in list)
+			{
+				equip[e.user_id] = new ActionPlayer.EquipParameter(e);
+			}
+			if (us.userId == 0 && list.Length > 0)
+			{
+				us.userId = list[0].user_id;
+			}
+		}
+		equip_loaded = true;
+	}
+
+	/// <summary>自分と、装備データの中の NPC（CPU）を出す</summary>
+	void createPlayers()
+	{
+		UserStatus us = Singleton<UserStatus>.GetInstance();
+		ActionPlayer.InitData d = new ActionPlayer.InitData();
+		d._user_id = us.userId;
+		d.mine = true;
+		d.name = us.playerActor.name;
+		d.level = (us.playerState != null) ? us.playerState.level : 1;
+		my_player = createPlayer(d);
+		int ghost = 0;
+		foreach (ActionPlayer.EquipParameter ep in equip.Values)
+		{
+			if (ep.user_id == us.userId)
+			{
+				continue;
+			}
+			ActionPlayer.InitData c = new ActionPlayer.InitData();
+			c._user_id = ep.user_id;
+			c.ghost_id = ghost++;
+			c.is_npc = true;
+			c.name = "NPC" + ep.user_id;
+			c.level = 1;
+			createPlayer(c);
+		}
+	}
+
+	ActionPlayer createPlayer(ActionPlayer.InitData d)
+	{
+		GameObject go = new GameObject("Player" + d._user_id);
+		go.tag = "Player";
+		go.AddComponent<PhotonView>();
+		ActionPlayer ap = go.AddComponent<ActionPlayer>();
+		ap.initPlayer(d);
+		addPlayer(ap);
+		return ap;
+	}
+
+	void createEnemies(int stg)
+	{
+		foreach (StageEnemy se in layout)
+		{
+			SSvEnemy p;
+			if (se.stage != stg || !enemy_tbl.TryGetValue(se.enemy, out p))
+			{
+				continue;
+			}
+			GameObject go = new GameObject(string.IsNullOrEmpty(p.data) ? "Enemy" + p.id : p.data);
+			go.transform.position = se.pos;
+			ActionEnemy e = go.AddComponent<ActionEnemy>();
+			List<SSvEnemyAttack> atk = new List<SSvEnemyAttack>();
+			SSvEnemyAttack a;
+			for (int id = p.id * 100 + 1; enemy_attack_tbl.TryGetValue(id, out a); ++id)
+			{
+				atk.Add(a);
+			}
+			e.init(p, atk, stg, null);
+			enemies.Add(e);
+		}
+	}
+
+	//------------------------------------------------------------
+	// 流れ
+	//------------------------------------------------------------
+
+	public bool isReady()
+	{
+		return ready;
+	}
+
+	public bool isStarted()
+	{
+		return started;
+	}
+
+	/// <summary>ロードが終わった：戦闘開始</summary>
+	public void start_action()
+	{
+		started = true;
+		start_time = Time_realtimeSinceStartup;
+		foreach (ActionPlayer ap in players)
+		{
+			ap.initPosition(Vector3.zero, 0, stage, false);
+		}
+		ActionCamera cam = ActionCamera.getInstance();
+		if (cam != null && my_player != null)
+		{
+			cam.startPlayer(my_player.gameObject);
+		}
+		sendAutoWord(AutoWord.ID.Start);
+	}
+
+	public bool isPaused()
+	{
+		return paused;
+	}
+
+	public bool isPlayingDemo()
+	{
+		return cleared || finished;
+	}
+
+	public bool isCleared()
+	{
+		return cleared;
+	}
+
+	public float getDeltaTime()
+	{
+		return paused ? 0 : Time.deltaTime;
+	}
+
+	void Update()
+	{
+		if (!started || finished)
+		{
+			return;
+		}
+		if (my_player != null && my_player.isDead() && !cleared)
+		{
+			bool all_dead = true;
+			foreach (ActionPlayer ap in players)
+			{
+				if (ap != null && !ap.isDead())
+				{
+					all_dead = false;
+				}
+			}
+			if (all_dead)
+			{
+				finishQuest(false);
+			}
+		}
+	}
+
+	/// <summary>敵が倒れた：ステージの敵がいなくなればワープゾーン（最後のステージならクリア）</summary>
+	public void enemyDead(ActionEnemy e)
+	{
+		++kill;
+		enemies.Remove(e);
+		if (e.isBoss() || e.Param.id % 10 == 0)
+		{
+			TreasureBox.Instantiate(e.Param.id, 117, e.transform.position, Quaternion.identity, -1, null);
+		}
+		if (getEnemies(stage).Count > 0)
+		{
+			return;
+		}
+		if (stage >= last_stage)
+		{
+			cleared = true;
+			foreach (ActionPlayer ap in players)
+			{
+				if (ap != null)
+				{
+					ap.clear();
+				}
+			}
+			finishQuest(true);
+			return;
+		}
+		GameObject wz = new GameObject("WarpZone");
+		wz.transform.position = e.transform.position;
+		new GameObject("Effect").transform.parent = wz.transform;
+		WarpZone w = wz.AddComponent<WarpZone>();
+		w.setTimer(60.0f, stage);
+		w.setZeroEnemy(true);
+		Entry(wz);
+	}
+
+	/// <summary>ワープ：次のステージへ</summary>
+	public void warp()
+	{
+		++stage;
+		createEnemies(stage);
+		foreach (ActionPlayer ap in players)
+		{
+			if (ap != null)
+			{
+				ap.initPosition(Vector3.zero, 0, stage, false);
+			}
+		}
+	}
+
+	/// <summary>クエスト終了：結果を送って結果画面、ミーティングルームへ</summary>
+	void finishQuest(bool clear)
+	{
+		if (finished)
+		{
+			return;
+		}
+		finished = true;
+		int time = (int)(Time_realtimeSinceStartup - start_time);
+		if (act2d != null)
+		{
+			act2d.setResult(clear, time, kill);
+		}
+		my_player.startResult();
+		Quest.Dungeon d = ActionSettings.getDungeon();
+		int[] dm_ids = new int[result.boss_damage.Count];
+		int[] dm_vls = new int[result.boss_damage.Count];
+		int n = 0;
+		foreach (KeyValuePair<int, int> kv in result.boss_damage)
+		{
+			dm_ids[n] = kv.Key;
+			dm_vls[n++] = kv.Value;
+		}
+		int[] apollo_info = new int[] { apollo.mSkillCount[0], apollo.mSkillCount[1], apollo.mSoulCount };
+		MonoSingleton<RequestManager>.GetInstance().RequestQuestEnd(QuestEndRequest.Create(clear ? 1 : 0, d != null ? d.stdId : 0, 0, new int[0], treasures.Count, treasures.ToArray(), time, kill, 0, clear ? 100 : 0, stage, 0, new int[0], apollo_info.Length, apollo_info, 0, new int[0], dm_ids.Length, dm_ids, dm_vls), delegate(bool ok)
+		{
+			result_sent = ok;
+			Invoke("startMeeting", 2.0f);
+		});
+	}
+
+	public bool isResultSent()
+	{
+		return result_sent;
+	}
+
+	/// <summary>ミーティングルーム</summary>
+	void startMeeting()
+	{
+		Meeting = true;
+		ActionSettings.Result.PlayerInfo max = null;
+		foreach (ActionPlayer ap in players)
+		{
+			ActionSettings.Result.PlayerInfo info = ap.getResultInfo();
+			if (max == null || info.attack > max.attack)
+			{
+				max = info;
+			}
+		}
+		Transform room = transform.Find("MeetingRoom");
+		foreach (ActionPlayer ap in players)
+		{
+			if (ap != null)
+			{
+				ap.startMeeting(room, room, max, my_player.getResultInfo());
+			}
+		}
+		act2d.setButtonDownEvent(Action2D.Button.MeetingExit, delegate(int id) { finish(); }, 0);
+	}
+
+	public int MeetingPlayerNum
+	{
+		get { return players.Count; }
+	}
+
+	public void startMeetingRoom(Transform t)
+	{
+		Entry(t.gameObject);
+	}
+
+	/// <summary>戦闘を終えてマップへ</summary>
+	public void finish()
+	{
+		foreach (ActionPlayer ap in players)
+		{
+			if (ap != null)
+			{
+				Destroy(ap.gameObject);
+			}
+		}
+		players.Clear();
+		Dorbetor.Scene.LoadLevel("Map", false);
+	}
+
+	//------------------------------------------------------------
+	// プレイヤー・敵
+	//------------------------------------------------------------
+
+	public void addPlayer(ActionPlayer ap)
+	{
+		if (!players.Contains(ap))
+		{
+			players.Add(ap);
+		}
+	}
+
+	public void removePlayer(ActionPlayer ap)
+	{
+		players.Remove(ap);
+		foreach (List<ActionPlayer> l in stage_players.Values)
+		{
+			l.Remove(ap);
+		}
+	}
+
+	public void setPlayerStage(ActionPlayer ap, int from, int to)
+	{
+		List<ActionPlayer> l;
+		if (stage_players.TryGetValue(from, out l))
+		{
+			l.Remove(ap);
+		}
+		if (!stage_players.TryGetValue(to, out l))
+		{
+			l = new List<ActionPlayer>();
+			stage_players[to] = l;
+		}
+		if (!l.Contains(ap))
+		{
+			l.Add(ap);
+		}
+	}
+
+	public List<ActionPlayer> getPlayers()
+	{
+		return players;
+	}
+
+	/// <summary>ステージ stg にいるプレイヤー</summary>
+	public List<ActionPlayer> getPlayers(int stg)
+	{
+		List<ActionPlayer> l;
+		return stage_players.TryGetValue(stg, out l) ? l : new List<ActionPlayer>();
+	}
+
+	/// <summary>ステージ stg の敵（-1 で全部）</summary>
+	public List<ActionEnemy> getEnemies(int stg)
+	{
+		if (stg < 0)
+		{
+			return enemies;
+		}
+		List<ActionEnemy> l = new List<ActionEnemy>();
+		foreach (ActionEnemy e in enemies)
+		{
+			if (e != null && e.Stage == stg)
+			{
+				l.Add(e);
+			}
+		}
+		return l;
+	}
+
+	public GameObject getPlayer()
+	{
+		return my_player != null ? my_player.gameObject : null;
+	}
+
+	public ActionPlayer getActionPlayer()
+	{
+		return my_player;
+	}
+
+	public int getStage()
+	{
+		return stage;
+	}
+
+	/// <summary>生きているプレイヤーから比べて選ぶ</summary>
+	ActionPlayer selectPlayer(int stg, System.Func<ActionPlayer, float> val, bool high)
+	{
+		ActionPlayer r = null;
+		float best = 0;
+		foreach (ActionPlayer ap in getPlayers(stg))
+		{
+			if (ap == null || ap.isDead())
+			{
+				continue;
+			}
+			float v = val(ap);
+			if (r == null || (high ? v > best : v < best))
+			{
+				r = ap;
+				best = v;
+			}
+		}
+		return r;
+	}
+
+	public ActionPlayer getPlayer_HighPow(int stg)
+	{
+		return selectPlayer(stg, delegate(ActionPlayer ap) { return ap.getPower(); }, true);
+	}
+
+	public ActionPlayer getPlayer_LowPow(int stg)
+	{
+		return selectPlayer(stg, delegate(ActionPlayer ap) { return ap.getPower(); }, false);
+	}
+
+	public ActionPlayer getPlayer_HighHP(int stg)
+	{
+		return selectPlayer(stg, delegate(ActionPlayer ap) { return ap.getHp(); }, true);
+	}
+
+	public ActionPlayer getPlayer_LowHP(int stg)
+	{
+		return selectPlayer(stg, delegate(ActionPlayer ap) { return ap.getHp(); }, false);
+	}
+
+	/// <summary>list の状態異常にかかっているプレイヤー（いなければ null）</summary>
+	public ActionPlayer getPlayer_StatusTrouble(List<StatusTrouble> list, int stg)
+	{
+		foreach (ActionPlayer ap in getPlayers(stg))
+		{
+			if (ap != null && !ap.isDead() && list != null && list.Contains(ap.getStatus().Down.Status))
+			{
+				return ap;
+			}
+		}
+		return null;
+	}
+
+	public bool isHost()
+	{
+		return PhotonPlayer.Local.isMasterClient;
+	}
+
+	public bool isEquipParameterLoaded()
+	{
+		return equip_loaded;
+	}
+
+	public ActionPlayer.EquipParameter getEquipParameter(int user_id, bool is_npc)
+	{
+		ActionPlayer.EquipParameter ep;
+		equip.TryGetValue(user_id, out ep);
+		return ep;
+	}
+
+	/// <summary>与えたダメージと撃破（自分の分を数える）</summary>
+	public void addDamage(bool mine, int val, bool kill)
+	{
+		if (mine)
+		{
+			total_damage += val;
+		}
+	}
+
+	public Result getResult()
+	{
+		return result;
+	}
+
+	public ApolloData getApolloData()
+	{
+		return apollo;
+	}
+
+	/// <summary>宝箱を拾った（自分の分を結果に送る）</summary>
+	public void getTreasure(long gacha_id, TreasureRank rank, bool mine)
+	{
+		if (mine)
+		{
+			treasures.Add(gacha_id);
+		}
+	}
+
+	/// <summary>シーンに置く（シーンと一緒に消える）</summary>
+	public void Entry(GameObject o)
+	{
+		o.transform.parent = transform;
+	}
+
 	public void setLightProbesAmount(GameObject o, bool flg)
 	{
 		foreach (Renderer r in o.GetComponentsInChildren<Renderer>())
 		{
 			r.useLightProbes = flg;
 		}
+	}
+
+	//------------------------------------------------------------
+	// 発言
+	//------------------------------------------------------------
+
+	/// <summary>自動発言（設定された定型文を出す）</summary>
+	public void sendAutoWord(AutoWord.ID id)
+	{
+		List<SSvAutoWord> words = Singleton<UserStatus>.GetInstance().mAutoWords;
+		foreach (SSvAutoWord w in words)
+		{
+			if (w.id == (int)id + 1 && w.toggle != 0)
+			{
+				sendChatMessage(w.msg, true);
+				return;
+			}
+		}
+	}
+
+	public void sendIsTyping(bool flg)
+	{
+	}
+
+	public long getRoomId()
+	{
+		return ActionSettings.ticketId;
+	}
+
+	public void sendChatMessage(string msg, bool auto)
+	{
+		MonoSingleton<RequestManager>.GetInstance().RequestMeetingFreeChat(null, getRoomId(), msg);
 	}
 }

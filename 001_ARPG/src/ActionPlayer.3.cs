@@ -57,9 +57,9 @@ public partial class ActionPlayer : Photon.MonoBehaviour
 				}
 				if (this.is_cpu)
 				{
-					base.soulEffectRPC();
+					this.soulEffectRPC();
 				}
-				base.rpc.RPC("soulEffectRPC", PhotonTargets.Others, new object[0]);
+				this.rpc.RPC("soulEffectRPC", PhotonTargets.Others, new object[0]);
 				this.dtm.PlayEffect(179, this.model.transform, default(Vector3), default(Quaternion), null, true);
 				this.setSP(0, true);
 				if (this.game != null && this.isMyPlayer())
@@ -410,7 +410,7 @@ public partial class ActionPlayer : Photon.MonoBehaviour
 		float y = base.transform.rotation.eulerAngles.y;
 		vector.y = 0f;
 		this.magic_effect(magic_id, vector, (int)effectType, flag2, num4, false, 1f, y, btn, combo);
-		base.rpc.RPC("magic_effect", PhotonTargets.Others, new object[]
+		this.rpc.RPC("magic_effect", PhotonTargets.Others, new object[]
 		{
 			magic_id,
 			vector,
@@ -514,7 +514,7 @@ public partial class ActionPlayer : Photon.MonoBehaviour
 			float num;
 			if (id < 400000)
 			{
-				num = 100f / this.devparam.c2;
+				num = 100f / ActionPlayer.devparam.c2;
 			}
 			else if (id < 450000)
 			{
@@ -843,10 +843,10 @@ public partial class ActionPlayer : Photon.MonoBehaviour
 				tutorialCursor.Activate(TutorialCursor.ID.Timer, false);
 			}
 			this.warpRPC();
-			base.rpc.RPC("warpRPC", PhotonTargets.Others, new object[0]);
-			base.rpc.RPC("setMeetingRoomValueRPC", PhotonTargets.All, new object[]
+			this.rpc.RPC("warpRPC", PhotonTargets.Others, new object[0]);
+			this.rpc.RPC("setMeetingRoomValueRPC", PhotonTargets.All, new object[]
 			{
-				base.ViewID,
+				this.ViewID,
 				this.attack_amount,
 				this.support_count,
 				this.heal_amount
@@ -893,7 +893,7 @@ public partial class ActionPlayer : Photon.MonoBehaviour
 		{
 			this.vk_disabled = true;
 			this.clearRPC();
-			base.rpc.RPC("clearRPC", PhotonTargets.Others, new object[0]);
+			this.rpc.RPC("clearRPC", PhotonTargets.Others, new object[0]);
 			this.acam.clear();
 		}
 	}
@@ -921,7 +921,7 @@ public partial class ActionPlayer : Photon.MonoBehaviour
 		if (this.isMyPlayer())
 		{
 			this.startResultRPC();
-			base.rpc.RPC("startResultRPC", PhotonTargets.Others, new object[0]);
+			this.rpc.RPC("startResultRPC", PhotonTargets.Others, new object[0]);
 		}
 	}
 
@@ -944,7 +944,7 @@ public partial class ActionPlayer : Photon.MonoBehaviour
 			this.vk_disabled = false;
 			int num = Singleton<UserStatus>.GetInstance().playerState.level;
 			this.startMeetingRPC(num);
-			base.rpc.RPC("startMeetingRPC", PhotonTargets.Others, new object[]
+			this.rpc.RPC("startMeetingRPC", PhotonTargets.Others, new object[]
 			{
 				num
 			});
@@ -1027,7 +1027,7 @@ public partial class ActionPlayer : Photon.MonoBehaviour
 		}
 		if (this.isLocalPlayer() && !is_rpc)
 		{
-			base.rpc.RPC("initPositionRPC", PhotonTargets.OthersBuffered, new object[]
+			this.rpc.RPC("initPositionRPC", PhotonTargets.OthersBuffered, new object[]
 			{
 				pos,
 				ang,
@@ -1049,7 +1049,7 @@ public partial class ActionPlayer : Photon.MonoBehaviour
 	[PunRPC]
 	private void getPositionRPC(PhotonPlayer pl)
 	{
-		base.rpc.RPC("initPositionRPC", pl, new object[]
+		this.rpc.RPC("initPositionRPC", pl, new object[]
 		{
 			base.transform.position,
 			base.transform.rotation.eulerAngles.y,

@@ -1,7 +1,6 @@
 using UnityEngine;
 
 using System.Collections.Generic;
-using ARPG.ResourceManager;
 using ARPG.Action;
 using Define = ARPG.Action.Define;
 

@@ -13,6 +13,7 @@ public class AssetbundleLoader : MonoBehaviour
 	static AssetbundleLoader instance = null;
 
 	public delegate void CallBack(UnityEngine.Object obj);
+	public enum LOADING_RESULT { SUCCESS, ERROR }
 
 	int loadingMax;
 	Dictionary<string, List<CallBack> > loading;

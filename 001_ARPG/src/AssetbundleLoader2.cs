@@ -111,4 +111,34 @@ public class AssetbundleLoader2 : MonoBehaviour
 		m_assets.Clear();
 		Caching.CleanCache();
 	}
+
+	// 読み込み結果付きの呼び出し先.
+	public delegate void ResultCallBack(AssetbundleLoader.LOADING_RESULT result, UnityEngine.Object asset);
+
+	public void Load(string file, ResultCallBack callback)
+	{
+		Load(file, delegate(UnityEngine.Object asset)
+		{
+			callback(asset != null ? AssetbundleLoader.LOADING_RESULT.SUCCESS : AssetbundleLoader.LOADING_RESULT.ERROR, asset);
+		});
+	}
+
+	// 読み直し(結果は owner が使う).
+	public void Load(string file, GameObject owner)
+	{
+		Load(file, (AssetbundleLoader.CallBack)null);
+	}
+
+	// 読み込み済みのアセットを手放す.
+	public void Free(UnityEngine.Object asset)
+	{
+		foreach (KeyValuePair<string, UnityEngine.Object> kv in m_assets)
+		{
+			if (kv.Value == asset)
+			{
+				m_assets.Remove(kv.Key);
+				break;
+			}
+		}
+	}
 }

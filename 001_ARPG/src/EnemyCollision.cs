@@ -1,5 +1,4 @@
 using UnityEngine;
-using ARPG.ResourceManager;
 using ARPG.Action.Enemy;
 using ARPG.Action;
 

@@ -121,4 +121,27 @@ public class GameData
 	public static int stpHealSec = 0;
 	// スタミナ全回復に使うCP (マスターデータ)
 	public static int stpRecoverCp = 0;
+
+	// プレイヤーの通常攻撃コンボ (SSvPlayerCombo から作る). [i] は共通アニメーション名
+	public class PlayerAttack
+	{
+		public int type;
+		public List<SSvPlayerAttack> combo = new List<SSvPlayerAttack>();
+		public string[] common;
+
+		public PlayerAttack(SSvPlayerCombo _data)
+		{
+			type = _data.type;
+			if (_data.combo != null)
+			{
+				combo.AddRange(_data.combo);
+			}
+			common = _data.common;
+		}
+
+		public string this[int i]
+		{
+			get { return (common != null && i < common.Length) ? common[i] : string.Empty; }
+		}
+	}
 }

@@ -55,4 +55,7 @@ public class LocalSaveData : Singleton<LocalSaveData>
 		PlayerPrefs.SetInt("seqTutFlag", PlayerPrefs.GetInt("seqTutFlag", 0) | (1 << (int)_flag));
 		PlayerPrefs.Save();
 	}
+
+	// 戦闘のロード画面で次に出すTips.
+	public int m_tipsCt;
 }

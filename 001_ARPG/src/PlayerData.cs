@@ -22,6 +22,7 @@ public class PlayerData
 	public class Actor
 	{
 		public string name = string.Empty;
+		public int gender;
 	}
 
 	// ホームのお知らせ
@@ -180,5 +181,12 @@ public class PlayerData
 	public class ActorEquiped
 	{
 		public List<CardData.ActorParam> sheet = new List<CardData.ActorParam>();
+	}
+
+	// フレンド
+	public class Friend
+	{
+		public int id;
+		public string name;
 	}
 }

@@ -535,4 +535,96 @@ public class RequestManager : MonoSingleton<RequestManager>
 			}
 		}, null);
 	}
+	//------------------------------------------------------------
+	// 戦闘(ActionMainシーン)のリクエスト.
+	//------------------------------------------------------------
+
+	public delegate void EquipedDataCb(string icon, float atk_speed, float move_speed);
+
+	// マスターデータ(コンボ、スキル攻撃、Tips、敵).
+	public void RequestBaseData(System.Action<GetBaseDataResponse> cb)
+	{
+		SendHome(GetBaseDataRequest.Create(0, 0, 0), false, delegate(ServerWebResponse res)
+		{
+			cb((GetBaseDataResponse)res);
+		}, null);
+	}
+
+	// クエスト開始.
+	public void RequestQuestStart(long ticket_id, int start_mode, int[] user_list, voidBoolDlg cb)
+	{
+		SendHome(QuestStartRequest.Create(ticket_id, start_mode, user_list.Length, user_list), true, delegate(ServerWebResponse res)
+		{
+		}, cb);
+	}
+
+	// 参加者の装備パラメータ.
+	public void RequestUserEquipList(int[] user_ids, System.Action<SSvActionEquip[]> cb)
+	{
+		SendHome(UserEquipListRequest.Create(user_ids, new int[user_ids.Length], new int[user_ids.Length]), false, delegate(ServerWebResponse res)
+		{
+			cb(((UserEquipListResponse)res).equip_param);
+		}, null);
+	}
+
+	// 装備中の武器(アイコン、攻撃速度、移動速度).
+	public void RequestGetEquipedData(int user_id, bool is_npc, EquipedDataCb cb, bool is_ghost)
+	{
+		SendHome(DeckEquipedRequest.Create(user_id, is_npc ? 1 : 0, is_ghost ? 1 : 0), false, delegate(ServerWebResponse res)
+		{
+			DeckEquipedResponse data = (DeckEquipedResponse)res;
+			cb(data.weapon_base_id.ToString(), data.atk_speed, data.move_speed);
+		}, null);
+	}
+
+	// クエスト終了(結果).
+	public void RequestQuestEnd(QuestEndRequest req, voidBoolDlg cb)
+	{
+		SendHome(req, true, delegate(ServerWebResponse res)
+		{
+		}, cb);
+	}
+
+	// ミーティングルームの発言.
+	public void RequestMeetingFreeChat(RequestCb cb, long room_id, string msg)
+	{
+		SendHome(MeetingFreeChatRequest.Create(room_id, msg), false, delegate(ServerWebResponse res)
+		{
+			if (cb != null)
+			{
+				cb();
+			}
+		}, null);
+	}
+
+	// フレンド一覧.
+	public void RequestPlayerFriends(bool isBattle, bool isShowError)
+	{
+		SendHome(FriendListRequest.Create(), false, delegate(ServerWebResponse res)
+		{
+			SSvFriendData[] datas = ((FriendListResponse)res).datas;
+			List<PlayerData.Friend> friends = Singleton<UserStatus>.GetInstance().playerFriends;
+			friends.Clear();
+			if (datas != null)
+			{
+				foreach (SSvFriendData d in datas)
+				{
+					PlayerData.Friend f = new PlayerData.Friend();
+					f.id = d.id;
+					f.name = d.name;
+					friends.Add(f);
+				}
+			}
+		}, null);
+	}
+
+	public void RequestAutoWords(RequestCb cb, bool isBattle, bool isShowError)
+	{
+		RequestAutoWords(cb);
+	}
+
+	public void RequestMsgSetting(bool isOrder, bool isBattle)
+	{
+		RequestMsgSetting();
+	}
 }

@@ -110,7 +110,7 @@ public class SoundManager : MonoSingleton<SoundManager>
 	// 先に読み込んでおく.
 	public void PreLoadAb(string file)
 	{
-		AssetbundleLoader2.getInstance().Load(AB_FOLDER + file + AB_EXT, null);
+		AssetbundleLoader2.getInstance().Load(AB_FOLDER + file + AB_EXT, (AssetbundleLoader.CallBack)null);
 	}
 
 	public void Stop(string key)

@@ -86,4 +86,9 @@ public class UserStatus : Singleton<UserStatus>
 	{
 		return actorEquiped.sheet[_idx];
 	}
+
+	// 戦闘で読むもの.
+	public int userId;
+	public bool AutoPlay;
+	public List<PlayerData.Friend> playerFriends = new List<PlayerData.Friend>();
 }

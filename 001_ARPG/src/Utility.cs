@@ -75,4 +75,23 @@ public class Utility
 	{
 		return Singleton<UserStatus>.GetInstance().playerBasic.now() - _time;
 	}
+
+	// ベクトル v を回転 q で回す.
+	public static Vector3 rotateVector(Vector3 v, Quaternion q)
+	{
+		return q * v;
+	}
+
+	// 子孫(自分も)すべてに処理をする.
+	public class OperateChildren
+	{
+		public static void exec(GameObject obj, System.Action<GameObject> func)
+		{
+			func(obj);
+			foreach (Transform t in obj.transform)
+			{
+				exec(t.gameObject, func);
+			}
+		}
+	}
 }

@@ -1,6 +1,5 @@
 using UnityEngine;
 using System;
-using ARPG.ResourceManager;
 using ARPG.Action;
 using ARPG.Action.Enemy;
 

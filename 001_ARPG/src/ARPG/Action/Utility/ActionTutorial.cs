@@ -2,11 +2,7 @@ using System.Collections;
 using System.Collections.Generic;
 using UnityEngine;
 using Dorbetor;
-using Matching;
-using ARPG.Matching;
-using ARPG.Action.Data;
 using ARPG.Action;
-using Master;
 
 /// <summary>
 /// チュートリアル(ロード中Tips表示)

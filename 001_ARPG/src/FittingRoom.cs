@@ -1,0 +1,44 @@
+using UnityEngine;
+
+/// <summary>
+/// 着せ替え：ユーザーの装備からキャラクターモデルを作る
+/// </summary>
+public class FittingRoom
+{
+	public enum ResMes
+	{
+		OK,
+		Error,
+	}
+
+	public delegate void Callback(ResMes res, GameObject obj);
+
+	/// <summary>作ったモデルの情報（性別、紋章）</summary>
+	public class Controller
+	{
+		public int user_id;
+		public int gender;
+		public int orb;
+		public int orb_lv;
+	}
+
+	/// <summary>user_id のモデルを作って cb に渡す</summary>
+	public static Controller create(string name, int user_id, bool is_npc, Callback cb, bool is_ghost)
+	{
+		Controller ctrl = new Controller();
+		ctrl.user_id = user_id;
+		GameObject o = createModel(name);
+		cb(ResMes.OK, o);
+		return ctrl;
+	}
+
+	/// <summary>体・武器・アニメーションを持つモデル</summary>
+	public static GameObject createModel(string name)
+	{
+		GameObject o = new GameObject(name);
+		o.AddComponent<Animation>();
+		o.AddComponent<Renderer>();
+		new GameObject("weapon").transform.parent = o.transform;
+		return o;
+	}
+}
