@@ -55,4 +55,12 @@ public class CardData
 		public int actorScore;
 		public ATTRIBUTE weaponAttr;
 	}
+
+	// 表の属性名 (火・水・風・光・闇・無) から属性.
+	public static ATTRIBUTE getAttr(string _name)
+	{
+		string[] names = { "", "火", "水", "風", "光", "闇", "無" };
+		int i = System.Array.IndexOf(names, _name);
+		return i > 0 ? (ATTRIBUTE)i : ATTRIBUTE.NO;
+	}
 }
