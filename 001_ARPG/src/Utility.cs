@@ -51,7 +51,6 @@ public class Utility
 		return str;
 	}
 
-<<<<<<< HEAD
 	// t 配下（孫以下も）から名前 name の子を探す.
 	public static Transform FindChild(Transform t, string name)
 	{
@@ -69,11 +68,11 @@ public class Utility
 			}
 		}
 		return null;
-=======
+	}
+
 	// 時刻(UnixTime秒)からの経過秒.
 	public static long GetElapSec(long _time)
 	{
 		return Singleton<UserStatus>.GetInstance().playerBasic.now() - _time;
->>>>>>> map
 	}
 }
