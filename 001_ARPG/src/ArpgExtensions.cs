@@ -80,4 +80,24 @@ public static class ArpgExtensions
 		}
 		return found;
 	}
+
+	// 入力欄から表示できない文字 (絵文字などのサロゲート, 制御文字) を取り除く. 取り除いたら true.
+	public static bool InvalidCharValidator(UIInput input)
+	{
+		string str = input.value;
+		System.Text.StringBuilder sb = new System.Text.StringBuilder(str.Length);
+		foreach (char c in str)
+		{
+			if (!char.IsSurrogate(c) && !char.IsControl(c))
+			{
+				sb.Append(c);
+			}
+		}
+		if (sb.Length == str.Length)
+		{
+			return false;
+		}
+		input.value = sb.ToString();
+		return true;
+	}
 }

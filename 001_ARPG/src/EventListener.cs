@@ -71,4 +71,7 @@ public class EventListener : MonoBehaviour
 
 	// 長押しで詳細を出すアイテム
 	public ItemData mItemData;
+
+	// 長押しで詳細を出すカードの絵柄ID
+	public int mStdId;
 }

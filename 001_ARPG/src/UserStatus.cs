@@ -91,4 +91,7 @@ public class UserStatus : Singleton<UserStatus>
 	public int userId;
 	public bool AutoPlay;
 	public List<PlayerData.Friend> playerFriends = new List<PlayerData.Friend>();
+
+	// 直前のクエストの結果 (サブクエストの達成など).
+	public DungeonData.Result dungeonResult = new DungeonData.Result();
 }
