@@ -8,6 +8,7 @@ public static class Scenes
 	{
 		Player.RegisterScene("Title", Title);
 		Player.RegisterScene("Menu", Menu);
+		Player.RegisterScene("ActionMain", ActionMain);
 		Player.RegisterScene("Map", Map);
 		Player.RegisterScene("KitExample", KitExample.Build);
 	}
@@ -261,5 +262,30 @@ public static class Scenes
 	{
 		Object.DestroyImmediate(placeholder.gameObject);
 		return obj;
+	}
+
+	// ActionMain: the battle. The HUD (Action2D), the camera, the loading tips (ActionTutorial) and the scene
+	// controller (ActionMain), which creates the players and enemies. Started here directly, it boots first and
+	// plays the first dungeon of the map data unless a dungeon was set (ActionSettings) before.
+	static void ActionMain()
+	{
+		if (!Boot.isFinishedBoot())
+		{
+			Boot.Init();
+			Player.RunUntil(Boot.isFinishedBoot, 300);
+		}
+		if (ActionSettings.getDungeon() == null)
+		{
+			SSvQuestDungeon d = new SSvQuestDungeon();
+			d.dungeon_id = 101;
+			d.world_id = 1;
+			d.area_id = 1;
+			d.title = "森の入口";
+			ActionSettings.setDungeon(new Quest.Dungeon(d));
+		}
+		new GameObject("Action2D").AddComponent<Action2D>();
+		new GameObject("ActionCamera").AddComponent<ActionCamera>();
+		new GameObject("ActionTutorial").AddComponent<ActionTutorial>();
+		new GameObject("ActionMain").AddComponent<ActionMain>();
 	}
 }

@@ -49,7 +49,7 @@ public class Action2D : MonoBehaviour
 	}
 
 	/// <summary>ミーティングルームの画面</summary>
-	public GameObject meeting;
+	public GameObject meeting { get; private set; }
 
 	ButtonEvent[] buttons = new ButtonEvent[(int)Button.Num];
 	UILabel hp_label;

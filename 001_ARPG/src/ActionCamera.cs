@@ -20,7 +20,7 @@ public class ActionCamera : MonoBehaviour
 	Vector3 offset = new Vector3(0, 8, -8);
 
 	/// <summary>ロックオン中の敵</summary>
-	public GameObject lockonEnemy;
+	public GameObject lockonEnemy { get; set; }
 
 	void Awake()
 	{

@@ -96,6 +96,7 @@ public class ActionMain : MonoBehaviour
 	void Awake()
 	{
 		instance = this;
+		gameObject.AddComponent<PhotonView>();
 		gameObject.AddComponent<ActionRPC>();
 	}
 
@@ -126,6 +127,10 @@ public class ActionMain : MonoBehaviour
 		}
 		loadLayout();
 		UserStatus us = Singleton<UserStatus>.GetInstance();
+		if (us.playerState == null)
+		{
+			rm.RequestPlayerState(null);
+		}
 		List<int> users = new List<int>();
 		users.Add(us.userId);
 		if (ActionSettings.getUserList() != null)
@@ -141,7 +146,7 @@ public class ActionMain : MonoBehaviour
 		{
 			setEquipParameter(list);
 		});
-		while (!equip_loaded || !started_quest)
+		while (!equip_loaded || !started_quest || us.playerState == null)
 		{
 			yield return 0;
 		}
@@ -365,14 +370,12 @@ public class ActionMain : MonoBehaviour
 	{
 		++kill;
 		enemies.Remove(e);
-		if (e.isBoss() || e.Param.id % 10 == 0)
-		{
-			TreasureBox.Instantiate(e.Param.id, 117, e.transform.position, Quaternion.identity, -1, null);
-		}
 		if (getEnemies(stage).Count > 0)
 		{
 			return;
 		}
+		// ステージ最後の敵は宝箱を落とす（ボスは良い箱）
+		TreasureBox.Instantiate(e.Param.id, e.isBoss() ? 118 : 117, e.transform.position, Quaternion.identity, 0, null);
 		if (stage >= last_stage)
 		{
 			cleared = true;
@@ -383,7 +386,7 @@ public class ActionMain : MonoBehaviour
 					ap.clear();
 				}
 			}
-			finishQuest(true);
+			StartCoroutine(delayFinish(2.0f));
 			return;
 		}
 		GameObject wz = new GameObject("WarpZone");
@@ -393,6 +396,12 @@ public class ActionMain : MonoBehaviour
 		w.setTimer(60.0f, stage);
 		w.setZeroEnemy(true);
 		Entry(wz);
+	}
+
+	IEnumerator delayFinish(float t)
+	{
+		yield return new WaitForSeconds(t);
+		finishQuest(true);
 	}
 
 	/// <summary>ワープ：次のステージへ</summary>

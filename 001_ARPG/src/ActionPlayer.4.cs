@@ -547,7 +547,7 @@ public partial class ActionPlayer
 
 		public void PlayHit(Vector3 p)
 		{
-			DataManager.get().PlayEffect(100 + dp.atk_attr_type, p, Quaternion.identity, null);
+			DataManager.get().PlayEffect(130 + dp.atk_attr_type, p, Quaternion.identity, null);
 		}
 
 		public void PlayLocus(bool flg)
@@ -558,7 +558,7 @@ public partial class ActionPlayer
 		public void PlayMaxCombo(Transform t, int n)
 		{
 			Transform p = (t != null) ? t : model;
-			DataManager.get().PlayEffect(110 + n, p);
+			DataManager.get().PlayEffect(140 + n, p);
 		}
 	}
 

@@ -38,7 +38,13 @@ public class FittingRoom
 		GameObject o = new GameObject(name);
 		o.AddComponent<Animation>();
 		o.AddComponent<Renderer>();
-		new GameObject("weapon").transform.parent = o.transform;
+		GameObject weapon = new GameObject("weapon");
+		weapon.transform.parent = o.transform;
+		// 武器の当たり判定 (AttackCollision が ac0〜 を探す)
+		GameObject ac = new GameObject("ac0");
+		ac.transform.parent = weapon.transform;
+		ac.AddComponent<BoxCollider>().isTrigger = true;
+		ac.AddComponent<Rigidbody>();
 		return o;
 	}
 }

@@ -78,6 +78,11 @@ namespace ARPG.Action
 				EffectParam ep = getEffectParam(id);
 				string file = (ep != null && !string.IsNullOrEmpty(ep.file)) ? ep.file : "eff_" + id;
 				o = Resources.Load<GameObject>("Effect/" + file);
+				if (o != null && ep != null && !string.IsNullOrEmpty(ep.script) && o.GetComponent(ep.script) == null)
+				{
+					// 表の script は prefab が持つコンポーネント
+					o.AddComponent(System.Type.GetType(ep.script));
+				}
 				prefab[id] = o;
 			}
 			return o;
@@ -85,6 +90,10 @@ namespace ARPG.Action
 
 		public void LoadEffect(int id, Callback cb = null)
 		{
+			if (getEffectParam(id) == null)
+			{
+				return;
+			}
 			GameObject pre = getEffectPrefab(id);
 			if (cb != null)
 			{
