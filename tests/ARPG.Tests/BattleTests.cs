@@ -1,0 +1,166 @@
+using System;
+using System.Collections.Generic;
+using System.IO;
+using UnityEngine;
+using Xunit;
+
+// The battle scene as the host builds it (HUD, camera, loading tips, ActionMain), against the game-server
+// stand-in on 127.0.0.1 whose data files hold the battle tables, the player's equipment and the quest replies.
+public class BattleScene : IDisposable
+{
+	public GameServer Server = GameServer.Start();
+	string m_Prefs = Path.GetTempFileName();
+	string m_Addr = Environment.GetEnvironmentVariable(Boot.SERVER_ADDR_ENV);
+
+	public BattleScene()
+	{
+		Player.Reset();
+		PlayerPrefs.SetPath(m_Prefs);
+		Scenes.Register();
+		Environment.SetEnvironmentVariable(Boot.SERVER_ADDR_ENV, new Uri(Server.BaseUrl).Authority);
+		Boot.reboot(Boot.Reboot.Logout);
+		ActionSettings.setDungeon(null);
+	}
+
+	public void Dispose()
+	{
+		ActionSettings.setDungeon(null);
+		Boot.reboot(Boot.Reboot.Logout);
+		Dorbetor.Http.Destroy();
+		Player.Reset();
+		Environment.SetEnvironmentVariable(Boot.SERVER_ADDR_ENV, m_Addr);
+		Server.Stop();
+		File.Delete(m_Prefs);
+	}
+
+	// Loads the scene and plays until the loading tips hand over and the player stands in stage 0.
+	public ActionMain Load()
+	{
+		Player.LoadScene("ActionMain");
+		Assert.True(Player.RunUntil(() => ActionMain.getInstance() != null && ActionMain.getInstance().isStarted()
+			&& ActionMain.getInstance().getActionPlayer().getHp() > 0, 3000));
+		return ActionMain.getInstance();
+	}
+
+	public bool Asked(string request)
+	{
+		lock (Server.Log) return Server.Log.Exists(l => l.Contains(request));
+	}
+
+	public static string Text(string path)
+	{
+		return GameObject.Find(path).GetComponent<UILabel>().text;
+	}
+}
+
+[Collection("Engine")]
+public class BattleTests : IDisposable
+{
+	BattleScene m_Scene = new BattleScene();
+
+	public void Dispose()
+	{
+		m_Scene.Dispose();
+	}
+
+	static ActionEnemy Enemy(ActionMain main, int i)
+	{
+		return main.getEnemies(0)[i];
+	}
+
+	[Fact]
+	public void NormalAttackHitsTheEnemyInFrontByTheWorkedOutDamage()
+	{
+		ActionMain main = m_Scene.Load();
+		Assert.True(m_Scene.Asked("QuestStart.do"));
+		Assert.Equal("HP 1000/1000", BattleScene.Text("Action2D/Status/HP"));
+		Vector3 p = main.getPlayer().transform.position;
+		Enemy(main, 0).transform.position = p + new Vector3(0, 0, 3);
+		Enemy(main, 1).transform.position = p + new Vector3(0, 0, 12);
+
+		Assert.True(Player.Tap("Action2D/Buttons/Attack"));
+		Player.Step(10);	// the first combo hits at 0.2 s
+
+		// atk 100 x combo power 100 % against def 20, fire on a fire-weak enemy (x1.5)
+		int damage = (int)(100 * 100f / (100 + 20) * 1.5f);
+		Assert.Equal(300 - damage, Enemy(main, 0).Hp);
+		Assert.Equal(300, Enemy(main, 1).Hp);
+		Assert.Contains("Goblin " + (300 - damage) + "/300", BattleScene.Text("Action2D/Enemies"));
+	}
+
+	[Fact]
+	public void AreaMagicDamagesEveryEnemyInRangeAndNoneOutside()
+	{
+		ActionMain main = m_Scene.Load();
+		Vector3 p = main.getPlayer().transform.position;
+		Enemy(main, 0).transform.position = p + new Vector3(-3, 0, 2);	// the area skill reaches 6 all round
+		Enemy(main, 1).transform.position = p + new Vector3(0, 0, -15);
+
+		Assert.True(Player.Tap("Action2D/Buttons/Skill0"));
+		Player.Step(20);
+
+		// matk 100 x skill power 150 against mdef 10, fire on a fire-weak enemy
+		int damage = (int)(150 * 100f / (100 + 10) * 1.5f);
+		Assert.Equal(300 - damage, Enemy(main, 0).Hp);
+		Assert.Equal(300, Enemy(main, 1).Hp);
+		Assert.Equal("0%", BattleScene.Text("Action2D/Buttons/Skill0/Label"));	// waits for 3 hits again
+	}
+
+	[Fact]
+	public void PlayerAtZeroHpIsDeadAndTheQuestFails()
+	{
+		ActionMain main = m_Scene.Load();
+		ActionPlayer ap = main.getActionPlayer();
+		ActionEnemy.AttackData hit = new ActionEnemy.AttackData();
+		hit.power = 100000;
+		hit.vec = Vector3.forward;
+		ap.getDamaged(hit);
+		Assert.Equal("HP 0/1000", BattleScene.Text("Action2D/Status/HP"));
+
+		Assert.True(Player.RunUntil(() => m_Scene.Asked("QuestEnd.do"), 600));
+		Assert.True(ap.isDead());
+		Assert.True(m_Scene.Asked("QuestEnd.do?quest_clear=0&dungeon_uid=101"));
+		Assert.StartsWith("FAILED", BattleScene.Text("Action2D/Result/Label"));
+	}
+
+	[Fact]
+	public void KillingTheLastEnemyClearsTheStageAndSendsTheResult()
+	{
+		ActionMain main = m_Scene.Load();
+		// attack until both goblins, then (after the warp zone) the boss of stage 1 fall
+		Assert.True(Player.RunUntil(() =>
+		{
+			Player.Tap("Action2D/Buttons/Attack");
+			return m_Scene.Asked("QuestEnd.do");
+		}, 3000));
+		Assert.Equal(1, main.getStage());
+		Assert.True(main.isCleared());
+		Assert.True(m_Scene.Asked("QuestEnd.do?quest_clear=1&dungeon_uid=101"));
+		Assert.True(m_Scene.Asked("&kill=3&"));
+		Assert.True(m_Scene.Asked("&dm_num=1&dm_ids=102&dm_vls="));	// damage to the boss (600 HP)
+		string end;
+		lock (m_Scene.Server.Log) end = m_Scene.Server.Log.Find(l => l.Contains("QuestEnd.do"));
+		Assert.True(int.Parse(end.Substring(end.IndexOf("dm_vls=") + 7)) >= 600);
+
+		// the result, then the meeting room; leaving it goes back to the map
+		Assert.True(Player.RunUntil(() => main.Meeting, 300));
+		Assert.True(GameObject.Find("Action2D/Meeting").activeSelf);
+		Assert.True(Player.Tap("Action2D/Meeting/MeetingExit"));
+		Assert.True(Player.RunUntil(() => Application.loadedLevelName == "Map", 300));
+		Assert.Null(ActionMain.getInstance());
+	}
+
+	[Fact]
+	public void DisconnectedPlayerIsTakenOverByTheCpu()
+	{
+		ActionMain main = m_Scene.Load();
+		ActionPlayer ap = main.getActionPlayer();
+		Assert.False(ap.isGhost());
+
+		ap.gameObject.SendMessage("OnPhotonPlayerDisconnected", PhotonPlayer.Local);
+		Assert.True(ap.isGhost());
+
+		// with no input, the CPU walks to the goblins and attacks them
+		Assert.True(Player.RunUntil(() => Enemy(main, 0).Hp < 300 || Enemy(main, 1).Hp < 300, 600));
+	}
+}
