@@ -13,22 +13,33 @@ public class FittingRoom
 
 	public delegate void Callback(ResMes res, GameObject obj);
 
-	/// <summary>作ったモデルの情報（性別、紋章）</summary>
-	public class Controller
+	/// <summary>作ったモデルの情報（性別、紋章）。モデルができたら（次のフレーム）呼び出し先に渡す</summary>
+	public class Controller : MonoBehaviour
 	{
 		public int user_id;
 		public int gender;
 		public int orb;
 		public int orb_lv;
+		public Callback callback;
+
+		void Start()
+		{
+			Callback cb = callback;
+			callback = null;
+			if (cb != null)
+			{
+				cb(ResMes.OK, gameObject);
+			}
+		}
 	}
 
 	/// <summary>user_id のモデルを作って cb に渡す</summary>
 	public static Controller create(string name, int user_id, bool is_npc, Callback cb, bool is_ghost)
 	{
-		Controller ctrl = new Controller();
-		ctrl.user_id = user_id;
 		GameObject o = createModel(name);
-		cb(ResMes.OK, o);
+		Controller ctrl = o.AddComponent<Controller>();
+		ctrl.user_id = user_id;
+		ctrl.callback = cb;
 		return ctrl;
 	}
 

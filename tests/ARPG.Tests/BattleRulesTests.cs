@@ -193,4 +193,90 @@ public class BattleRulesTests : IDisposable
 		col.setDefaultScale(new Vector3(1.0f, 1.17f, 1.0f));		// sword box moves with its length
 		Assert.Equal(0.5f - 1.5f * 1.17f, global::Utility.FindChild(model, "ac0").localPosition.x, 3);
 	}
+
+	// Loads the battle scene and waits until every player stands in stage 0.
+	static ActionMain LoadBattle(BattleScene scene)
+	{
+		ActionMain main = scene.Load();
+		Assert.True(Player.RunUntil(() => main.getPlayers(0).Count == main.getPlayers().Count, 300));
+		return main;
+	}
+
+	static void Hit(ActionPlayer ap, int power)
+	{
+		ActionEnemy.AttackData hit = new ActionEnemy.AttackData();
+		hit.power = power;
+		ap.getDamaged(hit);
+	}
+
+	[Fact]
+	public void CpuSkillChoiceFollowsEachSkillsRule()
+	{
+		using (BattleScene scene = new BattleScene())
+		{
+			ActionMain main = LoadBattle(scene);
+			ActionPlayer ap = main.getActionPlayer();
+			foreach (ActionEnemy e in main.getEnemies(0))
+			{
+				e.transform.position = new Vector3(0, 0, 50);
+			}
+			// 0: heal oneself (HpRecover2), 1: cure a player in range (PoisonRecover)
+			CpuSkillSelector sel = new CpuSkillSelector(ap, new[] { 301501, 301301 });
+			Assert.Equal(-1, sel.Select());			// full HP, no trouble
+			ap.getStatus().set(StatusTrouble.Poison, 30, 5);
+			Assert.Equal(1, sel.Select());
+			Hit(ap, 900);								// 900 x 100 / (100 + def 50) = 600: 40 % left
+			Assert.Equal(0.4f, ap.getHpRate(), 3);
+			Assert.Equal(0, sel.Select());				// the heal comes first when HP is below half
+
+			// party heal (HpRecover1): a player in range below half HP
+			Assert.Equal(0, new CpuSkillSelector(ap, new[] { 301401 }).Select());
+			// attack skill (SkillNormal): an enemy within its range of 6
+			CpuSkillSelector attack = new CpuSkillSelector(ap, new[] { 403001 });
+			Assert.Equal(-1, attack.Select());
+			main.getEnemies(0)[0].transform.position = ap.transform.position + new Vector3(0, 0, 5);
+			Assert.Equal(0, attack.Select());
+		}
+	}
+
+	[Fact]
+	public void EnemyChoosesItsTargetByTargetPlayerType()
+	{
+		using (BattleScene scene = new BattleScene())
+		{
+			// a second, stronger player: an NPC the host plays as CPU
+			scene.Server.Replies["UserEquipList"] = "{\"res_code\":0,\"equip_param\":["
+				+ "{\"user_id\":1001,\"hp\":1000,\"atk\":100,\"def\":50,\"matk\":100,\"mdef\":50,\"skill\":[403001,401302,450001],\"w_sub_type\":1,\"w_attribute\":1,\"items\":[]},"
+				+ "{\"user_id\":2002,\"is_npc\":1,\"hp\":1000,\"atk\":200,\"def\":50,\"matk\":100,\"mdef\":50,\"skill\":[0,0,0],\"w_sub_type\":1,\"w_attribute\":1,\"items\":[]}]}";
+			ActionMain main = LoadBattle(scene);
+			ActionPlayer me = main.getActionPlayer();
+			ActionPlayer npc = main.getPlayers().Find(p => p != me);
+			Assert.True(Player.RunUntil(() => npc.getHp() > 0, 300));
+			ActionEnemy e = main.getEnemies(0)[0];
+			main.getEnemies(0)[1].transform.position = new Vector3(0, 0, 100);
+			Hit(me, 900);
+
+			// me at x -4 (nearer, weaker, lower HP), the NPC at x 8: the enemy starts walking to its choice
+			var toMe = new[] { ActionEnemy.TargetPlayerType.Near, ActionEnemy.TargetPlayerType.LowPow, ActionEnemy.TargetPlayerType.LowHP };
+			var toNpc = new[] { ActionEnemy.TargetPlayerType.Far, ActionEnemy.TargetPlayerType.HighPow, ActionEnemy.TargetPlayerType.HighHP };
+			foreach (ActionEnemy.TargetPlayerType t in toMe)
+			{
+				Assert.True(StepX(me, npc, e, t) < 0, t.ToString());
+			}
+			foreach (ActionEnemy.TargetPlayerType t in toNpc)
+			{
+				Assert.True(StepX(me, npc, e, t) > 0, t.ToString());
+			}
+		}
+	}
+
+	static float StepX(ActionPlayer me, ActionPlayer npc, ActionEnemy e, ActionEnemy.TargetPlayerType t)
+	{
+		e.setTargetType(t);
+		me.transform.position = new Vector3(-4, 0, 0);
+		npc.transform.position = new Vector3(8, 0, 0);
+		e.transform.position = Vector3.zero;
+		Player.Step(1);
+		return e.transform.position.x;
+	}
 }
