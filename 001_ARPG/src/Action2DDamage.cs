@@ -57,7 +57,7 @@ public class Action2DDamage : MonoBehaviour
         {
             Awake();
         }
-        float[] bItem	= {1.00f, 1.20f, 0.80f, 0.80f, 0.8f, 2.00f};
+        float[] bItem	= {1.00f, 1.20f, 0.80f, 0.80f, 0.8f, 2.00f, 0.80f};
         Color  c		= color[type];
         float  n		= bItem[type] * (plus ? 0.35f : 0.5f) * bs;
         int    count	= 0;

@@ -578,17 +578,8 @@ public partial class ActionPlayer
 		public float c2 = 1.0f;
 		public StatusUpLimit status_up_limit = new StatusUpLimit();
 
-		/// <summary>開発用パラメータ（Resources の Data/devparam に値があれば読む）</summary>
+		/// <summary>開発用パラメータ（調整値）。reload は読み直しの入口</summary>
 		public DevParam(System.Action reload)
-		{
-			TextAsset t = Resources.Load<TextAsset>("Data/devparam");
-			if (t != null && !string.IsNullOrEmpty(t.text))
-			{
-				Dorbetor.NewJSON.JsonDecode<DevParam>(t.text);
-			}
-		}
-
-		public DevParam()
 		{
 		}
 
