@@ -257,6 +257,11 @@ public class Action2D : MonoBehaviour
 		message.text = string.IsNullOrEmpty(name) ? string.Format("+{0}", val) : string.Format("{0} +{1}", name, val);
 	}
 
+	public void showChat(string name, string msg)
+	{
+		message.text = string.Format("{0}: {1}", name, msg);
+	}
+
 	/// <summary>ダメージ数字（空いている表示を使い回す）</summary>
 	public void showDamage(int val, Action2DDamage.Type type, bool sp, Vector3 pos, int down)
 	{

@@ -726,8 +726,16 @@ public class ActionMain : MonoBehaviour
 		return ActionSettings.ticketId;
 	}
 
+	/// <summary>発言を出す（自動発言はここでサーバに送る。チャット欄の発言は送ってから来る）</summary>
 	public void sendChatMessage(string msg, bool auto)
 	{
-		MonoSingleton<RequestManager>.GetInstance().RequestMeetingFreeChat(null, getRoomId(), msg);
+		if (auto)
+		{
+			MonoSingleton<RequestManager>.GetInstance().RequestMeetingFreeChat(null, getRoomId(), msg);
+		}
+		if (act2d != null && my_player != null)
+		{
+			act2d.showChat(my_player.PlayerName, msg);
+		}
 	}
 }

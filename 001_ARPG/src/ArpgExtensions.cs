@@ -80,4 +80,20 @@ public static class ArpgExtensions
 		}
 		return found;
 	}
+
+	// 入力欄から使えない文字(絵文字などの拡張文字、制御文字)を取り除く. 取り除いたら true.
+	public static bool InvalidCharValidator(UIInput input)
+	{
+		System.Text.StringBuilder sb = new System.Text.StringBuilder();
+		foreach (char c in input.value)
+		{
+			if (!char.IsSurrogate(c) && !char.IsControl(c))
+			{
+				sb.Append(c);
+			}
+		}
+		bool bad = sb.Length != input.value.Length;
+		input.value = sb.ToString();
+		return bad;
+	}
 }
