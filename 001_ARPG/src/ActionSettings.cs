@@ -33,8 +33,12 @@ public class ActionSettings
 	/// <summary>ミーティングルームのステージモデル（シーン名）</summary>
 	public static string StageModel = "MeetingRoom";
 
+	/// <summary>マッチング（ルームへの接続）</summary>
+	public static Matching Matching;
+
 	static Quest.Dungeon dungeon;
 	static List<int> user_list;
+	static List<PlayerData.Friend> invite_datas = new List<PlayerData.Friend>();
 
 	public static void setDungeon(Quest.Dungeon d)
 	{
@@ -54,6 +58,12 @@ public class ActionSettings
 	public static List<int> getUserList()
 	{
 		return user_list;
+	}
+
+	/// <summary>招待するフレンド</summary>
+	public static List<PlayerData.Friend> getInviteDatas()
+	{
+		return invite_datas;
 	}
 
 	/// <summary>ロード画面の背景（エリア画像名）</summary>
