@@ -7,24 +7,15 @@ namespace UnityEngine
 {
 	public enum WrapMode
 	{
-		Once = 1,
 		Loop = 2,
 		PingPong = 4,
 		Default = 0,
-		ClampForever = 8,
-		Clamp = 1
+		ClampForever = 8
 	}
 
 	public enum PlayMode
 	{
-		StopSameLayer = 0,
-		StopAll = 4
-	}
-
-	public enum QueueMode
-	{
-		CompleteOthers = 0,
-		PlayNow = 2
+		StopSameLayer = 0
 	}
 
 	public class AnimationClip : Object
@@ -88,9 +79,6 @@ namespace UnityEngine
 			}
 		}
 
-		public void AddClip(AnimationClip c, string name) { this[name].clip = c; }
-		public AnimationClip GetClip(string name) { return this[name].clip; }
-		public int GetClipCount() { return m_states.Count; }
 		public bool Play() { return Play(clip != null ? clip.name : null); }
 		public bool Play(string name) { return Play(name, PlayMode.StopSameLayer); }
 		public bool Play(string name, PlayMode mode)
@@ -103,8 +91,6 @@ namespace UnityEngine
 		public void CrossFade(string name) { Play(name); }
 		public void CrossFade(string name, float fadeLength) { Play(name); }
 		public void CrossFade(string name, float fadeLength, PlayMode mode) { Play(name); }
-		public AnimationState PlayQueued(string name) { Play(name); return this[name]; }
-		public AnimationState PlayQueued(string name, QueueMode queue) { Play(name); return this[name]; }
 		public AnimationState CrossFadeQueued(string name) { Play(name); return this[name]; }
 		public void Stop() { m_playing = null; }
 		public void Stop(string name) { if (m_playing == name) m_playing = null; }
@@ -113,10 +99,6 @@ namespace UnityEngine
 		public void Rewind() { foreach (AnimationState st in m_states.Values) st.time = 0f; }
 		public IEnumerator GetEnumerator() { return new List<AnimationState>(m_states.Values).GetEnumerator(); }
 		public override string DumpInfo() { return isPlaying ? "anim " + m_playing : null; }
-	}
-
-	public class RuntimeAnimatorController : Object
-	{
 	}
 
 	public struct AnimatorStateInfo
@@ -149,21 +131,16 @@ namespace UnityEngine
 		public bool applyRootMotion { get; set; }
 		public Vector3 deltaPosition { get { return Vector3.zero; } }
 		public int layerCount { get { return 1; } }
-		public RuntimeAnimatorController runtimeAnimatorController { get; set; }
 
 		public static int StringToHash(string name) { return name == null ? 0 : name.GetHashCode(); }
 		public void Play(string state) { m_state = state; }
 		public void Play(string state, int layer) { m_state = state; }
 		public void Play(string state, int layer, float normalizedTime) { m_state = state; }
 		public void CrossFade(string state, float duration) { m_state = state; }
-		public void SetTrigger(string name) { m_params[name] = 1f; }
-		public void ResetTrigger(string name) { m_params[name] = 0f; }
 		public void SetBool(string name, bool v) { m_params[name] = v ? 1f : 0f; }
-		public bool GetBool(string name) { float v; return m_params.TryGetValue(name, out v) && v != 0f; }
 		public void SetFloat(string name, float v) { m_params[name] = v; }
 		public float GetFloat(string name) { float v; return m_params.TryGetValue(name, out v) ? v : 0f; }
 		public void SetInteger(string name, int v) { m_params[name] = v; }
-		public int GetInteger(string name) { return (int)GetFloat(name); }
 		public AnimatorStateInfo GetCurrentAnimatorStateInfo(int layer)
 		{
 			AnimatorStateInfo i = new AnimatorStateInfo();

@@ -23,48 +23,20 @@ namespace UnityEngine
 		public static T CreateInstance<T>() where T : ScriptableObject { return (T)CreateInstance(typeof(T)); }
 	}
 
-	public enum TextureFormat
-	{
-		Alpha8 = 1,
-		RGB24 = 3,
-		RGBA32 = 4,
-		ARGB32 = 5
-	}
-
-	public enum FilterMode
-	{
-		Point = 0,
-		Bilinear = 1,
-		Trilinear = 2
-	}
-
-	public enum TextureWrapMode
-	{
-		Repeat = 0,
-		Clamp = 1
-	}
-
 	public class Texture : Object
 	{
 		public virtual int width { get; set; } = 2;
 		public virtual int height { get; set; } = 2;
-		public FilterMode filterMode { get; set; }
-		public TextureWrapMode wrapMode { get; set; }
 	}
 
 	public class Texture2D : Texture
 	{
-		byte[] m_data;
-
 		public Texture2D() { }
 		public Texture2D(int width, int height) { this.width = width; this.height = height; }
-		public Texture2D(int width, int height, TextureFormat format, bool mipmap) : this(width, height) { }
 
-		public bool LoadImage(byte[] data) { m_data = data; return data != null && data.Length > 0; }
+		public bool LoadImage(byte[] data) { return data != null && data.Length > 0; }
 		public void SetPixel(int x, int y, Color c) { }
-		public Color GetPixel(int x, int y) { return Color.white; }
 		public void Apply() { }
-		public byte[] EncodeToPNG() { return m_data ?? new byte[0]; }
 	}
 
 	public class Shader : Object
@@ -85,16 +57,7 @@ namespace UnityEngine
 		public Shader shader { get; set; }
 		public Color color { get; set; } = Color.white;
 		public Texture mainTexture { get; set; }
-		public int renderQueue { get; set; }
-		public void SetColor(string prop, Color c) { if (prop == "_Color") color = c; }
-		public Color GetColor(string prop) { return color; }
 		public void SetFloat(string prop, float v) { }
 		public void SetTexture(string prop, Texture t) { if (prop == "_MainTex") mainTexture = t; }
-		public Texture GetTexture(string prop) { return mainTexture; }
-		public bool HasProperty(string prop) { return true; }
-	}
-
-	public class Mesh : Object
-	{
 	}
 }

@@ -16,8 +16,6 @@ namespace UnityEngine
 		public float volume { get; set; } = 1f;
 		public float pitch { get; set; } = 1f;
 		public bool loop { get; set; }
-		public bool mute { get; set; }
-		public bool playOnAwake { get; set; } = true;
 		public float time { get; set; }
 		public bool isPlaying { get { return m_playing && (loop || Time.time - m_start < clip.length); } }
 
@@ -29,11 +27,5 @@ namespace UnityEngine
 		public void Stop() { m_playing = false; }
 		public void Pause() { m_playing = false; }
 		public override string DumpInfo() { return isPlaying ? "playing " + clip.name : null; }
-	}
-
-	public class AudioListener : Behaviour
-	{
-		public static float volume { get; set; } = 1f;
-		public static bool pause { get; set; }
 	}
 }

@@ -36,7 +36,6 @@ namespace UnityEngine
 		public GameObject gameObject { get { return this; } }
 		public int layer { get; set; }
 		public string tag { get; set; } = "Untagged";
-		public bool isStatic { get; set; }
 		public bool CompareTag(string t) { return tag == t; }
 
 		public bool activeSelf { get { return m_activeSelf; } }
@@ -155,30 +154,5 @@ namespace UnityEngine
 		}
 
 		public static GameObject Find(string name) { return Player.FindPath(name); }
-		public static GameObject FindWithTag(string tag) { return FindGameObjectWithTag(tag); }
-		public static GameObject FindGameObjectWithTag(string tag)
-		{
-			GameObject[] all = FindGameObjectsWithTag(tag);
-			return all.Length > 0 ? all[0] : null;
-		}
-		public static GameObject[] FindGameObjectsWithTag(string tag)
-		{
-			List<GameObject> r = new List<GameObject>();
-			foreach (GameObject g in Player.AllObjects())
-				if (g.tag == tag && g.activeInHierarchy) r.Add(g);
-			return r.ToArray();
-		}
-
-		public static GameObject CreatePrimitive(PrimitiveType type)
-		{
-			GameObject g = new GameObject(type.ToString());
-			g.AddComponent<MeshRenderer>();
-			return g;
-		}
-	}
-
-	public enum PrimitiveType
-	{
-		Sphere, Capsule, Cylinder, Cube, Plane, Quad
 	}
 }

@@ -9,8 +9,6 @@ namespace UnityEngine
 		internal bool m_awoken;
 		internal bool m_started;
 
-		public bool useGUILayout { get; set; } = true;
-
 		public Coroutine StartCoroutine(IEnumerator routine) { return Player.StartCoroutine(this, routine); }
 		public Coroutine StartCoroutine(string methodName) { return StartCoroutine(methodName, null); }
 		public Coroutine StartCoroutine(string methodName, object value)
@@ -18,10 +16,6 @@ namespace UnityEngine
 			IEnumerator e = Player.CallMethod(this, methodName, value, true) as IEnumerator;
 			return e != null ? Player.StartCoroutine(this, e, methodName) : null;
 		}
-		public Coroutine StartCoroutine_Auto(IEnumerator routine) { return StartCoroutine(routine); }
-		public void StopCoroutine(IEnumerator routine) { Player.StopCoroutines(this, routine, null); }
-		public void StopCoroutine(Coroutine routine) { Player.StopCoroutines(this, routine, null); }
-		public void StopCoroutine(string methodName) { Player.StopCoroutines(this, null, methodName); }
 		public void StopAllCoroutines() { Player.StopCoroutines(this, null, null); }
 
 		public void Invoke(string methodName, float time) { Player.AddInvoke(this, methodName, time, -1f); }
@@ -30,7 +24,5 @@ namespace UnityEngine
 		public void CancelInvoke(string methodName) { Player.CancelInvoke(this, methodName); }
 		public bool IsInvoking() { return Player.IsInvoking(this, null); }
 		public bool IsInvoking(string methodName) { return Player.IsInvoking(this, methodName); }
-
-		public static void print(object message) { Debug.Log(message); }
 	}
 }

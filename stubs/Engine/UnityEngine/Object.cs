@@ -5,19 +5,6 @@ using System.Collections.Generic;
 
 namespace UnityEngine
 {
-	public enum HideFlags
-	{
-		None = 0,
-		HideInHierarchy = 1,
-		HideInInspector = 2,
-		DontSaveInEditor = 4,
-		NotEditable = 8,
-		DontSaveInBuild = 16,
-		DontUnloadUnusedAsset = 32,
-		DontSave = 52,
-		HideAndDontSave = 61
-	}
-
 	public class Object
 	{
 		static int s_nextId = 1;
@@ -26,9 +13,6 @@ namespace UnityEngine
 		internal bool m_destroyed;
 
 		public virtual string name { get { return m_name; } set { m_name = value; } }
-		public HideFlags hideFlags { get; set; }
-
-		public int GetInstanceID() { return m_id; }
 
 		static bool IsNull(Object o) { return ReferenceEquals(o, null) || o.m_destroyed; }
 

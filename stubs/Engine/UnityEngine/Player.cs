@@ -33,7 +33,6 @@ namespace UnityEngine
 		static readonly List<InvokeEntry> s_invokes = new List<InvokeEntry>();
 		static readonly List<DestroyEntry> s_destroys = new List<DestroyEntry>();
 		static readonly Dictionary<string, Action> s_scenes = new Dictionary<string, Action>();
-		static readonly List<string> s_sceneOrder = new List<string>();
 		static readonly Dictionary<string, MethodInfo> s_methods = new Dictionary<string, MethodInfo>();
 		static readonly HashSet<string> s_logged = new HashSet<string>();
 		static bool s_building;
@@ -75,7 +74,6 @@ namespace UnityEngine
 
 		public static void RegisterScene(string name, Action build)
 		{
-			if (!s_scenes.ContainsKey(name)) s_sceneOrder.Add(name);
 			s_scenes[name] = build;
 		}
 
@@ -835,11 +833,6 @@ namespace UnityEngine
 			}
 			if (from is Behaviour) ((Behaviour)to).m_enabled = ((Behaviour)from).m_enabled;
 		}
-
-		// --- scenes ---
-
-		internal static int SceneIndex(string name) { return s_sceneOrder.IndexOf(name); }
-		internal static string SceneName(int index) { return index >= 0 && index < s_sceneOrder.Count ? s_sceneOrder[index] : ""; }
 
 		// --- the dump ---
 

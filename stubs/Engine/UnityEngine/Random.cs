@@ -8,7 +8,6 @@ namespace UnityEngine
 		public static float value { get { return (float)s_rand.NextDouble(); } }
 		public static float Range(float min, float max) { return min + (float)s_rand.NextDouble() * (max - min); }
 		public static int Range(int min, int max) { return max <= min ? min : s_rand.Next(min, max); }
-		public static void InitState(int seed) { s_rand = new System.Random(seed); }
 		public static int seed { set { s_rand = new System.Random(value); } }
 	}
 }

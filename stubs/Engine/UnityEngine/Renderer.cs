@@ -8,7 +8,6 @@ namespace UnityEngine
 		Material[] m_materials;
 
 		public bool enabled { get; set; } = true;
-		public bool isVisible { get { return enabled && gameObject.activeInHierarchy; } }
 		public Material material
 		{
 			get
@@ -18,7 +17,6 @@ namespace UnityEngine
 			}
 			set { m_material = value; }
 		}
-		public Material sharedMaterial { get { return material; } set { material = value; } }
 		public Material[] materials
 		{
 			get
@@ -28,27 +26,7 @@ namespace UnityEngine
 			}
 			set { m_materials = value; if (value != null && value.Length > 0) m_material = value[0]; }
 		}
-		public Material[] sharedMaterials { get { return materials; } set { materials = value; } }
-		public int sortingOrder { get; set; }
-		public string sortingLayerName { get; set; } = "Default";
-		public bool castShadows { get; set; }
-		public bool receiveShadows { get; set; }
 		public bool useLightProbes { get; set; }
 		public Bounds bounds { get { return new Bounds(transform.position, Vector3.zero); } }
-	}
-
-	public class MeshRenderer : Renderer
-	{
-	}
-
-	public class SkinnedMeshRenderer : Renderer
-	{
-		public Mesh sharedMesh { get; set; }
-	}
-
-	public class MeshFilter : Component
-	{
-		public Mesh mesh { get; set; }
-		public Mesh sharedMesh { get; set; }
 	}
 }

@@ -28,8 +28,6 @@ namespace UnityEngine
 			r.asset = Load(path, type);
 			return r;
 		}
-		public static void UnloadAsset(Object o) { }
-		public static AsyncOperation UnloadUnusedAssets() { return new AsyncOperation(); }
 
 		static string FindFile(string path)
 		{
@@ -48,7 +46,6 @@ namespace UnityEngine
 	{
 		public bool isDone { get { return true; } }
 		public float progress { get { return 1f; } }
-		public bool allowSceneActivation { get; set; } = true;
 		public int priority { get; set; }
 	}
 

@@ -12,12 +12,7 @@ namespace UnityEngine
 
 		public static float timeScale { get; set; } = 1f;
 		public static float deltaTime { get { return FrameStep * timeScale; } }
-		public static float unscaledDeltaTime { get { return FrameStep; } }
-		public static float smoothDeltaTime { get { return deltaTime; } }
-		public static float fixedDeltaTime { get; set; } = 0.02f;
 		public static float time { get { return s_time; } }
-		public static float timeSinceLevelLoad { get { return s_time - Player.s_levelLoadTime; } }
-		public static float unscaledTime { get { return s_realtime; } }
 		public static float realtimeSinceStartup { get { return s_realtime; } }
 		public static int frameCount { get { return s_frameCount; } }
 

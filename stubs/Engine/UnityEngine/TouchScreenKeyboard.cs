@@ -3,21 +3,13 @@ namespace UnityEngine
 {
 	public enum TouchScreenKeyboardType
 	{
-		Default = 0,
-		ASCIICapable = 1,
-		NumbersAndPunctuation = 2,
-		URL = 3,
-		NumberPad = 4,
-		PhonePad = 5,
-		NamePhonePad = 6,
-		EmailAddress = 7
+		Default = 0
 	}
 
 	public class TouchScreenKeyboard
 	{
 		public static bool isSupported { get { return false; } }
 		public static bool visible { get { return false; } }
-		public static bool hideInput { get; set; }
 
 		public string text { get; set; } = "";
 		public bool active { get; set; }

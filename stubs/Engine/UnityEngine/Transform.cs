@@ -19,11 +19,9 @@ namespace UnityEngine
 		Quaternion m_localRotation = Quaternion.identity;
 		Vector3 m_localScale = Vector3.one;
 
-		public bool hasChanged { get; set; }
-
-		public Vector3 localPosition { get { return m_localPosition; } set { m_localPosition = value; hasChanged = true; } }
-		public Quaternion localRotation { get { return m_localRotation; } set { m_localRotation = value; hasChanged = true; } }
-		public Vector3 localScale { get { return m_localScale; } set { m_localScale = value; hasChanged = true; } }
+		public Vector3 localPosition { get { return m_localPosition; } set { m_localPosition = value; } }
+		public Quaternion localRotation { get { return m_localRotation; } set { m_localRotation = value; } }
+		public Vector3 localScale { get { return m_localScale; } set { m_localScale = value; } }
 		public Vector3 localEulerAngles { get { return m_localRotation.eulerAngles; } set { localRotation = Quaternion.Euler(value); } }
 
 		public Vector3 position
@@ -52,9 +50,7 @@ namespace UnityEngine
 			return new Vector3(s.x != 0f ? v.x / s.x : 0f, s.y != 0f ? v.y / s.y : 0f, s.z != 0f ? v.z / s.z : 0f);
 		}
 		public Vector3 TransformDirection(Vector3 d) { return rotation * d; }
-		public Vector3 InverseTransformDirection(Vector3 d) { return Quaternion.Inverse(rotation) * d; }
 		public Vector3 TransformVector(Vector3 v) { return rotation * Vector3.Scale(lossyScale, v); }
-
 
 		public void Translate(Vector3 v) { Translate(v, Space.Self); }
 		public void Translate(float x, float y, float z) { Translate(new Vector3(x, y, z), Space.Self); }
@@ -76,12 +72,6 @@ namespace UnityEngine
 			Quaternion q = Quaternion.AngleAxis(angle, axis);
 			if (space == Space.Self) localRotation = m_localRotation * q;
 			else rotation = q * rotation;
-		}
-		public void RotateAround(Vector3 point, Vector3 axis, float angle)
-		{
-			Quaternion q = Quaternion.AngleAxis(angle, axis);
-			position = point + q * (position - point);
-			rotation = q * rotation;
 		}
 		public void LookAt(Vector3 target) { LookAt(target, Vector3.up); }
 		public void LookAt(Vector3 target, Vector3 up)
@@ -127,24 +117,6 @@ namespace UnityEngine
 		}
 		public int childCount { get { return m_children.Count; } }
 		public Transform GetChild(int index) { return m_children[index]; }
-		public int GetSiblingIndex() { return m_parent != null ? m_parent.m_children.IndexOf(this) : 0; }
-		public void SetSiblingIndex(int index)
-		{
-			if (m_parent == null) return;
-			m_parent.m_children.Remove(this);
-			m_parent.m_children.Insert(Mathf.Clamp(index, 0, m_parent.m_children.Count), this);
-		}
-		public void SetAsFirstSibling() { SetSiblingIndex(0); }
-		public void SetAsLastSibling() { SetSiblingIndex(int.MaxValue); }
-		public bool IsChildOf(Transform p)
-		{
-			for (Transform t = this; t != null; t = t.m_parent) if (t == p) return true;
-			return false;
-		}
-		public void DetachChildren()
-		{
-			foreach (Transform c in m_children.ToArray()) c.SetParent(null, true);
-		}
 
 		// Finds a child by path ("a/b/c"); a path that is not there gets blank placeholder objects (DESIGN §3).
 		public Transform Find(string path)
