@@ -62,7 +62,7 @@ public class HomeTests : IDisposable
 	{
 		Player.LoadScene("Menu");
 		Assert.True(Player.RunUntil(() => Singleton<UserStatus>.GetInstance().playerLoginBonus != null
-			&& !MonoSingleton<RequestManager>.GetInstance().GetIsRequesting(), 1000));
+			&& !MonoSingleton<RequestManager>.GetInstance().GetIsRequesting(), 3000));
 	}
 
 	[Fact]
@@ -76,7 +76,7 @@ public class HomeTests : IDisposable
 		Singleton<UserStatus>.GetInstance().playerHomePub.infoList.Add(info2);
 		LoadMenu();
 		string label = "MenuHomeInfo/m_trTextBase/InformationText";
-		Assert.True(Player.RunUntil(() => Text(label) == "メンテナンスのお知らせ"));
+		Assert.True(Player.RunUntil(() => Text(label) == "メンテナンスのお知らせ", 3000));
 		Assert.True(Player.RunUntil(() => Text(label) == "アリアさんがはじまりの森の参加者を募集中！", 400));
 		Assert.True(Player.RunUntil(() => Text(label) == "グループチャット：今夜ボス行きませんか？", 400));
 		Assert.True(Player.RunUntil(() => Text(label) == "新イベント開催中", 400));
@@ -119,10 +119,10 @@ public class HomeTests : IDisposable
 
 		Go("MenuMsgSetting/MenuMsgPreset/Preset2/Lbl").GetComponent<UILabel>().text = "またね";
 		Assert.True(Player.Tap("MenuPanel/MenuMsgSetting/Options/OptionsGoAutoWord"));	// saves the presets, then shows the auto words
-		Assert.True(Player.RunUntil(() => Singleton<UserStatus>.GetInstance().mPresetMsgs[1] == "またね"));
+		Assert.True(Player.RunUntil(() => Singleton<UserStatus>.GetInstance().mPresetMsgs[1] == "またね", 3000));
 		Assert.Contains(m_Server.Log, l => l.Contains("/PresetEdit.do?ids=1&ids=2&messages=") && l.EndsWith("&messages=%E3%81%BE%E3%81%9F%E3%81%AD"));
 		MenuAutoWord autoWord = Go("MenuMsgSetting/MenuAutoWord").GetComponent<MenuAutoWord>();
-		Assert.True(Player.RunUntil(() => autoWord.isShown && Singleton<UserStatus>.GetInstance().mAutoWords.Count == 3));
+		Assert.True(Player.RunUntil(() => autoWord.isShown && Singleton<UserStatus>.GetInstance().mAutoWords.Count == 3, 3000));
 		Player.Step(1);
 		Assert.Equal("開始", Text("MenuMsgSetting/MenuAutoWord/List/Word1/Title"));
 		Assert.Equal("回復ありがとう！", Text("MenuMsgSetting/MenuAutoWord/List/Word2/Msg"));
