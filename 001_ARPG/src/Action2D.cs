@@ -52,6 +52,7 @@ public class Action2D : MonoBehaviour
 	public GameObject meeting { get; private set; }
 
 	ButtonEvent[] buttons = new ButtonEvent[(int)Button.Num];
+	UILabel name_label;
 	UILabel hp_label;
 	UILabel sp_label;
 	UILabel status_label;
@@ -70,6 +71,7 @@ public class Action2D : MonoBehaviour
 	{
 		instance = this;
 		Transform t = transform;
+		name_label = t.Find("Status/Name").GetComponent<UILabel>();
 		hp_label = t.Find("Status/HP").GetComponent<UILabel>();
 		sp_label = t.Find("Status/SP").GetComponent<UILabel>();
 		status_label = t.Find("Status/Effect").GetComponent<UILabel>();
@@ -117,7 +119,7 @@ public class Action2D : MonoBehaviour
 	public void setPlayer(ActionPlayer ap)
 	{
 		player = ap;
-		t_name().text = ap.PlayerName;
+		name_label.text = ap.PlayerName;
 		ActionPlayer.DamageParameter dp = ap.getDamageParameter();
 		for (int i = 0; i < 2; ++i)
 		{
@@ -134,11 +136,6 @@ public class Action2D : MonoBehaviour
 		{
 			buttons[(int)Button.Item0].gameObject.SetActive(false);
 		}
-	}
-
-	UILabel t_name()
-	{
-		return transform.Find("Status/Name").GetComponent<UILabel>();
 	}
 
 	/// <summary>ボタン押下（MeetingRoom などが呼び出し先を替える）</summary>

@@ -678,13 +678,13 @@ public partial class ActionPlayer
 		started = true;
 		valid = true;
 		model.SetActive(true);
-		setHP(hp_max, true);
-		setSP(0, true);
 		if (act2d != null && isMyPlayer())
 		{
 			act2d.setPlayer(this);
 			setVirtualKey();
 		}
+		setHP(hp_max, true);
+		setSP(0, true);
 		anim_stop();
 		reset_update_player();
 	}
