@@ -820,6 +820,7 @@ public partial class ActionPlayer : Photon.MonoBehaviour
         Dorbetor.Log.d("ActionPlayer setUserInfoRPC addPlayer " + PlayerName);
 
 		is_ghost = cpu;
+		mIsNpc = is_npc;
 		int ui = int.Parse (user_id);
 		if (isLocalPlayer ()) {
 			StartCoroutine (initParameter (ui, is_npc));
