@@ -5,7 +5,7 @@ using ARPG.Action;
 using ARPG.Action.Define;
 using Xunit;
 
-// Stands for the chest script the treasure-box prefab carries (ActionTreasureBox is not in the build yet).
+// Receives what the treasure-box prefab's chest script is sent (setGacha).
 public class GachaReceiver : MonoBehaviour
 {
 	public long[] got;
