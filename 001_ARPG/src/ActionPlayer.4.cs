@@ -547,7 +547,7 @@ public partial class ActionPlayer
 
 		public void PlayHit(Vector3 p)
 		{
-			DataManager.get().PlayEffect(100 + dp.atk_attr_type, p, Quaternion.identity, null);
+			DataManager.get().PlayEffect(130 + dp.atk_attr_type, p, Quaternion.identity, null);
 		}
 
 		public void PlayLocus(bool flg)
@@ -558,7 +558,7 @@ public partial class ActionPlayer
 		public void PlayMaxCombo(Transform t, int n)
 		{
 			Transform p = (t != null) ? t : model;
-			DataManager.get().PlayEffect(110 + n, p);
+			DataManager.get().PlayEffect(140 + n, p);
 		}
 	}
 
@@ -578,17 +578,8 @@ public partial class ActionPlayer
 		public float c2 = 1.0f;
 		public StatusUpLimit status_up_limit = new StatusUpLimit();
 
-		/// <summary>開発用パラメータ（Resources の Data/devparam に値があれば読む）</summary>
+		/// <summary>開発用パラメータ（調整値）。reload は読み直しの入口</summary>
 		public DevParam(System.Action reload)
-		{
-			TextAsset t = Resources.Load<TextAsset>("Data/devparam");
-			if (t != null && !string.IsNullOrEmpty(t.text))
-			{
-				Dorbetor.NewJSON.JsonDecode<DevParam>(t.text);
-			}
-		}
-
-		public DevParam()
 		{
 		}
 
@@ -687,13 +678,13 @@ public partial class ActionPlayer
 		started = true;
 		valid = true;
 		model.SetActive(true);
-		setHP(hp_max, true);
-		setSP(0, true);
 		if (act2d != null && isMyPlayer())
 		{
 			act2d.setPlayer(this);
 			setVirtualKey();
 		}
+		setHP(hp_max, true);
+		setSP(0, true);
 		anim_stop();
 		reset_update_player();
 	}

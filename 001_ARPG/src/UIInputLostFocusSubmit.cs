@@ -1,8 +1,7 @@
 using System.Collections.Generic;
-using UnityEngine;
 
 /// <summary>
-/// 入力欄. フォーカスが外れたとき onLostFocus を呼ぶ.
+/// 入力欄：選択が外れたとき（フォーカスを失ったとき）にも onLostFocus を呼ぶ
 /// </summary>
 public class UIInputLostFocusSubmit : UIInput
 {
@@ -10,13 +9,10 @@ public class UIInputLostFocusSubmit : UIInput
 
 	void OnSelect(bool selected)
 	{
-		if (!selected && this.isSelected)
+		isSelected = selected;
+		if (!selected)
 		{
-			this.isSelected = false;
-			if (this.onLostFocus != null)
-			{
-				EventDelegate.Execute(this.onLostFocus);
-			}
+			EventDelegate.Execute(onLostFocus);
 		}
 	}
 }
