@@ -121,4 +121,17 @@ public class GameData
 	public static int stpHealSec = 0;
 	// スタミナ全回復に使うCP (マスターデータ)
 	public static int stpRecoverCp = 0;
+
+	// ワールドID (50以下は通常ワールド)
+	public enum WORLD_ID
+	{
+		NO = 0,
+		NORMAL_MAX = 50,
+		SPECIAL,
+		SP_SINGLE,
+		MULTI,
+		FRIEND,
+		LAST_BOSS,
+		GUILD_BOSS,
+	}
 }

@@ -19,4 +19,10 @@ public class MenuController : Base
 
 	// シーン読み込み後に開く画面
 	public static MODE mInitModeRedirect = MODE.NO;
+
+	// 画面のステップ (マッチングから戻るとき)
+	public enum STEP
+	{
+		NO,
+	}
 }

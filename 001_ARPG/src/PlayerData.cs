@@ -181,4 +181,10 @@ public class PlayerData
 	{
 		public List<CardData.ActorParam> sheet = new List<CardData.ActorParam>();
 	}
+
+	// チャットルーム
+	public class ChatRoom
+	{
+		public long mId;
+	}
 }

@@ -535,4 +535,135 @@ public class RequestManager : MonoSingleton<RequestManager>
 			}
 		}, null);
 	}
+
+	//------------------------------------------------------------
+	// ストーリー(Adventureシーン)とマッチングのリクエスト.
+	//------------------------------------------------------------
+
+	// 送って、失敗ならエラーウィンドウを出し、閉じたら送り直す. 成功するまで応答待ちに数える.
+	private void SendRetry(ServerWebRequestFunctions funcs, System.Action<ServerWebResponse> onOk)
+	{
+		++m_requestCount;
+		ServerWebRequestFacade.Request(
+			delegate(ServerWebRequestFunctions.SERVER_TYPE type)
+			{
+				--m_requestCount;
+				onOk(ServerWebAccessManager.Instance(type).GetResponseData());
+			},
+			delegate(ServerWebRequestFunctions.SERVER_TYPE type)
+			{
+				MonoSingleton<CommonWindow>.GetInstance().Open(ServerWebAccessManager.Instance(type).GetResponseData(), delegate()
+				{
+					--m_requestCount;
+					SendRetry(funcs, onOk);
+				});
+			},
+			funcs);
+	}
+
+	// シーケンスチュートリアルの済みフラグ(サーバ保存分)を端末に入れる.
+	public void RequestSeqTutorial()
+	{
+		SendRetry(TutorialLoadRequest.Create(), delegate(ServerWebResponse res)
+		{
+			SSvTutorialFlag[] flags = ((TutorialLoadResponse)res).flags;
+			if (flags == null)
+			{
+				return;
+			}
+			foreach (SSvTutorialFlag flag in flags)
+			{
+				if (flag.val != 0)
+				{
+					Singleton<LocalSaveData>.GetInstance().SetSeqTutFlag((GameData.SEQ_TUTORIAL_FLAG)flag.tag);
+				}
+			}
+		});
+	}
+
+	// 所持キャラクタ.
+	public void RequestPlayerActors()
+	{
+		SendRetry(ActorListRequest.Create(), delegate(ServerWebResponse res)
+		{
+			Singleton<UserStatus>.GetInstance().playerActors = ((ActorListResponse)res).actor_list;
+		});
+	}
+
+	// 使用中のキャラクタ.
+	public void RequestCurrentActor()
+	{
+		SendRetry(CurrentActorRequest.Create(), delegate(ServerWebResponse res)
+		{
+			SSvActor actor = ((CurrentActorResponse)res).current_actor;
+			if (actor != null)
+			{
+				Singleton<UserStatus>.GetInstance().playerActor.name = actor.name;
+			}
+		});
+	}
+
+	// ストーリーのコマンド列.
+	public void RequestAdvData(int _dungeonId, AdvData.TYPE _type)
+	{
+		SendRetry(AdvDataRequest.Create(_dungeonId, (int)_type), delegate(ServerWebResponse res)
+		{
+			SSvAdvData[] list = ((AdvDataResponse)res).adv_data_list;
+			List<AdvData.Data> datas = new List<AdvData.Data>();
+			if (list != null)
+			{
+				foreach (SSvAdvData data in list)
+				{
+					datas.Add(new AdvData.Data(data));
+				}
+			}
+			Singleton<UserStatus>.GetInstance().advData = datas;
+		});
+	}
+
+	// 入るダンジョン.
+	public void RequestPlayerDungeon(int _dungeonId, long _roomId, int _startMode)
+	{
+		SendRetry(QuestDungeonStdIdRequest.Create(_dungeonId, _roomId, _startMode), delegate(ServerWebResponse res)
+		{
+			SSvQuestDungeon data = ((QuestDungeonStdIdResponse)res).dungeon_data;
+			Singleton<UserStatus>.GetInstance().playerDungeon = data == null ? null : new Quest.Dungeon(data);
+		});
+	}
+
+	// チュートリアルの段階を書く.
+	public void RequestOrderWriteTutorialStep(RequestCb cb, int _step, bool _isOrder)
+	{
+		SendHome(TutorialStepRequest.Create(_step), _isOrder, delegate(ServerWebResponse res)
+		{
+			Singleton<UserStatus>.GetInstance().playerBasic.tutorialStep = _step;
+			if (cb != null)
+			{
+				cb();
+			}
+		}, null);
+	}
+
+	// ダンジョンを始める (ルーム、遊び方、一緒に遊ぶユーザ). 結果は cb に、成功ならnull、失敗なら応答.
+	public void RequestOrderBeginDungeon(long _roomId, Matching.ConnectType _type, List<int> _users, FailedResponse cb, bool _isOrder)
+	{
+		int[] users = _users == null ? new int[0] : _users.ToArray();
+		++m_requestCount;
+		if (_isOrder)
+		{
+			++m_orderRequestCount;
+		}
+		ServerWebRequestFacade.Request(
+			delegate(ServerWebRequestFunctions.SERVER_TYPE type)
+			{
+				EndHome(_isOrder);
+				cb(null);
+			},
+			delegate(ServerWebRequestFunctions.SERVER_TYPE type)
+			{
+				EndHome(_isOrder);
+				cb(ServerWebAccessManager.Instance(type).GetResponseData());
+			},
+			QuestStartRequest.Create(_roomId, (int)_type, users.Length, users));
+	}
 }

@@ -86,4 +86,34 @@ public class UserStatus : Singleton<UserStatus>
 	{
 		return actorEquiped.sheet[_idx];
 	}
+
+	//------------------------------------------------------------
+	// ストーリー(Adventureシーン)、マッチング、ミーティングルームで読むもの.
+	//------------------------------------------------------------
+	// ストーリーのコマンド列 (AdvData.do)
+	public List<AdvData.Data> advData = null;
+	// キャラクタ作成で先読みする装備画像名
+	public List<string> charaCreateData = null;
+	// ストーリー一覧 (読み直させるときnull)
+	public SSvStoryTopNode[] playerStoryViews = null;
+	// 所持キャラクタ (ActorList.do)
+	public SSvActorDetail[] playerActors = null;
+	// 入るダンジョン (QuestDungeonStdId.do)
+	public Quest.Dungeon playerDungeon = null;
+	// 戦闘のあとガチャへ (ガチャIDと武器ID)
+	public bool mActionToGacha = false;
+	public int mGachaStartId = 0;
+	public int mGachaStartWeaponId = 0;
+	// マッチングで入ったチャットルーム
+	public PlayerData.ChatRoom mMatchingChatRoom = null;
+	// Friendシーンで開くチャットルーム
+	public long directStartingRoomId = 0;
+	public bool m_isMoveChat = false;
+	// 戦闘に入ったシーン (戻り先)
+	public bool mFromGuildSceneForMeetingRoom = false;
+	public bool mDungeonStartsFromMenuScene = false;
+	public bool mFromWithFriend = false;
+	// Mapシーンを開くワールドと、フォーカスするダンジョン
+	public GameData.WORLD_ID mMapStartWorldId = GameData.WORLD_ID.NO;
+	public int mLastDungeonStdIdToFocus = 0;
 }
