@@ -811,27 +811,48 @@ namespace UnityEngine
 			return g;
 		}
 
+		// Copies what Unity would: every field of the engine's stand-ins, and the serialized fields (public or
+		// [SerializeField], of serializable types) of the game's scripts. References into the cloned tree are
+		// remapped; arrays, lists and [Serializable] objects are copied, not shared.
 		static void CopyFields(Component from, Component to, Dictionary<Object, Object> map)
 		{
 			for (Type t = from.GetType(); t != typeof(MonoBehaviour) && t != typeof(Behaviour) && t != typeof(Component); t = t.BaseType)
 			{
+				bool all = t.Assembly == typeof(Player).Assembly;
 				foreach (FieldInfo f in t.GetFields(BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic | BindingFlags.DeclaredOnly))
-				{
-					object v = f.GetValue(from);
-					Object uo = v as Object;
-					Object mapped;
-					if (uo != null && map.TryGetValue(uo, out mapped)) v = mapped;
-					else if (v is Object[] && ((Object[])v).Length > 0)
-					{
-						Object[] arr = (Object[])((Object[])v).Clone();
-						for (int i = 0; i < arr.Length; i++)
-							if (arr[i] != null && map.TryGetValue(arr[i], out mapped)) arr[i] = mapped;
-						v = arr;
-					}
-					f.SetValue(to, v);
-				}
+					if (all || Serialized(f)) f.SetValue(to, CopyValue(f.GetValue(from), map));
 			}
 			if (from is Behaviour) ((Behaviour)to).m_enabled = ((Behaviour)from).m_enabled;
+		}
+
+		static bool Serialized(FieldInfo f)
+		{
+			if ((!f.IsPublic && !f.IsDefined(typeof(SerializeField), false)) || f.IsDefined(typeof(NonSerializedAttribute), false) || f.IsInitOnly) return false;
+			Type t = f.FieldType;
+			if (t.IsArray) t = t.GetElementType();
+			else if (t.IsGenericType && t.GetGenericTypeDefinition() == typeof(List<>)) t = t.GetGenericArguments()[0];
+			return t.IsValueType || t == typeof(string) || typeof(Object).IsAssignableFrom(t) || (t.IsDefined(typeof(SerializableAttribute), false) && t.Assembly != typeof(object).Assembly);
+		}
+
+		static object CopyValue(object v, Dictionary<Object, Object> map)
+		{
+			Object mapped;
+			if (v is Object) return map.TryGetValue((Object)v, out mapped) ? mapped : v;
+			if (v is Array)
+			{
+				Array a = (Array)((Array)v).Clone();
+				for (int i = 0; i < a.Length; i++) a.SetValue(CopyValue(a.GetValue(i), map), i);
+				return a;
+			}
+			if (v is IList && v.GetType().IsGenericType && v.GetType().GetGenericTypeDefinition() == typeof(List<>))
+			{
+				IList l = (IList)Activator.CreateInstance(v.GetType());
+				foreach (object e in (IList)v) l.Add(CopyValue(e, map));
+				return l;
+			}
+			if (v != null && v.GetType().IsClass && v.GetType().Assembly != typeof(object).Assembly && v.GetType().IsDefined(typeof(SerializableAttribute), false))
+				return typeof(object).GetMethod("MemberwiseClone", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(v, null);
+			return v;
 		}
 
 		// --- the dump ---
