@@ -9,7 +9,7 @@ namespace UnityEngine
 			get
 			{
 				foreach (Object o in Player.FindAll(typeof(Camera)))
-					if (((Camera)o).CompareTag("MainCamera")) return (Camera)o;
+					if (((Camera)o).enabled && ((Camera)o).CompareTag("MainCamera")) return (Camera)o;
 				return null;
 			}
 		}

@@ -41,6 +41,12 @@ namespace UnityEngine
 			s_up.Clear();
 		}
 
+		internal static void Reset()
+		{
+			EndFrame();
+			s_held.Clear();
+		}
+
 		public static Vector3 mousePosition { get; set; }
 		public static DeviceOrientation deviceOrientation { get; set; } = DeviceOrientation.Portrait;
 		public static bool anyKeyDown { get { return s_down.Count > 0; } }

@@ -149,6 +149,7 @@ namespace UnityEngine
 			s_pendingScene = null;
 			s_loadedScene = "";
 			s_quit = false;
+			Input.Reset();
 		}
 
 		// --- the frame ---
@@ -621,7 +622,7 @@ namespace UnityEngine
 				if (!g.activeInHierarchy) continue;
 				if (type.IsInstanceOfType(g)) r.Add(g);
 				foreach (Component c in g.m_components)
-					if (type.IsInstanceOfType(c) && !c.m_destroyed && (!(c is Behaviour) || ((Behaviour)c).m_enabled)) r.Add(c);
+					if (type.IsInstanceOfType(c) && !c.m_destroyed) r.Add(c);
 			}
 			return r;
 		}
