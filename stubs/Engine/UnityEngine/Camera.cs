@@ -9,14 +9,13 @@ namespace UnityEngine
 			get
 			{
 				foreach (Object o in Player.FindAll(typeof(Camera)))
-					if (((Camera)o).enabled && ((Camera)o).CompareTag("MainCamera")) return (Camera)o;
+					if (((Camera)o).enabled && ((Camera)o).gameObject.tag == "MainCamera") return (Camera)o;
 				return null;
 			}
 		}
 		public static Camera current { get { return main; } }
 
 		public float orthographicSize { get; set; } = 1f;
-		public bool orthographic { get; set; }
 		public float depth { get; set; }
 		public Rect rect { get; set; } = new Rect(0f, 0f, 1f, 1f);
 		public float aspect { get { return (float)Screen.width / Screen.height; } }

@@ -36,7 +36,6 @@ namespace UnityEngine
 		public GameObject gameObject { get { return this; } }
 		public int layer { get; set; }
 		public string tag { get; set; } = "Untagged";
-		public bool CompareTag(string t) { return tag == t; }
 
 		public bool activeSelf { get { return m_activeSelf; } }
 		public bool activeInHierarchy
@@ -50,11 +49,6 @@ namespace UnityEngine
 		}
 		public bool active { get { return activeInHierarchy; } set { SetActive(value); } }
 		public void SetActive(bool value) { Player.SetActive(this, value); }
-		public void SetActiveRecursively(bool value)
-		{
-			SetActive(value);
-			foreach (Transform c in m_transform) c.gameObject.SetActiveRecursively(value);
-		}
 
 		public Component AddComponent(Type type) { return Player.AddComponent(this, type); }
 		public T AddComponent<T>() where T : Component { return (T)AddComponent(typeof(T)); }
@@ -104,29 +98,6 @@ namespace UnityEngine
 		public T[] GetComponentsInChildren<T>() { return Player.Cast<T>(GetComponentsInChildren(typeof(T), false)); }
 		public T[] GetComponentsInChildren<T>(bool includeInactive) { return Player.Cast<T>(GetComponentsInChildren(typeof(T), includeInactive)); }
 
-		public Component GetComponentInParent(Type type)
-		{
-			for (Transform t = m_transform; t != null; t = t.parent)
-			{
-				foreach (Component c in t.gameObject.m_components)
-					if (type.IsInstanceOfType(c) && !c.m_destroyed) return c;
-			}
-			return null;
-		}
-		public T GetComponentInParent<T>() { return (T)(object)GetComponentInParent(typeof(T)); }
-		public T[] GetComponentsInParent<T>() { return GetComponentsInParent<T>(false); }
-		public T[] GetComponentsInParent<T>(bool includeInactive)
-		{
-			List<Component> r = new List<Component>();
-			for (Transform t = m_transform; t != null; t = t.parent)
-			{
-				if (!includeInactive && !t.gameObject.activeInHierarchy) continue;
-				foreach (Component c in t.gameObject.m_components)
-					if (c is T && !c.m_destroyed) r.Add(c);
-			}
-			return Player.Cast<T>(r.ToArray());
-		}
-
 		public void SendMessage(string methodName) { SendMessage(methodName, null, SendMessageOptions.RequireReceiver); }
 		public void SendMessage(string methodName, object value) { SendMessage(methodName, value, SendMessageOptions.RequireReceiver); }
 		public void SendMessage(string methodName, SendMessageOptions options) { SendMessage(methodName, null, options); }
@@ -134,23 +105,6 @@ namespace UnityEngine
 		{
 			if (!Player.Send(this, methodName, value) && options == SendMessageOptions.RequireReceiver)
 				Debug.LogError("SendMessage " + methodName + " has no receiver! (" + name + ")");
-		}
-		public void SendMessageUpwards(string methodName) { SendMessageUpwards(methodName, null, SendMessageOptions.RequireReceiver); }
-		public void SendMessageUpwards(string methodName, object value) { SendMessageUpwards(methodName, value, SendMessageOptions.RequireReceiver); }
-		public void SendMessageUpwards(string methodName, object value, SendMessageOptions options)
-		{
-			bool got = false;
-			for (Transform t = m_transform; t != null; t = t.parent) got |= Player.Send(t.gameObject, methodName, value);
-			if (!got && options == SendMessageOptions.RequireReceiver)
-				Debug.LogError("SendMessage " + methodName + " has no receiver! (" + name + ")");
-		}
-		public void BroadcastMessage(string methodName) { BroadcastMessage(methodName, null, SendMessageOptions.RequireReceiver); }
-		public void BroadcastMessage(string methodName, object value) { BroadcastMessage(methodName, value, SendMessageOptions.RequireReceiver); }
-		public void BroadcastMessage(string methodName, SendMessageOptions options) { BroadcastMessage(methodName, null, options); }
-		public void BroadcastMessage(string methodName, object value, SendMessageOptions options)
-		{
-			if (!Player.Broadcast(this, methodName, value) && options == SendMessageOptions.RequireReceiver)
-				Debug.LogError("BroadcastMessage " + methodName + " has no receiver! (" + name + ")");
 		}
 
 		public static GameObject Find(string name) { return Player.FindPath(name); }

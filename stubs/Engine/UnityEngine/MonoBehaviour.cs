@@ -22,7 +22,5 @@ namespace UnityEngine
 		public void InvokeRepeating(string methodName, float time, float repeatRate) { Player.AddInvoke(this, methodName, time, repeatRate); }
 		public void CancelInvoke() { Player.CancelInvoke(this, null); }
 		public void CancelInvoke(string methodName) { Player.CancelInvoke(this, methodName); }
-		public bool IsInvoking() { return Player.IsInvoking(this, null); }
-		public bool IsInvoking(string methodName) { return Player.IsInvoking(this, methodName); }
 	}
 }

@@ -341,11 +341,6 @@ namespace UnityEngine
 			s_invokes.RemoveAll(e => e.owner == owner && (method == null || e.method == method));
 		}
 
-		internal static bool IsInvoking(MonoBehaviour owner, string method)
-		{
-			return s_invokes.Exists(e => e.owner == owner && (method == null || e.method == method));
-		}
-
 		// --- messages ---
 
 		static MethodInfo FindMethod(Type type, string name)
@@ -415,14 +410,6 @@ namespace UnityEngine
 				got = true;
 				CallMethod(b, name, arg, false);
 			}
-			return got;
-		}
-
-		internal static bool Broadcast(GameObject g, string name, object arg)
-		{
-			bool got = Send(g, name, arg);
-			foreach (Transform t in g.transform)
-				if (t.gameObject.activeInHierarchy) got |= Broadcast(t.gameObject, name, arg);
 			return got;
 		}
 

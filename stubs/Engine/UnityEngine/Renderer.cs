@@ -17,15 +17,6 @@ namespace UnityEngine
 			}
 			set { m_material = value; }
 		}
-		public Material[] materials
-		{
-			get
-			{
-				if (m_materials == null) m_materials = new Material[] { material };
-				return m_materials;
-			}
-			set { m_materials = value; if (value != null && value.Length > 0) m_material = value[0]; }
-		}
 		public bool useLightProbes { get; set; }
 		public Bounds bounds { get { return new Bounds(transform.position, Vector3.zero); } }
 	}

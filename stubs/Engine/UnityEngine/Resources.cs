@@ -20,14 +20,6 @@ namespace UnityEngine
 			}
 			return Player.Blank(type == typeof(Object) ? typeof(GameObject) : type, Path.GetFileName(path));
 		}
-		public static ResourceRequest LoadAsync(string path) { return LoadAsync(path, typeof(Object)); }
-		public static ResourceRequest LoadAsync<T>(string path) where T : Object { return LoadAsync(path, typeof(T)); }
-		public static ResourceRequest LoadAsync(string path, Type type)
-		{
-			ResourceRequest r = new ResourceRequest();
-			r.asset = Load(path, type);
-			return r;
-		}
 
 		static string FindFile(string path)
 		{
@@ -40,17 +32,5 @@ namespace UnityEngine
 			string[] found = Directory.GetFiles(dir, Path.GetFileName(path) + ".*");
 			return found.Length > 0 ? found[0] : null;
 		}
-	}
-
-	public class AsyncOperation : YieldInstruction
-	{
-		public bool isDone { get { return true; } }
-		public float progress { get { return 1f; } }
-		public int priority { get; set; }
-	}
-
-	public class ResourceRequest : AsyncOperation
-	{
-		public Object asset { get; internal set; }
 	}
 }
