@@ -109,11 +109,15 @@ namespace UnityEngine
 			for (int i = 0; i < frames; i++) Frame();
 		}
 
+		internal static int s_inFlight;
+
 		public static bool RunUntil(Func<bool> cond, int maxFrames = 600)
 		{
 			for (int i = 0; i < maxFrames; i++)
 			{
 				if (cond()) return true;
+				// a reply in flight is waited for (up to 10 s), so a slow machine takes no more frames
+				for (int w = 0; w < 10000 && s_inFlight > 0; w++) Thread.Sleep(1);
 				Step(1);
 				Thread.Sleep(1);
 			}

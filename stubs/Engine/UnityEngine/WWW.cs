@@ -74,6 +74,7 @@ namespace UnityEngine
 
 		async Task Send(HttpRequestMessage req)
 		{
+			System.Threading.Interlocked.Increment(ref Player.s_inFlight);
 			try
 			{
 				using (HttpResponseMessage rsp = await s_client.SendAsync(req))
@@ -94,6 +95,7 @@ namespace UnityEngine
 				Console.WriteLine("HTTP " + req.Method + " " + m_url + " failed: " + e.Message);
 				m_error = e.Message;
 			}
+			finally { System.Threading.Interlocked.Decrement(ref Player.s_inFlight); }
 		}
 
 		public string url { get { return m_url; } }
