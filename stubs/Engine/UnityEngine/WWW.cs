@@ -16,8 +16,6 @@ namespace UnityEngine
 
 		public void AddField(string fieldName, string value) { m_fields.Add(new KeyValuePair<string, string>(fieldName, value ?? "")); }
 		public void AddField(string fieldName, int i) { AddField(fieldName, i.ToString()); }
-		public void AddBinaryData(string fieldName, byte[] contents) { AddField(fieldName, Convert.ToBase64String(contents)); }
-		public void AddBinaryData(string fieldName, byte[] contents, string fileName) { AddBinaryData(fieldName, contents); }
 
 		public Dictionary<string, string> headers { get { return m_headers; } }
 
@@ -76,6 +74,7 @@ namespace UnityEngine
 
 		async Task Send(HttpRequestMessage req)
 		{
+			System.Threading.Interlocked.Increment(ref Player.s_inFlight);
 			try
 			{
 				using (HttpResponseMessage rsp = await s_client.SendAsync(req))
@@ -96,12 +95,12 @@ namespace UnityEngine
 				Console.WriteLine("HTTP " + req.Method + " " + m_url + " failed: " + e.Message);
 				m_error = e.Message;
 			}
+			finally { System.Threading.Interlocked.Decrement(ref Player.s_inFlight); }
 		}
 
 		public string url { get { return m_url; } }
 		public bool isDone { get { return m_task.IsCompleted; } }
 		public float progress { get { return isDone ? 1f : 0f; } }
-		public float uploadProgress { get { return isDone ? 1f : 0f; } }
 		public string error { get { return isDone ? m_error : null; } }
 		public byte[] bytes { get { return isDone ? m_bytes : new byte[0]; } }
 		public string text { get { return Encoding.UTF8.GetString(bytes); } }
@@ -131,7 +130,6 @@ namespace UnityEngine
 		public static WWW LoadFromCacheOrDownload(string url, int version) { return new WWW(url); }
 		public static WWW LoadFromCacheOrDownload(string url, int version, uint crc) { return new WWW(url); }
 		public static string EscapeURL(string s) { return Uri.EscapeDataString(s ?? "").Replace("%20", "+"); }
-		public static string UnEscapeURL(string s) { return Uri.UnescapeDataString((s ?? "").Replace('+', ' ')); }
 
 		public void Dispose() { }
 	}
