@@ -22,6 +22,7 @@ public class PlayerData
 	public class Actor
 	{
 		public string name = string.Empty;
+		public int gender;
 	}
 
 	// ホームのお知らせ
@@ -186,5 +187,12 @@ public class PlayerData
 	public class ChatRoom
 	{
 		public long mId;
+	}
+
+	// フレンド
+	public class Friend
+	{
+		public int id;
+		public string name;
 	}
 }

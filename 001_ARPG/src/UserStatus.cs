@@ -116,4 +116,9 @@ public class UserStatus : Singleton<UserStatus>
 	// Mapシーンを開くワールドと、フォーカスするダンジョン
 	public GameData.WORLD_ID mMapStartWorldId = GameData.WORLD_ID.NO;
 	public int mLastDungeonStdIdToFocus = 0;
+
+	// 戦闘で読むもの.
+	public int userId;
+	public bool AutoPlay;
+	public List<PlayerData.Friend> playerFriends = new List<PlayerData.Friend>();
 }

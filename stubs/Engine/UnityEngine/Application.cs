@@ -23,6 +23,7 @@ namespace UnityEngine
 		public static RuntimePlatform platform { get { return RuntimePlatform.WindowsEditor; } }
 		public static NetworkReachability internetReachability { get { return NetworkReachability.ReachableViaLocalAreaNetwork; } }
 
+		public static string identifier { get { return "jp.co.arpg"; } }
 		public static string dataPath { get { return Path.Combine(persistentDataPath, "Data"); } }
 		public static string persistentDataPath
 		{
@@ -35,7 +36,6 @@ namespace UnityEngine
 		}
 
 		public static string loadedLevelName { get { return Player.s_loadedScene; } }
-		public static string identifier { get { return "jp.co.arpg"; } }
 		public static void LoadLevel(string name) { Player.LoadScene(name); }
 		public static void LoadLevelAdditive(string name) { Player.LoadScene(name, true); }
 
