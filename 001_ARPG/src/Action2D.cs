@@ -342,4 +342,11 @@ public class Action2D : MonoBehaviour
 	{
 		meeting.transform.Find("Members/" + user_id).GetComponent<UILabel>().text = string.Format("Lv{0}", level);
 	}
+
+	/// <summary>ミーティングルームのチャットルームボタン（押すと cb）</summary>
+	public void ChatRoomComponentSetup(VoidDelegate cb)
+	{
+		GameObject btn = meeting.transform.Find("ChatRoom").gameObject;
+		EventDelegate.Set(btn.GetSafeComponent<UIButton>().onClick, delegate() { cb(btn); });
+	}
 }

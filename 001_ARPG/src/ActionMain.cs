@@ -738,4 +738,23 @@ public class ActionMain : MonoBehaviour
 			act2d.showChat(my_player.PlayerName, msg);
 		}
 	}
+
+	/// <summary>ミーティングルームの再挑戦: 同じダンジョンに入り直すか聞き、OKならストーリー(クエスト前)からマッチングへ</summary>
+	public void SetStpWindow(bool open)
+	{
+		Quest.Dungeon d = ActionSettings.getDungeon();
+		if (!open || d == null)
+		{
+			return;
+		}
+		CommonWindow cw = MonoSingleton<CommonWindow>.GetInstance();
+		cw.Open("MeetingRestart", delegate()
+		{
+			PhotonRoot.DestroyComponent();
+			AdvController.m_dungeonId = d.stdId;
+			AdvController.m_advType = AdvData.TYPE.BEFORE_DUNGEON;
+			Dorbetor.Scene.LoadLevel("Adventure", false);
+		}, delegate() { });
+		cw.SetBodyReplace("[stp]", d.stp.ToString());
+	}
 }

@@ -3,7 +3,7 @@ using UnityEngine;
 /// <summary>
 /// ゲームパッド/キーボードの物理ボタン入力.
 /// </summary>
-public static class GamepadInput
+public class GamepadInput : MonoBehaviour
 {
 	public enum KeyCode
 	{
@@ -30,5 +30,24 @@ public static class GamepadInput
 		{
 			return Input.anyKeyDown;
 		}
+	}
+
+	static GamepadInput instance = null;
+
+	// 物理ボタンを毎フレーム見る常駐オブジェクトを作る(あれば何もしない).
+	public static void Start()
+	{
+		if (instance != null)
+		{
+			return;
+		}
+		GameObject go = new GameObject("GamepadInput");
+		Dorbetor.Scene.DontDestroyOnLoad(go);
+		instance = go.AddComponent<GamepadInput>();
+	}
+
+	void Update()
+	{
+		KeyboardGamepad.Step();
 	}
 }

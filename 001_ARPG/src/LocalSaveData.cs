@@ -46,6 +46,7 @@ public class LocalSaveData : Singleton<LocalSaveData>
 		PlayerPrefs.SetFloat("soundVolBgm", m_soundVolBgm);
 		PlayerPrefs.SetFloat("soundVolSe", m_soundVolSe);
 		PlayerPrefs.SetFloat("soundVolVoice", m_soundVolVoice);
+		PlayerPrefs.SetFloat("exitTime", action.exitTime);
 		PlayerPrefs.Save();
 	}
 
@@ -58,4 +59,12 @@ public class LocalSaveData : Singleton<LocalSaveData>
 
 	// 戦闘のロード画面で次に出すTips.
 	public int m_tipsCt;
+
+	// 戦闘の設定.
+	public class ActionSetting
+	{
+		// ミーティングルームの退出ボタンが押せるまでの秒
+		public float exitTime = PlayerPrefs.GetFloat("exitTime", 5.0f);
+	}
+	public ActionSetting action = new ActionSetting();
 }

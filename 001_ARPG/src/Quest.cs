@@ -16,6 +16,10 @@ public class Quest
 		public int nonmachingRecommendedAScore;
 		// 消費スタミナ
 		public int stp;
+		// クリア後のガチャと武器、クエスト後のストーリーがあるか
+		public int gacha_id;
+		public int weapon_id;
+		public bool enableAfterAdv;
 
 		public Dungeon(SSvQuestDungeon _data)
 		{
@@ -28,6 +32,9 @@ public class Quest
 			recommendedAScore = _data.enemy_level;
 			nonmachingRecommendedAScore = _data.unmached_recommended_tp;
 			stp = _data.stp;
+			gacha_id = _data.gacha_id;
+			weapon_id = _data.weapon_id;
+			enableAfterAdv = !string.IsNullOrEmpty(_data.message_id);
 		}
 	}
 

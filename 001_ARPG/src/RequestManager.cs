@@ -723,6 +723,15 @@ public class RequestManager : MonoSingleton<RequestManager>
 		});
 	}
 
+	// 所持カード (未装備).
+	public void RequestCardStock()
+	{
+		SendRetry(CardListRequest.Create(), delegate(ServerWebResponse res)
+		{
+			Singleton<UserStatus>.GetInstance().cardList = ((CardListResponse)res).card;
+		});
+	}
+
 	// チュートリアルの段階を書く.
 	public void RequestOrderWriteTutorialStep(RequestCb cb, int _step, bool _isOrder)
 	{

@@ -98,6 +98,8 @@ public class UserStatus : Singleton<UserStatus>
 	public SSvStoryTopNode[] playerStoryViews = null;
 	// 所持キャラクタ (ActorList.do)
 	public SSvActorDetail[] playerActors = null;
+	// 所持カード (CardList.do)
+	public SSvCardData[] cardList = null;
 	// 入るダンジョン (QuestDungeonStdId.do)
 	public Quest.Dungeon playerDungeon = null;
 	// 戦闘のあとガチャへ (ガチャIDと武器ID)
@@ -121,4 +123,6 @@ public class UserStatus : Singleton<UserStatus>
 	public int userId;
 	public bool AutoPlay;
 	public List<PlayerData.Friend> playerFriends = new List<PlayerData.Friend>();
+	// 招待できるフレンドの数
+	public static int maxRequestFriend = 3;
 }
