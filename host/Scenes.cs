@@ -11,6 +11,7 @@ public static class Scenes
 		Player.RegisterScene("ActionMain", ActionMain);
 		Player.RegisterScene("KitExample", KitExample.Build);
 		Player.RegisterScene("Map", Map);
+		Player.RegisterScene("Adventure", Adventure);
 	}
 
 	// Title: TitleAct with the children it finds by path and the scene objects its fields point at; the
@@ -287,5 +288,40 @@ public static class Scenes
 		new GameObject("ActionCamera").AddComponent<ActionCamera>();
 		new GameObject("ActionTutorial").AddComponent<ActionTutorial>();
 		new GameObject("ActionMain").AddComponent<ActionMain>();
+	}
+
+	// Adventure: AdvController (it boots itself) with its message window, the five picture slots (right,
+	// center, left, picture, background: each a ShowTex/HideTex pair and its shake animations) and the skip
+	// button, which calls SetSkip (as its UIButton onClick would in the scene). A tap on the screen sends
+	// AdvController OnClick. Opened with no story chosen (a new player after the title), it plays the first
+	// dungeon's story before the quest.
+	static void Adventure()
+	{
+		if (AdvController.m_dungeonId == 0)
+		{
+			AdvController.m_dungeonId = 10101;
+			AdvController.m_advType = AdvData.TYPE.BEFORE_DUNGEON;
+		}
+		GameObject go = new GameObject("AdvController");
+		go.SetActive(false);
+		AdvController ctrl = go.AddComponent<AdvController>();
+		ctrl.m_charas = new System.Collections.Generic.List<AdvChara>();
+		foreach (string name in new string[] { "Right", "Center", "Left", "Pic", "Bg" })
+		{
+			GameObject chara = Child(go, "Chara" + name);
+			chara.AddComponent<Animation>();
+			Child(chara, "ShowTex").AddComponent<UITexture>();
+			Child(chara, "HideTex").AddComponent<UITexture>();
+			ctrl.m_charas.Add(chara.AddComponent<AdvChara>());
+		}
+		GameObject mes = Child(go, "AdvMesWindow");
+		Child(mes, "MessageStr").AddComponent<UILabel>();
+		Child(Child(mes, "NameFrame"), "NameStr").AddComponent<UILabel>();
+		Child(mes, "Cursor").AddComponent<UISprite>().spriteName = "adv_cursor";
+		ctrl.m_mesWindow = (AdvMesWindow)Use(ctrl.m_mesWindow, mes.AddComponent<AdvMesWindow>());
+		ctrl.m_goBtnSkip = Use(ctrl.m_goBtnSkip, Child(go, "BtnSkip"));
+		ctrl.m_goBtnSkip.AddComponent<UISprite>().spriteName = "adv_btn_skip";
+		Button(ctrl.m_goBtnSkip, ctrl.SetSkip);
+		go.SetActive(true);
 	}
 }

@@ -199,7 +199,7 @@ public class AdvController : Base
 		{
 		case STEP.NO:							break;
 		case STEP.CMN_REQ:
-			if( MonoSingleton<CommonWindow>.GetInstance().isReady == true &&
+			if( m_stepHis == STEP.CMN_REQ && MonoSingleton<CommonWindow>.GetInstance().isReady == true &&
 				MonoSingleton<RequestManager>.GetInstance().GetIsRequesting() == false &&
 				Singleton<TextResourceManager>.GetInstance().isReady == true )
 			{
