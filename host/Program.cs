@@ -1,5 +1,5 @@
 // The start (DESIGN §3): plays Unity's part. Loads the named scene (default Title), then reads commands
-// from standard input: tap <path>, frames <n>, dump, scene <name>, quit. Exits on quit or end of input.
+// from standard input: tap <path>, type <path> <text>, frames <n>, dump, scene <name>, quit. Exits on quit or end of input.
 using System;
 using System.Threading;
 using UnityEngine;
@@ -36,6 +36,13 @@ static class Program
 				if (!Player.Tap(arg)) Console.WriteLine("no object at " + arg);
 				Frames(1);
 			}
+			else if (cmd == "type")
+			{
+				sp = arg.IndexOf(' ');
+				string path = sp < 0 ? arg : arg.Substring(0, sp);
+				if (!Player.Type(path, sp < 0 ? "" : arg.Substring(sp + 1))) Console.WriteLine("no input at " + path);
+				Frames(1);
+			}
 			else if (cmd == "frames")
 			{
 				int n;
@@ -43,7 +50,7 @@ static class Program
 			}
 			else if (cmd == "dump") Console.Write(Player.Dump());
 			else if (cmd == "scene") Player.LoadScene(arg);
-			else if (cmd.Length > 0) Console.WriteLine("commands: tap <path>, frames <n>, dump, scene <name>, quit");
+			else if (cmd.Length > 0) Console.WriteLine("commands: tap <path>, type <path> <text>, frames <n>, dump, scene <name>, quit");
 			if (Player.QuitRequested) break;
 		}
 		if (server != null) server.Stop();

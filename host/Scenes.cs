@@ -284,10 +284,82 @@ public static class Scenes
 			d.title = "森の入口";
 			ActionSettings.setDungeon(new Quest.Dungeon(d));
 		}
-		new GameObject("Action2D").AddComponent<Action2D>();
+		Action2D act2d = new GameObject("Action2D").AddComponent<Action2D>();
 		new GameObject("ActionCamera").AddComponent<ActionCamera>();
 		new GameObject("ActionTutorial").AddComponent<ActionTutorial>();
 		new GameObject("ActionMain").AddComponent<ActionMain>();
+		ChatWindow(act2d.transform.Find("Meeting").gameObject);
+
+		// The sub-quest reveal, opened from the meeting room's SubQuest button (the result screen that opens it is not in the commit).
+		GameObject reveal = Child(act2d.gameObject, "ResultSubQuestReveal");
+		reveal.SetActive(false);
+		ResultSubQuestReveal subQuest = reveal.AddComponent<ResultSubQuestReveal>();
+		Button(act2d.transform.Find("Meeting/SubQuest").gameObject, () => subQuest.Show());
+	}
+
+	// The meeting room's chat window (the meeting's Chat button opens it, the first time once the auto words are
+	// in, with the preset messages and the auto words as its preset pages): tabs, preset buttons (they send ButtonUp with their button number, 15 on), the
+	// input, the log and the close button.
+	static void ChatWindow(GameObject meeting)
+	{
+		GameObject go = Child(meeting, "ChatWindow");
+		go.SetActive(false);
+		Action2DChatWindow chat = go.AddComponent<Action2DChatWindow>();
+		chat.m_goPreset.name = "Preset";
+		chat.m_goInput.name = "Input";
+		chat.m_goLog.name = "Log";
+		chat.m_inputInput.name = "Text";
+		chat.m_inputLabel.name = "Label";
+		chat.m_logLabel.name = "Label";
+		chat.m_selectIcon.name = "SelectIcon";
+		chat.m_inputInput.transform.parent = chat.m_goInput.transform;
+		chat.m_inputLabel.transform.parent = chat.m_inputInput.transform;
+		chat.m_inputInput.label = chat.m_inputLabel;
+		chat.m_logLabel.transform.parent = chat.m_goLog.transform;
+		chat.m_logLabel.gameObject.AddComponent<BoxCollider>();
+		string[] tabs = { "Preset1", "Preset2", "Preset3", "Input", "Log" };
+		chat.m_tabList = new System.Collections.Generic.List<Action2DChatWindowTab>();
+		GameObject tabRoot = Child(go, "Tabs");
+		for (int i = 0; i < tabs.Length; i++)
+		{
+			Action2DChatWindowTab tab = Child(tabRoot, tabs[i]).AddComponent<Action2DChatWindowTab>();
+			tab.m_chatWindow = (Action2DChatWindow)Use(tab.m_chatWindow, chat);
+			tab.m_id = i;
+			tab.m_str.text = tabs[i];
+			chat.m_tabList.Add(tab);
+		}
+		chat.m_presetList = new System.Collections.Generic.List<UILabel>();
+		for (int i = 0; i < 3; i++)
+		{
+			GameObject btn = Child(chat.m_goPreset, "Btn" + i);
+			Action2D.Button b = (Action2D.Button)(15 + i);
+			Button(btn, () => chat.SendMessage("ButtonUp", b));
+			chat.m_presetList.Add(btn.AddComponent<UILabel>());
+		}
+		Button(go.transform.Find("Anchor/BtnClose").gameObject, chat.ClickClose);
+		bool ready = false;
+		Button(Child(meeting, "Chat"), delegate
+		{
+			if (ready)
+			{
+				go.SetActive(true);
+				return;
+			}
+			MonoSingleton<RequestManager>.GetInstance().RequestAutoWords(delegate
+			{
+				UserStatus us = Singleton<UserStatus>.GetInstance();
+				string[][] pages = { new string[3], new string[3], new string[3] };
+				for (int i = 0; i < 3; i++)
+				{
+					pages[0][i] = i < us.mPresetMsgs.Length ? us.mPresetMsgs[i] : string.Empty;
+					pages[1][i] = i < us.mAutoWords.Count ? us.mAutoWords[i].msg : string.Empty;
+					pages[2][i] = string.Empty;
+				}
+				chat.initPresetList(pages);
+				ready = true;
+				go.SetActive(true);
+			});
+		});
 	}
 
 	// Adventure: AdvController (it boots itself) with its message window, the five picture slots (right,

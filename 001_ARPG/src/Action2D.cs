@@ -257,6 +257,11 @@ public class Action2D : MonoBehaviour
 	public void showChat(string name, string msg)
 	{
 		message.text = string.Format("{0}: {1}", name, msg);
+		Action2DChatWindow chat = meeting.GetComponentInChildren<Action2DChatWindow>(true);
+		if (chat != null)
+		{
+			chat.AddLogStr(message.text);
+		}
 	}
 
 	/// <summary>ダメージ数字（空いている表示を使い回す）</summary>

@@ -582,6 +582,7 @@ public class RequestManager : MonoSingleton<RequestManager>
 	{
 		SendHome(req, true, delegate(ServerWebResponse res)
 		{
+			Singleton<UserStatus>.GetInstance().dungeonResult = new DungeonData.Result(((QuestEndResponse)res).end_data);
 		}, cb);
 	}
 

@@ -134,6 +134,18 @@ namespace UnityEngine
 			return true;
 		}
 
+		// Types text into the input at that path and presses return (as the device keyboard does); false if none.
+		public static bool Type(string path, string text)
+		{
+			GameObject g = FindExisting(path);
+			UIInput input = g != null && g.activeInHierarchy ? g.GetComponent<UIInput>() : null;
+			if (input == null) return false;
+			input.isSelected = true;
+			input.value = text;
+			input.Submit();
+			return true;
+		}
+
 		public static string Dump()
 		{
 			StringBuilder sb = new StringBuilder();
