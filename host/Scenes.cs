@@ -163,6 +163,19 @@ public static class Scenes
 		main.m_subExchange = exchange;
 		main.m_loginBonus = bonus;
 		home.SetActive(true);
+
+		// Training mode select: each button chooses its mode and closes the select (its reader, the menu
+		// controller, is not in the commit); Map goes to the map.
+		TrainSelMode train = Panel<TrainSelMode>(root, "TrainSelMode");
+		Button(Child(train.gameObject, "BtnTrain"), train.SetSelTrain);
+		Button(Child(train.gameObject, "BtnEvolution"), train.SetSelEvolution);
+		Button(Child(train.gameObject, "BtnAddon"), train.SetSelAddon);
+		Button(Child(train.gameObject, "BtnPharmacy"), train.SetSelPharmacy);
+		Button(Child(train.gameObject, "BtnMagic"), train.SetSelMagic);
+		Button(Child(train.gameObject, "BtnEquip"), train.SetSelEquip);
+		Button(Child(train.gameObject, "BtnGacha"), train.SetSelGacha);
+		Button(Child(train.gameObject, "BtnMap"), train.SetChangeMap);
+		train.gameObject.SetActive(true);
 	}
 
 	// A panel object under root, inactive, with its component (fields filled with placeholders).
