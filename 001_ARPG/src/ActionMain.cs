@@ -137,16 +137,11 @@ public class ActionMain : MonoBehaviour
 		{
 			users.AddRange(ActionSettings.getUserList());
 		}
-		bool started_quest = false;
-		rm.RequestQuestStart(ActionSettings.ticketId, (int)ActionSettings.matchingType, users.ToArray(), delegate(bool ok)
-		{
-			started_quest = ok;
-		});
 		rm.RequestUserEquipList(users.ToArray(), delegate(SSvActionEquip[] list)
 		{
 			setEquipParameter(list);
 		});
-		while (!equip_loaded || !started_quest || us.playerState == null)
+		while (!equip_loaded || us.playerState == null)
 		{
 			yield return 0;
 		}

@@ -144,4 +144,17 @@ public class GameData
 			get { return (common != null && i < common.Length) ? common[i] : string.Empty; }
 		}
 	}
+
+	// ワールドID (50以下は通常ワールド)
+	public enum WORLD_ID
+	{
+		NO = 0,
+		NORMAL_MAX = 50,
+		SPECIAL,
+		SP_SINGLE,
+		MULTI,
+		FRIEND,
+		LAST_BOSS,
+		GUILD_BOSS,
+	}
 }

@@ -189,4 +189,10 @@ public class PlayerData
 		public int id;
 		public string name;
 	}
+
+	// チャットルーム
+	public class ChatRoom
+	{
+		public long mId;
+	}
 }

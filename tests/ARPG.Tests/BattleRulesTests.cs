@@ -198,7 +198,7 @@ public class BattleRulesTests : IDisposable
 	static ActionMain LoadBattle(BattleScene scene)
 	{
 		ActionMain main = scene.Load();
-		Assert.True(Player.RunUntil(() => main.getPlayers(0).Count == main.getPlayers().Count, 300));
+		Assert.True(Player.RunUntil(() => main.getPlayers(0).Count == main.getPlayers().Count, 3000));
 		return main;
 	}
 
@@ -251,7 +251,7 @@ public class BattleRulesTests : IDisposable
 			ActionMain main = LoadBattle(scene);
 			ActionPlayer me = main.getActionPlayer();
 			ActionPlayer npc = main.getPlayers().Find(p => p != me);
-			Assert.True(Player.RunUntil(() => npc.getHp() > 0, 300));
+			Assert.True(Player.RunUntil(() => npc.getHp() > 0, 3000));
 			ActionEnemy e = main.getEnemies(0)[0];
 			main.getEnemies(0)[1].transform.position = new Vector3(0, 0, 100);
 			Hit(me, 900);

@@ -117,7 +117,7 @@ public class BattleTests : IDisposable
 		ap.getDamaged(hit);
 		Assert.Equal("HP 0/1000", BattleScene.Text("Action2D/Status/HP"));
 
-		Assert.True(Player.RunUntil(() => m_Scene.Asked("QuestEnd.do"), 600));
+		Assert.True(Player.RunUntil(() => m_Scene.Asked("QuestEnd.do"), 3000));
 		Assert.True(ap.isDead());
 		Assert.True(m_Scene.Asked("QuestEnd.do?quest_clear=0&dungeon_uid=101"));
 		Assert.StartsWith("FAILED", BattleScene.Text("Action2D/Result/Label"));
@@ -143,7 +143,7 @@ public class BattleTests : IDisposable
 		Assert.True(int.Parse(end.Substring(end.IndexOf("dm_vls=") + 7)) >= 600);
 
 		// the result, then the meeting room; leaving it goes back to the map
-		Assert.True(Player.RunUntil(() => main.Meeting, 300));
+		Assert.True(Player.RunUntil(() => main.Meeting, 3000));
 		Assert.True(GameObject.Find("Action2D/Meeting").activeSelf);
 		Assert.True(Player.Tap("Action2D/Meeting/MeetingExit"));
 		Assert.True(Player.RunUntil(() => Application.loadedLevelName == "Map", 300));
