@@ -290,6 +290,20 @@ public class Action2D : MonoBehaviour
 		d.show(val, (int)type, sp, pos, 1.0f, false);
 	}
 
+	/// <summary>敵の HP ゲージ（ダメージを受けると少しの間出る）</summary>
+	public Action2DEnemyGauge createEnemyGauge(string name)
+	{
+		GameObject o = new GameObject(name);
+		o.SetActive(false);
+		o.transform.parent = transform.Find("EnemyGauges");
+		Action2DEnemyGauge g = o.AddComponent<Action2DEnemyGauge>();
+		g.hp = o.transform.Find("hp");
+		g.hp_r = o.transform.Find("hp_r");
+		g.attr = o.transform.Find("attr").gameObject.AddComponent<UISprite>();
+		o.SetActive(true);
+		return g;
+	}
+
 	public void setWarpZone(Vector3 pos)
 	{
 		message.text = "WARP";

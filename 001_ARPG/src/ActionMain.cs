@@ -281,7 +281,7 @@ public class ActionMain : MonoBehaviour
 			{
 				atk.Add(a);
 			}
-			e.init(p, atk, stg, null);
+			e.init(p, atk, stg, act2d != null ? act2d.createEnemyGauge(go.name) : null);
 			enemies.Add(e);
 		}
 	}
