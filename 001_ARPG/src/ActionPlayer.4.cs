@@ -862,7 +862,7 @@ public partial class ActionPlayer
 			}
 			if (wand_attack < 0)
 			{
-				hitEnemiesInFront(t);
+				hitEnemiesInFront();
 			}
 		}
 		if (t.combo_span > elapsed)
@@ -890,7 +890,7 @@ public partial class ActionPlayer
 	}
 
 	/// <summary>当たり判定の代わり：攻撃距離内・前方の敵に当てる</summary>
-	void hitEnemiesInFront(AttackTbl t)
+	void hitEnemiesInFront()
 	{
 		List<ActionEnemy> list = new List<ActionEnemy>(enemies);
 		foreach (ActionEnemy e in list)
