@@ -449,10 +449,34 @@ public class ActionMain : MonoBehaviour
 		return result_sent;
 	}
 
-	/// <summary>ミーティングルーム</summary>
+	/// <summary>ミーティングルーム（一人なら MeetingRoom がすぐ次のシーンへ進める）</summary>
 	void startMeeting()
 	{
 		Meeting = true;
+		new GameObject("MeetingRoom").AddComponent<MeetingRoom>();
+	}
+
+	/// <summary>ミーティングルームに集まる人（CPU・ゴーストは数えない）</summary>
+	public int MeetingPlayerNum
+	{
+		get
+		{
+			int n = 0;
+			foreach (ActionPlayer ap in players)
+			{
+				if (ap != null && !ap.isGhost())
+				{
+					++n;
+				}
+			}
+			return n;
+		}
+	}
+
+	/// <summary>ミーティングルームを始める：各プレイヤーの戦績と、いちばん攻撃した人</summary>
+	public void startMeetingRoom(Transform t)
+	{
+		Entry(t.gameObject);
 		ActionSettings.Result.PlayerInfo max = null;
 		foreach (ActionPlayer ap in players)
 		{
@@ -462,28 +486,16 @@ public class ActionMain : MonoBehaviour
 				max = info;
 			}
 		}
-		Transform room = transform.Find("MeetingRoom");
 		foreach (ActionPlayer ap in players)
 		{
 			if (ap != null)
 			{
-				ap.startMeeting(room, room, max, my_player.getResultInfo());
+				ap.startMeeting(t, t, max, my_player.getResultInfo());
 			}
 		}
-		act2d.setButtonDownEvent(Action2D.Button.MeetingExit, delegate(int id) { finish(); }, 0);
 	}
 
-	public int MeetingPlayerNum
-	{
-		get { return players.Count; }
-	}
-
-	public void startMeetingRoom(Transform t)
-	{
-		Entry(t.gameObject);
-	}
-
-	/// <summary>戦闘を終えてマップへ</summary>
+	/// <summary>戦闘を終える（次のシーンは MeetingRoom が決める）</summary>
 	public void finish()
 	{
 		foreach (ActionPlayer ap in players)
@@ -494,7 +506,6 @@ public class ActionMain : MonoBehaviour
 			}
 		}
 		players.Clear();
-		Dorbetor.Scene.LoadLevel("Map", false);
 	}
 
 	//------------------------------------------------------------
@@ -732,5 +743,24 @@ public class ActionMain : MonoBehaviour
 		{
 			act2d.showChat(my_player.PlayerName, msg);
 		}
+	}
+
+	/// <summary>ミーティングルームの再挑戦: 同じダンジョンに入り直すか聞き、OKならストーリー(クエスト前)からマッチングへ</summary>
+	public void SetStpWindow(bool open)
+	{
+		Quest.Dungeon d = ActionSettings.getDungeon();
+		if (!open || d == null)
+		{
+			return;
+		}
+		CommonWindow cw = MonoSingleton<CommonWindow>.GetInstance();
+		cw.Open("MeetingRestart", delegate()
+		{
+			PhotonRoot.DestroyComponent();
+			AdvController.m_dungeonId = d.stdId;
+			AdvController.m_advType = AdvData.TYPE.BEFORE_DUNGEON;
+			Dorbetor.Scene.LoadLevel("Adventure", false);
+		}, delegate() { });
+		cw.SetBodyReplace("[stp]", d.stp.ToString());
 	}
 }

@@ -183,16 +183,16 @@ public class PlayerData
 		public List<CardData.ActorParam> sheet = new List<CardData.ActorParam>();
 	}
 
+	// チャットルーム
+	public class ChatRoom
+	{
+		public long mId;
+	}
+
 	// フレンド
 	public class Friend
 	{
 		public int id;
 		public string name;
-	}
-
-	// チャットルーム
-	public class ChatRoom
-	{
-		public long mId;
 	}
 }

@@ -535,6 +535,90 @@ public class RequestManager : MonoSingleton<RequestManager>
 			}
 		}, null);
 	}
+	//------------------------------------------------------------
+	// 戦闘(ActionMainシーン)のリクエスト.
+	//------------------------------------------------------------
+
+	public delegate void EquipedDataCb(string icon, float atk_speed, float move_speed);
+
+	// マスターデータ(コンボ、スキル攻撃、Tips、敵).
+	public void RequestBaseData(System.Action<GetBaseDataResponse> cb)
+	{
+		SendHome(GetBaseDataRequest.Create(0, 0, 0), false, delegate(ServerWebResponse res)
+		{
+			cb((GetBaseDataResponse)res);
+		}, null);
+	}
+
+	// 参加者の装備パラメータ.
+	public void RequestUserEquipList(int[] user_ids, System.Action<SSvActionEquip[]> cb)
+	{
+		SendHome(UserEquipListRequest.Create(user_ids, new int[user_ids.Length], new int[user_ids.Length]), false, delegate(ServerWebResponse res)
+		{
+			cb(((UserEquipListResponse)res).equip_param);
+		}, null);
+	}
+
+	// 装備中の武器(アイコン、攻撃速度、移動速度).
+	public void RequestGetEquipedData(int user_id, bool is_npc, EquipedDataCb cb, bool is_ghost)
+	{
+		SendHome(DeckEquipedRequest.Create(user_id, is_npc ? 1 : 0, is_ghost ? 1 : 0), false, delegate(ServerWebResponse res)
+		{
+			DeckEquipedResponse data = (DeckEquipedResponse)res;
+			cb(data.weapon_base_id.ToString(), data.atk_speed, data.move_speed);
+		}, null);
+	}
+
+	// クエスト終了(結果).
+	public void RequestQuestEnd(QuestEndRequest req, voidBoolDlg cb)
+	{
+		SendHome(req, true, delegate(ServerWebResponse res)
+		{
+		}, cb);
+	}
+
+	// ミーティングルームの発言.
+	public void RequestMeetingFreeChat(RequestCb cb, long room_id, string msg)
+	{
+		SendHome(MeetingFreeChatRequest.Create(room_id, msg), false, delegate(ServerWebResponse res)
+		{
+			if (cb != null)
+			{
+				cb();
+			}
+		}, null);
+	}
+
+	// フレンド一覧.
+	public void RequestPlayerFriends(bool isBattle, bool isShowError)
+	{
+		SendHome(FriendListRequest.Create(), false, delegate(ServerWebResponse res)
+		{
+			SSvFriendData[] datas = ((FriendListResponse)res).datas;
+			List<PlayerData.Friend> friends = Singleton<UserStatus>.GetInstance().playerFriends;
+			friends.Clear();
+			if (datas != null)
+			{
+				foreach (SSvFriendData d in datas)
+				{
+					PlayerData.Friend f = new PlayerData.Friend();
+					f.id = d.id;
+					f.name = d.name;
+					friends.Add(f);
+				}
+			}
+		}, null);
+	}
+
+	public void RequestAutoWords(RequestCb cb, bool isBattle, bool isShowError)
+	{
+		RequestAutoWords(cb);
+	}
+
+	public void RequestMsgSetting(bool isOrder, bool isBattle)
+	{
+		RequestMsgSetting();
+	}
 
 	//------------------------------------------------------------
 	// ストーリー(Adventureシーン)とマッチングのリクエスト.
@@ -631,6 +715,15 @@ public class RequestManager : MonoSingleton<RequestManager>
 		});
 	}
 
+	// 所持カード (未装備).
+	public void RequestCardStock()
+	{
+		SendRetry(CardListRequest.Create(), delegate(ServerWebResponse res)
+		{
+			Singleton<UserStatus>.GetInstance().cardList = ((CardListResponse)res).card;
+		});
+	}
+
 	// チュートリアルの段階を書く.
 	public void RequestOrderWriteTutorialStep(RequestCb cb, int _step, bool _isOrder)
 	{
@@ -665,90 +758,5 @@ public class RequestManager : MonoSingleton<RequestManager>
 				cb(ServerWebAccessManager.Instance(type).GetResponseData());
 			},
 			QuestStartRequest.Create(_roomId, (int)_type, users.Length, users));
-	}
-
-	//------------------------------------------------------------
-	// 戦闘(ActionMainシーン)のリクエスト.
-	//------------------------------------------------------------
-
-	public delegate void EquipedDataCb(string icon, float atk_speed, float move_speed);
-
-	// マスターデータ(コンボ、スキル攻撃、Tips、敵).
-	public void RequestBaseData(System.Action<GetBaseDataResponse> cb)
-	{
-		SendHome(GetBaseDataRequest.Create(0, 0, 0), false, delegate(ServerWebResponse res)
-		{
-			cb((GetBaseDataResponse)res);
-		}, null);
-	}
-
-	// 参加者の装備パラメータ.
-	public void RequestUserEquipList(int[] user_ids, System.Action<SSvActionEquip[]> cb)
-	{
-		SendHome(UserEquipListRequest.Create(user_ids, new int[user_ids.Length], new int[user_ids.Length]), false, delegate(ServerWebResponse res)
-		{
-			cb(((UserEquipListResponse)res).equip_param);
-		}, null);
-	}
-
-	// 装備中の武器(アイコン、攻撃速度、移動速度).
-	public void RequestGetEquipedData(int user_id, bool is_npc, EquipedDataCb cb, bool is_ghost)
-	{
-		SendHome(DeckEquipedRequest.Create(user_id, is_npc ? 1 : 0, is_ghost ? 1 : 0), false, delegate(ServerWebResponse res)
-		{
-			DeckEquipedResponse data = (DeckEquipedResponse)res;
-			cb(data.weapon_base_id.ToString(), data.atk_speed, data.move_speed);
-		}, null);
-	}
-
-	// クエスト終了(結果).
-	public void RequestQuestEnd(QuestEndRequest req, voidBoolDlg cb)
-	{
-		SendHome(req, true, delegate(ServerWebResponse res)
-		{
-		}, cb);
-	}
-
-	// ミーティングルームの発言.
-	public void RequestMeetingFreeChat(RequestCb cb, long room_id, string msg)
-	{
-		SendHome(MeetingFreeChatRequest.Create(room_id, msg), false, delegate(ServerWebResponse res)
-		{
-			if (cb != null)
-			{
-				cb();
-			}
-		}, null);
-	}
-
-	// フレンド一覧.
-	public void RequestPlayerFriends(bool isBattle, bool isShowError)
-	{
-		SendHome(FriendListRequest.Create(), false, delegate(ServerWebResponse res)
-		{
-			SSvFriendData[] datas = ((FriendListResponse)res).datas;
-			List<PlayerData.Friend> friends = Singleton<UserStatus>.GetInstance().playerFriends;
-			friends.Clear();
-			if (datas != null)
-			{
-				foreach (SSvFriendData d in datas)
-				{
-					PlayerData.Friend f = new PlayerData.Friend();
-					f.id = d.id;
-					f.name = d.name;
-					friends.Add(f);
-				}
-			}
-		}, null);
-	}
-
-	public void RequestAutoWords(RequestCb cb, bool isBattle, bool isShowError)
-	{
-		RequestAutoWords(cb);
-	}
-
-	public void RequestMsgSetting(bool isOrder, bool isBattle)
-	{
-		RequestMsgSetting();
 	}
 }

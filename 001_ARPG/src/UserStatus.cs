@@ -87,11 +87,6 @@ public class UserStatus : Singleton<UserStatus>
 		return actorEquiped.sheet[_idx];
 	}
 
-	// 戦闘で読むもの.
-	public int userId;
-	public bool AutoPlay;
-	public List<PlayerData.Friend> playerFriends = new List<PlayerData.Friend>();
-
 	//------------------------------------------------------------
 	// ストーリー(Adventureシーン)、マッチング、ミーティングルームで読むもの.
 	//------------------------------------------------------------
@@ -103,6 +98,8 @@ public class UserStatus : Singleton<UserStatus>
 	public SSvStoryTopNode[] playerStoryViews = null;
 	// 所持キャラクタ (ActorList.do)
 	public SSvActorDetail[] playerActors = null;
+	// 所持カード (CardList.do)
+	public SSvCardData[] cardList = null;
 	// 入るダンジョン (QuestDungeonStdId.do)
 	public Quest.Dungeon playerDungeon = null;
 	// 戦闘のあとガチャへ (ガチャIDと武器ID)
@@ -121,4 +118,11 @@ public class UserStatus : Singleton<UserStatus>
 	// Mapシーンを開くワールドと、フォーカスするダンジョン
 	public GameData.WORLD_ID mMapStartWorldId = GameData.WORLD_ID.NO;
 	public int mLastDungeonStdIdToFocus = 0;
+
+	// 戦闘で読むもの.
+	public int userId;
+	public bool AutoPlay;
+	public List<PlayerData.Friend> playerFriends = new List<PlayerData.Friend>();
+	// 招待できるフレンドの数
+	public static int maxRequestFriend = 3;
 }
