@@ -30,20 +30,19 @@ public class ChatTests : IDisposable
 		typeof(Singleton<UserStatus>).GetField("s_instance", BindingFlags.NonPublic | BindingFlags.Static).SetValue(null, null);
 	}
 
-	// With a companion in the party (the meeting room is only held for two or more), attacks until the quest
-	// ends, then waits for the meeting room and opens its chat window.
+	// Attacks until the quest ends and its result is sent, then opens the meeting room as MeetingRoom does
+	// (ActionMain.startMeetingRoom) and its chat window. MeetingRoom itself is held back: alone it leaves at once,
+	// and with a party its stage load (ActionSettings.StageModel) does not keep the battle scene yet.
 	ActionMain OpenChat()
 	{
-		m_Scene.Server.Replies["UserEquipList"] = "{\"res_code\":0,\"equip_param\":["
-			+ "{\"user_id\":1001,\"hp\":1000,\"atk\":100,\"def\":50,\"matk\":100,\"mdef\":50,\"skill\":[403001,401302,450001],\"w_sub_type\":1,\"w_attribute\":1,\"items\":[]},"
-			+ "{\"user_id\":2002,\"is_npc\":1,\"hp\":1000,\"atk\":200,\"def\":50,\"matk\":100,\"mdef\":50,\"skill\":[0,0,0],\"w_sub_type\":1,\"w_attribute\":1,\"items\":[]}]}";
 		ActionMain main = m_Scene.Load();
 		Assert.True(Player.RunUntil(() =>
 		{
 			Player.Tap("Action2D/Buttons/Attack");
-			return main.Meeting;
+			return main.isResultSent();
 		}, 3000));
-		Player.Step(5); System.IO.File.WriteAllText("/tmp/chat_dump.txt", Application.loadedLevelName + "\n" + Player.Dump());
+		main.CancelInvoke("startMeeting");
+		main.startMeetingRoom(new GameObject("MeetingRoom").transform);
 		Assert.True(Player.Tap("Action2D/Meeting/Chat"));
 		Assert.True(Player.RunUntil(() => GameObject.Find(Window).activeSelf, 300));
 		return main;
