@@ -31,6 +31,8 @@ public class StoryTests : IDisposable
 		ActionSettings.setDungeon(null);
 		AdvController.m_dungeonId = 0;
 		AdvController.m_advType = AdvData.TYPE.BEFORE_DUNGEON;
+		ActionSettings.matchingType = Matching.ConnectType.SINGLE;
+		ActionSettings.ticketId = 0;
 		Boot.reboot(Boot.Reboot.Logout);
 		Dorbetor.Http.Destroy();
 		Player.Reset();
@@ -149,6 +151,39 @@ public class StoryTests : IDisposable
 		Assert.Equal("ルームIDを作成できません。", Text("CommonWindow/Window/Body"));
 		Assert.Equal(Matching.ERROR.DONT_CREATE_ROOMID, MenuMatching.GetError());
 		Assert.False(Asked("QuestStart.do"));
+		Player.Tap("CommonWindow/Window/Btn1");
+		Assert.True(Player.RunUntil(() => Application.loadedLevelName == "Menu", 300));
+	}
+
+	[Fact]
+	public void JoiningARoomThatIsGoneShowsRoomNotFound()
+	{
+		SSvQuestDungeon d = new SSvQuestDungeon();
+		d.dungeon_id = 102;
+		ActionSettings.setDungeon(new Quest.Dungeon(d));
+		ActionSettings.matchingType = Matching.ConnectType.JOIN;
+		ActionSettings.ticketId = 880002;
+		AdvController.m_dungeonId = 102;
+		m_Server.Replies["AdvData"] = "{\"res_code\":0,\"adv_data_list\":[]}";
+		m_Server.Replies["MatchingRoomStatus"] = "{\"res_code\":0,\"room_status\":{\"room_id\":0}}";
+		Player.LoadScene("Adventure");
+		Assert.True(Player.RunUntil(ErrorShown, 3000));	// no story: straight to the matching
+		Assert.True(Asked("MatchingRoomStatus.do?room_id=880002"));
+		Assert.Equal("ルームが見つかりません。", Text("CommonWindow/Window/Body"));
+		Assert.Equal(Matching.ERROR.DONT_FIND_ROOM, MenuMatching.GetError());
+		Assert.False(Asked("QuestStart.do"));
+	}
+
+	[Fact]
+	public void QuestStartRefusedShowsTheServerErrorAndGoesBackToTheMenu()
+	{
+		m_Server.Replies["QuestStart"] = "{\"res_code\":501,\"state\":1,\"msg\":\"スタミナが足りません\"}";
+		Player.LoadScene("Adventure");
+		Assert.True(Player.RunUntil(() => Shown("AdvController/BtnSkip"), 3000));
+		Player.Tap("AdvController/BtnSkip");
+		Assert.True(Player.RunUntil(ErrorShown, 3000));
+		Assert.Contains("スタミナが足りません", Text("CommonWindow/Window/Body"));
+		Assert.Equal(MenuMatching.STATE.DISCONNECT, MenuMatching.GetState());
 		Player.Tap("CommonWindow/Window/Btn1");
 		Assert.True(Player.RunUntil(() => Application.loadedLevelName == "Menu", 300));
 	}
