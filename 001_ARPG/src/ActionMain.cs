@@ -137,16 +137,11 @@ public class ActionMain : MonoBehaviour
 		{
 			users.AddRange(ActionSettings.getUserList());
 		}
-		bool started_quest = false;
-		rm.RequestQuestStart(ActionSettings.ticketId, (int)ActionSettings.matchingType, users.ToArray(), delegate(bool ok)
-		{
-			started_quest = ok;
-		});
 		rm.RequestUserEquipList(users.ToArray(), delegate(SSvActionEquip[] list)
 		{
 			setEquipParameter(list);
 		});
-		while (!equip_loaded || !started_quest || us.playerState == null)
+		while (!equip_loaded || us.playerState == null)
 		{
 			yield return 0;
 		}
@@ -286,7 +281,7 @@ public class ActionMain : MonoBehaviour
 			{
 				atk.Add(a);
 			}
-			e.init(p, atk, stg, null);
+			e.init(p, atk, stg, act2d != null ? act2d.createEnemyGauge(go.name) : null);
 			enemies.Add(e);
 		}
 	}
@@ -454,10 +449,34 @@ public class ActionMain : MonoBehaviour
 		return result_sent;
 	}
 
-	/// <summary>ミーティングルーム</summary>
+	/// <summary>ミーティングルーム（一人なら MeetingRoom がすぐ次のシーンへ進める）</summary>
 	void startMeeting()
 	{
 		Meeting = true;
+		new GameObject("MeetingRoom").AddComponent<MeetingRoom>();
+	}
+
+	/// <summary>ミーティングルームに集まる人（CPU・ゴーストは数えない）</summary>
+	public int MeetingPlayerNum
+	{
+		get
+		{
+			int n = 0;
+			foreach (ActionPlayer ap in players)
+			{
+				if (ap != null && !ap.isGhost())
+				{
+					++n;
+				}
+			}
+			return n;
+		}
+	}
+
+	/// <summary>ミーティングルームを始める：各プレイヤーの戦績と、いちばん攻撃した人</summary>
+	public void startMeetingRoom(Transform t)
+	{
+		Entry(t.gameObject);
 		ActionSettings.Result.PlayerInfo max = null;
 		foreach (ActionPlayer ap in players)
 		{
@@ -467,28 +486,16 @@ public class ActionMain : MonoBehaviour
 				max = info;
 			}
 		}
-		Transform room = transform.Find("MeetingRoom");
 		foreach (ActionPlayer ap in players)
 		{
 			if (ap != null)
 			{
-				ap.startMeeting(room, room, max, my_player.getResultInfo());
+				ap.startMeeting(t, t, max, my_player.getResultInfo());
 			}
 		}
-		act2d.setButtonDownEvent(Action2D.Button.MeetingExit, delegate(int id) { finish(); }, 0);
 	}
 
-	public int MeetingPlayerNum
-	{
-		get { return players.Count; }
-	}
-
-	public void startMeetingRoom(Transform t)
-	{
-		Entry(t.gameObject);
-	}
-
-	/// <summary>戦闘を終えてマップへ</summary>
+	/// <summary>戦闘を終える（次のシーンは MeetingRoom が決める）</summary>
 	public void finish()
 	{
 		foreach (ActionPlayer ap in players)
@@ -499,7 +506,6 @@ public class ActionMain : MonoBehaviour
 			}
 		}
 		players.Clear();
-		Dorbetor.Scene.LoadLevel("Map", false);
 	}
 
 	//------------------------------------------------------------

@@ -550,14 +550,6 @@ public class RequestManager : MonoSingleton<RequestManager>
 		}, null);
 	}
 
-	// クエスト開始.
-	public void RequestQuestStart(long ticket_id, int start_mode, int[] user_list, voidBoolDlg cb)
-	{
-		SendHome(QuestStartRequest.Create(ticket_id, start_mode, user_list.Length, user_list), true, delegate(ServerWebResponse res)
-		{
-		}, cb);
-	}
-
 	// 参加者の装備パラメータ.
 	public void RequestUserEquipList(int[] user_ids, System.Action<SSvActionEquip[]> cb)
 	{

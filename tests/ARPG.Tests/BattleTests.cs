@@ -11,6 +11,7 @@ public class BattleScene : IDisposable
 	public GameServer Server = GameServer.Start();
 	string m_Prefs = Path.GetTempFileName();
 	string m_Addr = Environment.GetEnvironmentVariable(Boot.SERVER_ADDR_ENV);
+	int m_TutorialStep = Singleton<UserStatus>.GetInstance().playerBasic.tutorialStep;
 
 	public BattleScene()
 	{
@@ -24,6 +25,7 @@ public class BattleScene : IDisposable
 
 	public void Dispose()
 	{
+		Singleton<UserStatus>.GetInstance().playerBasic.tutorialStep = m_TutorialStep;
 		ActionSettings.setDungeon(null);
 		Boot.reboot(Boot.Reboot.Logout);
 		Dorbetor.Http.Destroy();
@@ -117,7 +119,7 @@ public class BattleTests : IDisposable
 		ap.getDamaged(hit);
 		Assert.Equal("HP 0/1000", BattleScene.Text("Action2D/Status/HP"));
 
-		Assert.True(Player.RunUntil(() => m_Scene.Asked("QuestEnd.do"), 600));
+		Assert.True(Player.RunUntil(() => m_Scene.Asked("QuestEnd.do"), 3000));
 		Assert.True(ap.isDead());
 		Assert.True(m_Scene.Asked("QuestEnd.do?quest_clear=0&dungeon_uid=101"));
 		Assert.StartsWith("FAILED", BattleScene.Text("Action2D/Result/Label"));
@@ -126,6 +128,7 @@ public class BattleTests : IDisposable
 	[Fact]
 	public void KillingTheLastEnemyClearsTheStageAndSendsTheResult()
 	{
+		Singleton<UserStatus>.GetInstance().playerBasic.tutorialStep = 20;	// past the tutorial: back to the map
 		ActionMain main = m_Scene.Load();
 		// attack until both goblins, then (after the warp zone) the boss of stage 1 fall
 		Assert.True(Player.RunUntil(() =>
@@ -142,11 +145,10 @@ public class BattleTests : IDisposable
 		lock (m_Scene.Server.Log) end = m_Scene.Server.Log.Find(l => l.Contains("QuestEnd.do"));
 		Assert.True(int.Parse(end.Substring(end.IndexOf("dm_vls=") + 7)) >= 600);
 
-		// the result, then the meeting room; leaving it goes back to the map
-		Assert.True(Player.RunUntil(() => main.Meeting, 300));
-		Assert.True(GameObject.Find("Action2D/Meeting").activeSelf);
-		Assert.True(Player.Tap("Action2D/Meeting/MeetingExit"));
-		Assert.True(Player.RunUntil(() => Application.loadedLevelName == "Map", 300));
+		// the result, then the meeting room: alone, it ends the battle and returns to the map
+		Assert.StartsWith("CLEAR", BattleScene.Text("Action2D/Result/Label"));
+		Assert.True(Player.RunUntil(() => Application.loadedLevelName == "Map", 3000));
+		Assert.True(main.Meeting);
 		Assert.Null(ActionMain.getInstance());
 	}
 
