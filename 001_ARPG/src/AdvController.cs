@@ -691,7 +691,7 @@ public class AdvController : Base
 		AdvData.Data advData = m_datas[m_advStep];
 		if( !string.IsNullOrEmpty( advData.sound ) && advData.sound.CompareTo( "null" ) != 0 )
 		{
-			SoundManager.GetInstance().PlayAb( SoundManager.KEY_VOICE, SoundManager.KEY_VOICE, advData.sound, false );
+			SoundManager.GetInstance().PlayAb( SoundManager.KEY_VOICE, SoundManager.VOL_VOICE, advData.sound, false );
 		}
 	}
 	void RequestSounds()

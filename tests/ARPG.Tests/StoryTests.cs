@@ -106,6 +106,33 @@ public class StoryTests : IDisposable
 	}
 
 	[Fact]
+	public void AVoiceInTheStoryPlaysAtTheVoiceVolume()
+	{
+		LocalSaveData save = Singleton<LocalSaveData>.GetInstance();
+		float keep = save.m_soundVolVoice;
+		save.m_soundVolVoice = 0.3f;
+		try
+		{
+			m_Server.Replies["AdvData"] = "{\"res_code\":0,\"adv_data_list\":[{\"step\":1,\"command\":4,\"wait_tap\":1,\"chara_name\":\"フェアリー\",\"message\":\"がんばって！\",\"sound\":\"voice_fairy_01\"}]}";
+			Player.LoadScene("Adventure");
+			AudioSource voice = null;
+			Assert.True(Player.RunUntil(() =>
+			{
+				if (MonoSingleton<SoundManager>.Exists())
+				{
+					voice = Array.Find(MonoSingleton<SoundManager>.GetInstance().GetComponentsInChildren<AudioSource>(), a => a.gameObject.name == SoundManager.KEY_VOICE);
+				}
+				return voice != null;
+			}, 3000));
+			Assert.Equal(0.3f, voice.volume, 3);
+		}
+		finally
+		{
+			save.m_soundVolVoice = keep;
+		}
+	}
+
+	[Fact]
 	public void ServerErrorShowsTheErrorWindowAndTheStoryWaitsUntilTheResendAnswers()
 	{
 		m_Server.Replies["AdvData"] = "{\"res_code\":500,\"state\":1,\"msg\":\"メンテナンス中\"}";
