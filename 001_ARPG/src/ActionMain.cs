@@ -756,7 +756,6 @@ public class ActionMain : MonoBehaviour
 		CommonWindow cw = MonoSingleton<CommonWindow>.GetInstance();
 		cw.Open("MeetingRestart", delegate()
 		{
-			PhotonRoot.DestroyComponent();
 			AdvController.m_dungeonId = d.stdId;
 			AdvController.m_advType = AdvData.TYPE.BEFORE_DUNGEON;
 			Dorbetor.Scene.LoadLevel("Adventure", false);

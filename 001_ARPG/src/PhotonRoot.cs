@@ -9,11 +9,12 @@ public class PhotonRoot : MonoBehaviour
 	static PhotonRoot instance = null;
 	List<Component> m_components = new List<Component>();	// AddComponentで付けたもの
 
-	// ルートを作る(あれば何もしない)
+	// ルートを作る(あれば前のマッチングで付けたものを外す)
 	public static void Init()
 	{
 		if (instance != null)
 		{
+			DestroyComponent();
 			return;
 		}
 		GameObject go = new GameObject("PhotonRoot");
