@@ -158,7 +158,7 @@ public class StoryTests : IDisposable
 		Assert.True(Asked("QuestDungeonStdId.do?dungeon_uid=10101"));
 		Assert.True(Asked("CardList.do"));
 		Assert.True(Player.Tap("AdvController/BtnSkip"));
-		Assert.True(Player.RunUntil(() => MenuMatching.GetState() == MenuMatching.STATE.HAS_CONNECTION, 3000));
+		Assert.True(Player.RunUntil(() => Asked("QuestStart.do") && MenuMatching.GetState() == MenuMatching.STATE.HAS_CONNECTION, 3000));
 		Assert.Equal(880001, MenuMatching.GetDungeonParam().room_id);
 		Assert.True(Asked("MatchingCreateRoom.do?did=10101&is_open=0"));
 		Assert.True(Asked("QuestStart.do?ticket_id=880001&start_mode=0&user_num=0"));
