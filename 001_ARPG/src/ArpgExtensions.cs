@@ -69,4 +69,20 @@ public static class ArpgExtensions
 	{
 		return go.transform.GetSafeComponent<T>();
 	}
+
+	public static Color mColorWhite = Color.white;
+	public static Color mColorGray = Color.gray;
+	// 戻るボタンを効かなくする (確認ウィンドウを開いている間)
+	public static bool disableSetReturn = false;
+
+	// 子をパスで探す. 無ければエラーを出す.
+	public static Transform SafeFind(this Transform tr, string name)
+	{
+		Transform found = tr.Find(name);
+		if (found == null)
+		{
+			Debug.LogError(tr.name + " has no child " + name);
+		}
+		return found;
+	}
 }

@@ -9,4 +9,97 @@ public class CardData
 
 	public TYPE type;
 	public int stdId;
+
+	// 属性
+	public enum ATTRIBUTE
+	{
+		NO,
+		NEUTRAL,
+		FIRE,
+		EARTH,
+		WATER,
+		WIND,
+		DARK,
+		LIGHT,
+		INVALID,
+	}
+
+	// 付与されたアドオン
+	public class Addon
+	{
+		public int type;
+		public int power;
+		public string spriteType;
+		public string spriteRarity;
+	}
+
+	public long id;
+	public string name;
+	public ATTRIBUTE attr;
+	// 種類の中の区分 (1:剣 2:槌 3:杖 4:鎧 5:兜 6:指輪 7:首飾り)
+	public int subType;
+	public int rarity;
+	public int cost;
+	public int level;
+	public int atk;
+	public int matk;
+	public int def;
+	public int mdef;
+	public bool isLock;
+	public System.Collections.Generic.List<Addon> addon = new System.Collections.Generic.List<Addon>();
+	// 賢者の石のレシピ (無ければnull)
+	public RecipeData artifactRecipe;
+	// 賢者の石になっているか
+	public bool isArtifact;
+
+	// 賢者の石を作れるカードか (レシピがある)
+	public bool isArtifactQualified
+	{
+		get { return artifactRecipe != null; }
+	}
+
+	public CardData()
+	{
+	}
+
+	// サーバのカードデータから
+	public CardData(SSvCardData _data)
+	{
+		SetData(_data);
+	}
+
+	public void SetData(SSvCardData _data)
+	{
+		type = (TYPE)_data.type;
+		stdId = _data.std_id;
+		id = _data.id;
+		name = _data.name;
+		attr = (ATTRIBUTE)_data.attr;
+		subType = _data.sub_type;
+		rarity = _data.rarity;
+		cost = _data.cost;
+		level = _data.level;
+		atk = _data.phisical_attack;
+		matk = _data.magical_attack;
+		def = _data.phisical_defence;
+		mdef = _data.magical_defence;
+		isLock = _data.is_lock != 0;
+		addon.Clear();
+		if (_data.addons != null)
+		{
+			foreach (int addonId in _data.addons)
+			{
+				Addon a = new Addon();
+				a.type = addonId;
+				a.spriteType = "AddonType" + addonId;
+				a.spriteRarity = "AddonRarity" + _data.rarity;
+				addon.Add(a);
+			}
+		}
+		if (_data.art != null && _data.art.rcp != null)
+		{
+			artifactRecipe = new RecipeData(_data.art.rcp);
+		}
+		isArtifact = _data.art != null && _data.art.abl != 0;
+	}
 }

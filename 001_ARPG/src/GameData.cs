@@ -102,4 +102,27 @@ public class GameData
 			return list;
 		}
 	}
+
+	// カードを同時に選べる最大数
+	public const int SEL_CARD_MAX = 10;
+
+	// 画面ごとのチュートリアル
+	public enum SEQ_TUTORIAL_TYPE
+	{
+		EVO_MAIN,
+		EVO_COMP,
+	}
+
+	// 一度見たチュートリアル (端末に保存するビット)
+	public enum SEQ_TUTORIAL_FLAG
+	{
+		SHOW_BOOST = 1 << 0,
+		PLAY_BOOST = 1 << 1,
+		SHOW_DUN_SPECIAL = 1 << 2,
+		SHOW_DUN_MULTI = 1 << 3,
+		PLAY_DUN_MULTI = 1 << 4,
+		PLAY_DUN_SPECIAL = 1 << 5,
+		SHOW_DUN_SINGLE = 1 << 6,
+		SHOW_EVO = 1 << 7,
+	}
 }

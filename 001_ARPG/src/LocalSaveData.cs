@@ -48,4 +48,11 @@ public class LocalSaveData : Singleton<LocalSaveData>
 		PlayerPrefs.SetFloat("soundVolVoice", m_soundVolVoice);
 		PlayerPrefs.Save();
 	}
+
+	// 一度見たチュートリアルの印を付けて保存する
+	public void SetSeqTutFlag(GameData.SEQ_TUTORIAL_FLAG _flag)
+	{
+		PlayerPrefs.SetInt("seqTutFlag", PlayerPrefs.GetInt("seqTutFlag", 0) | (int)_flag);
+		PlayerPrefs.Save();
+	}
 }

@@ -5,7 +5,7 @@ using System.Collections.Generic;
 using CustomEase;
 
 using Dorbetor;
-using GameData;
+using static GameData;
 
 //合成画面
 public class MenuArtifactSel : MonoBhvEx

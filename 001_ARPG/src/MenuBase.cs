@@ -1,7 +1,6 @@
 using System.Linq;
 
 using UnityEngine;
-using Ionic.Zlib;
 
 public class MenuBase : Base
 {

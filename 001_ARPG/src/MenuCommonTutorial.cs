@@ -16,4 +16,17 @@ public class MenuCommonTutorial : MonoBehaviour
 	{
 		mIsPause = false;
 	}
+
+	// 画面のチュートリアルを開く (一度見たものは開かない)
+	public void Open(GameData.SEQ_TUTORIAL_TYPE _type)
+	{
+		string key = "seqTutorial" + (int)_type;
+		if (PlayerPrefs.GetInt(key, 0) != 0)
+		{
+			return;
+		}
+		PlayerPrefs.SetInt(key, 1);
+		PlayerPrefs.Save();
+		gameObject.SetActive(true);
+	}
 }

@@ -19,4 +19,17 @@ public class MenuController : Base
 
 	// シーン読み込み後に開く画面
 	public static MODE mInitModeRedirect = MODE.NO;
+
+	// 並び替えウィンドウ (シーンの MenuSortCondition)
+	public static MenuSortCondition mMenuSortCondition = null;
+
+	// 鍛冶屋の画面を閉じてホームへ戻る
+	public void BlackSmith2Home()
+	{
+		MenuArtifactSel artifactSel = GetComponentInChildren<MenuArtifactSel>();
+		if (artifactSel != null)
+		{
+			artifactSel.SetEnd();
+		}
+	}
 }

@@ -35,6 +35,8 @@ public class PlayerData
 	public class HomePub
 	{
 		public List<PubInfo> infoList = new List<PubInfo>();
+		// アドオンストーンのCP価格
+		public int addonStoneCp;
 	}
 
 	// ホーム呼び出し (参加募集)
@@ -129,5 +131,34 @@ public class PlayerData
 	{
 		public string id;
 		public long limitTime;
+	}
+
+	// プレイヤーの状態
+	public class State
+	{
+		public int money;
+		// サポートスロット数
+		public int sslot;
+	}
+
+	// 装備セット (固定装備カードUID)
+	public class EquipSheet
+	{
+		public int sid;
+		public List<long> id = new List<long>();
+	}
+
+	// サポート装備セット (サポートカードUID、空きは0)
+	public class SupportEquipSheet
+	{
+		public List<long> id = new List<long>();
+	}
+
+	// キャラクターの装備 (now: 使用中のセットの番号)
+	public class ActorEquiped
+	{
+		public int now;
+		public List<EquipSheet> sheet = new List<EquipSheet>();
+		public List<SupportEquipSheet> supports = new List<SupportEquipSheet>();
 	}
 }

@@ -314,4 +314,131 @@ public class RequestManager : MonoSingleton<RequestManager>
 			}
 		}, cb);
 	}
+
+	//------------------------------------------------------------
+	// 装備・カードのリクエスト.
+	//------------------------------------------------------------
+
+	// 所持カードと装備セット (DeckList.do).
+	public void RequestCardStock()
+	{
+		SendHome(DeckListRequest.Create(), false, delegate(ServerWebResponse res)
+		{
+			DeckListResponse deck = (DeckListResponse)res;
+			UserStatus us = Singleton<UserStatus>.GetInstance();
+			us.cardStock = new List<CardData>();
+			if (deck.card != null)
+			{
+				foreach (SSvCardData data in deck.card)
+				{
+					us.cardStock.Add(new CardData(data));
+				}
+			}
+			us.actorEquiped = new PlayerData.ActorEquiped();
+			us.equipCardIds.Clear();
+			us.supportEquipCardIds.Clear();
+			us.allCardIdsButCurrentSet.Clear();
+			us.equipedCards.Clear();
+			if (deck.equiped == null || deck.equiped.Length == 0)
+			{
+				return;
+			}
+			SSvEquipData equip = deck.equiped[0];
+			for (int i = 0; i < equip.sheet.Length; i++)
+			{
+				SSvEquipSetSheet data = equip.sheet[i];
+				PlayerData.EquipSheet sheet = new PlayerData.EquipSheet();
+				sheet.sid = data.sid;
+				PlayerData.SupportEquipSheet support = new PlayerData.SupportEquipSheet();
+				if (data.eq != null)
+				{
+					sheet.id.AddRange(data.eq);
+				}
+				if (data.supports != null)
+				{
+					support.id.AddRange(data.supports);
+				}
+				us.actorEquiped.sheet.Add(sheet);
+				us.actorEquiped.supports.Add(support);
+				if (data.sid == equip.now)
+				{
+					us.actorEquiped.now = i;
+					us.equipCardIds.AddRange(sheet.id);
+					foreach (long id in support.id)
+					{
+						if (id != 0)
+						{
+							us.supportEquipCardIds.Add(id);
+						}
+					}
+				}
+				else
+				{
+					us.allCardIdsButCurrentSet.AddRange(sheet.id);
+				}
+			}
+			foreach (CardData card in us.cardStock)
+			{
+				if (us.equipCardIds.Contains(card.id))
+				{
+					us.equipedCards.Add(card);
+				}
+			}
+		}, null);
+	}
+
+	// サポートデッキの保存 (SupportDeckEdit.do). 成功したら使用中のサポートセットを入れ替える.
+	public void RequestOrderSupportDeck(int _setId, PlayerData.SupportEquipSheet _sheet, bool _isOrder, voidBoolDlg _cb)
+	{
+		SendHome(SupportDeckEditRequest.Create(_setId, _sheet.id.ToArray()), _isOrder, delegate(ServerWebResponse res)
+		{
+			UserStatus us = Singleton<UserStatus>.GetInstance();
+			if (_setId != us.actorEquiped.now)
+			{
+				return;
+			}
+			us.supportEquipCardIds.Clear();
+			foreach (long id in _sheet.id)
+			{
+				if (id != 0)
+				{
+					us.supportEquipCardIds.Add(id);
+				}
+			}
+		}, _cb);
+	}
+
+	// 賢者の石を作る (CardEvolve.do). 成功したらカードを結果に替え、素材と料金を減らす.
+	public void RequestOrderArtifact(CardData _card)
+	{
+		SendHome(CardEvolveRequest.Create(_card.id), true, delegate(ServerWebResponse res)
+		{
+			SSvEvoOrderData evo = ((CardEvolveResponse)res).evo_data;
+			UserStatus us = Singleton<UserStatus>.GetInstance();
+			RecipeData recipe = _card.artifactRecipe;
+			if (recipe != null && us.cardStock != null)
+			{
+				for (int i = 0; i < recipe.matIds.Count; i++)
+				{
+					for (int j = 0; j < recipe.matNums[i]; j++)
+					{
+						CardData mat = us.cardStock.Find(c => c.stdId == recipe.matIds[i] && c != _card);
+						if (mat != null)
+						{
+							us.cardStock.Remove(mat);
+						}
+					}
+				}
+			}
+			us.playerState.money -= evo.money;
+			if (evo.upgrade != null)
+			{
+				_card.SetData(evo.upgrade);
+			}
+			else
+			{
+				_card.isArtifact = true;
+			}
+		}, null);
+	}
 }

@@ -45,4 +45,113 @@ public class UserStatus : Singleton<UserStatus>
 		}
 		return null;
 	}
+
+	//------------------------------------------------------------
+	// 装備・カード.
+	//------------------------------------------------------------
+	public PlayerData.State playerState = new PlayerData.State();
+	// 育成強化仕様 (マスターデータ)
+	public SSvTrainGrowFunc[] gameTrain = null;
+	// 所持カード
+	public List<CardData> cardStock = null;
+	// 使用中の装備セットのカードUID
+	public List<long> equipCardIds = new List<long>();
+	// 使用中のサポートセットのカードUID
+	public List<long> supportEquipCardIds = new List<long>();
+	// 使用中以外の装備セットのカードUID
+	public List<long> allCardIdsButCurrentSet = new List<long>();
+	public PlayerData.ActorEquiped actorEquiped = new PlayerData.ActorEquiped();
+
+	// 並び替えの設定を覚える画面
+	public enum SortCategory
+	{
+		Equip,
+		Support,
+	}
+
+	SortCategory mSortCategory = SortCategory.Equip;
+
+	public SortCategory SetSortCategory
+	{
+		set { mSortCategory = value; }
+	}
+
+	// 画面ごとの並び替えの設定 (端末に保存)
+	public int SortType
+	{
+		get { return UnityEngine.PlayerPrefs.GetInt("SortType" + (int)mSortCategory, 0); }
+		set
+		{
+			UnityEngine.PlayerPrefs.SetInt("SortType" + (int)mSortCategory, value);
+			UnityEngine.PlayerPrefs.Save();
+		}
+	}
+
+	// 使用中の装備セットのカード
+	List<CardData> GetEquipedCards()
+	{
+		List<CardData> cards = new List<CardData>();
+		if (cardStock == null)
+		{
+			return cards;
+		}
+		foreach (long id in equipCardIds)
+		{
+			foreach (CardData card in cardStock)
+			{
+				if (card.id == id)
+				{
+					cards.Add(card);
+				}
+			}
+		}
+		return cards;
+	}
+
+	// 装備中の武器の区分と、装備中のカード(先頭3枚)の属性
+	public void GetEquipedInfo(out StdId.StdIdTypeDef _category, out CardData.ATTRIBUTE _attr, out CardData.ATTRIBUTE _attr1, out CardData.ATTRIBUTE _attr2)
+	{
+		_category = StdId.StdIdTypeDef.Unset;
+		CardData.ATTRIBUTE[] attrs = { CardData.ATTRIBUTE.NO, CardData.ATTRIBUTE.NO, CardData.ATTRIBUTE.NO };
+		List<CardData> cards = GetEquipedCards();
+		for (int i = 0; i < cards.Count && i < attrs.Length; i++)
+		{
+			attrs[i] = cards[i].attr;
+		}
+		foreach (CardData card in cards)
+		{
+			if (card.type == CardData.TYPE.WEAPON)
+			{
+				_category = (StdId.StdIdTypeDef)card.subType;
+				break;
+			}
+		}
+		_attr = attrs[0];
+		_attr1 = attrs[1];
+		_attr2 = attrs[2];
+	}
+
+	// アドオン1つの効果を能力値に足す (能力上昇以外のアドオンは数だけ数える)
+	public void CalcCardBuff(int _type, int _power, ref float _addOn, ref float _atk, ref float _def, ref float _matk, ref float _mdef,
+		StdId.StdIdTypeDef _category, CardData.ATTRIBUTE _attr, CardData.ATTRIBUTE _attr1, CardData.ATTRIBUTE _attr2)
+	{
+		switch (_type)
+		{
+		case EquipAddonTypeDef.BUFF_ATTACK:
+			_atk += _power;
+			break;
+		case EquipAddonTypeDef.BUFF_DEFENCE:
+			_def += _power;
+			break;
+		case EquipAddonTypeDef.BUFF_SPECIAL_ATTACK:
+			_matk += _power;
+			break;
+		case EquipAddonTypeDef.BUFF_SPECIAL_DEFENCE:
+			_mdef += _power;
+			break;
+		default:
+			_addOn += 1;
+			break;
+		}
+	}
 }

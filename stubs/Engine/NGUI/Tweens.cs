@@ -133,7 +133,7 @@ public abstract class UITweener : MonoBehaviour
 		return val;
 	}
 
-	public void Play(bool forward)
+	public void Play(bool forward = true)
 	{
 		mAmountPerDelta = Mathf.Abs(amountPerDelta);
 		if (!forward) mAmountPerDelta = -mAmountPerDelta;

@@ -1,0 +1,115 @@
+using System.Collections.Generic;
+using UnityEngine;
+
+// 装備画面 (使用中の装備セット、おすすめ装備、サポートデッキ).
+public class MenuEquipMain : MenuBase
+{
+	SupportCardSelector mSupportSel;
+	EquipRecommendWindow mRecommendWin;
+	UILabel mWeaponName;
+	UILabel mSupportNum;
+	bool mEqChangeBtnEnable = false;
+
+	// 装備変更のボタンが押せるか
+	public bool eqChangeBtnEnable
+	{
+		get { return mEqChangeBtnEnable; }
+	}
+
+	public void SetBegin()
+	{
+		mSupportSel = GetComponentInChildren<SupportCardSelector>(true);
+		mRecommendWin = GetComponentInChildren<EquipRecommendWindow>(true);
+		mWeaponName = transform.Find("Weapon/Name").GetComponent<UILabel>();
+		mSupportNum = transform.Find("Support/Num").GetComponent<UILabel>();
+		mSupportSel.SetEquipMain(this);
+		mSupportSel.SetEndCallback(SupportSelEnd);
+		m_isDecide = false;
+		gameObject.SetActive(true);
+		ViewStart();
+	}
+
+	void ViewStart()
+	{
+		mEqChangeBtnEnable = true;
+		UserStatus us = Singleton<UserStatus>.GetInstance();
+		CardData weapon = us.GetMainEquipedCard(CardData.TYPE.WEAPON);
+		mWeaponName.text = weapon != null ? weapon.name : string.Empty;
+		int num = 0;
+		foreach (long id in us.supportEquipCardIds)
+		{
+			if (id != 0)
+			{
+				num++;
+			}
+		}
+		mSupportNum.text = num + "/" + SupportDeckManager.GetSupportSlotNumber();
+	}
+
+	// おすすめ装備ウィンドウを閉じた
+	public void ViewStartByRecommen()
+	{
+		ViewStart();
+	}
+
+	// おすすめ装備ウィンドウを開く (シーンのボタン)
+	public void OpenRecommend()
+	{
+		mRecommendWin.OpenWindow();
+	}
+
+	// サポートデッキを選ぶ (シーンのボタン)
+	public void OpenSupport()
+	{
+		if (!mEqChangeBtnEnable)
+		{
+			return;
+		}
+		mEqChangeBtnEnable = false;
+		mSupportSel.gameObject.SetActive(true);
+	}
+
+	// その属性の武器で一番強いものを使用中の装備セットの武器にする
+	public void SetRecommendArms(int _attr)
+	{
+		UserStatus us = Singleton<UserStatus>.GetInstance();
+		CardData best = null;
+		foreach (CardData card in us.cardStock)
+		{
+			if (card.type == CardData.TYPE.WEAPON && (int)card.attr == _attr
+				&& (best == null || card.atk + card.matk > best.atk + best.matk))
+			{
+				best = card;
+			}
+		}
+		if (best == null)
+		{
+			return;
+		}
+		CardData weapon = us.GetMainEquipedCard(CardData.TYPE.WEAPON);
+		if (weapon != null)
+		{
+			us.equipedCards.Remove(weapon);
+			us.equipCardIds.Remove(weapon.id);
+		}
+		us.equipedCards.Add(best);
+		us.equipCardIds.Add(best.id);
+	}
+
+	// サポートデッキの決定ボタン: 選択画面を閉じる
+	public void BackToSupportMode()
+	{
+		mSupportSel.SelectCardCommit();
+	}
+
+	void SupportSelEnd(List<CardData> _selections)
+	{
+		UserStatus us = Singleton<UserStatus>.GetInstance();
+		us.supportEquipCardIds.Clear();
+		foreach (CardData card in _selections)
+		{
+			us.supportEquipCardIds.Add(card.id);
+		}
+		ViewStart();
+	}
+}
