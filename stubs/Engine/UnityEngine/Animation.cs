@@ -1,5 +1,5 @@
 // Stand-in for Unity's Animation/Animator (Unity is not served by any registry): they hold clip names,
-// the playing clip and parameters; nothing moves.
+// the playing clip (its time runs with the frame clock) and parameters; nothing moves.
 using System.Collections;
 using System.Collections.Generic;
 
@@ -7,24 +7,15 @@ namespace UnityEngine
 {
 	public enum WrapMode
 	{
-		Once = 1,
 		Loop = 2,
 		PingPong = 4,
 		Default = 0,
-		ClampForever = 8,
-		Clamp = 1
+		ClampForever = 8
 	}
 
 	public enum PlayMode
 	{
-		StopSameLayer = 0,
-		StopAll = 4
-	}
-
-	public enum QueueMode
-	{
-		CompleteOthers = 0,
-		PlayNow = 2
+		StopSameLayer = 0
 	}
 
 	public class AnimationClip : Object
@@ -37,8 +28,15 @@ namespace UnityEngine
 	{
 		public string name { get; set; }
 		public AnimationClip clip { get; set; }
-		public float time { get; set; }
-		public float normalizedTime { get; set; }
+		internal float m_start;
+
+		// the state's time runs with the frame clock from Play (0) at its speed
+		public float time
+		{
+			get { return (Time.time - m_start) * speed; }
+			set { m_start = Time.time - (speed != 0f ? value / speed : 0f); }
+		}
+		public float normalizedTime { get { return time / length; } set { time = value * length; } }
 		public float speed { get; set; } = 1f;
 		public float length { get { return clip != null ? clip.length : 1f; } }
 		public float weight { get; set; }
@@ -51,16 +49,18 @@ namespace UnityEngine
 	{
 		Dictionary<string, AnimationState> m_states = new Dictionary<string, AnimationState>();
 		string m_playing;
-		float m_playStart;	// Time.time at Play: a clip that does not loop stops after its length
 
 		public AnimationClip clip { get; set; }
 		public bool playAutomatically { get; set; } = true;
 		public WrapMode wrapMode { get; set; }
-		public bool isPlaying { get { return m_playing != null && Running(this[m_playing]); } }
+		// a clip that does not loop stops playing once its length has run
+		public bool isPlaying { get { return m_playing != null && Running(m_playing); } }
 
-		bool Running(AnimationState s)
+		bool Running(string name)
 		{
-			return wrapMode == WrapMode.Loop || s.wrapMode == WrapMode.Loop || s.clip.wrapMode == WrapMode.Loop || Time.time - m_playStart < s.length;
+			AnimationState s = this[name];
+			WrapMode w = s.wrapMode != WrapMode.Default ? s.wrapMode : (wrapMode != WrapMode.Default ? wrapMode : s.clip.wrapMode);
+			return w == WrapMode.Loop || w == WrapMode.PingPong || w == WrapMode.ClampForever || s.time < s.length;
 		}
 
 		public AnimationState this[string name]
@@ -79,9 +79,6 @@ namespace UnityEngine
 			}
 		}
 
-		public void AddClip(AnimationClip c, string name) { this[name].clip = c; }
-		public AnimationClip GetClip(string name) { return this[name].clip; }
-		public int GetClipCount() { return m_states.Count; }
 		public bool Play() { return Play(clip != null ? clip.name : null); }
 		public bool Play(string name) { return Play(name, PlayMode.StopSameLayer); }
 		public bool Play(string name, PlayMode mode)
@@ -89,26 +86,19 @@ namespace UnityEngine
 			if (name == null) return false;
 			this[name].time = 0f;
 			m_playing = name;
-			m_playStart = Time.time;
 			return true;
 		}
 		public void CrossFade(string name) { Play(name); }
 		public void CrossFade(string name, float fadeLength) { Play(name); }
 		public void CrossFade(string name, float fadeLength, PlayMode mode) { Play(name); }
-		public AnimationState PlayQueued(string name) { Play(name); return this[name]; }
-		public AnimationState PlayQueued(string name, QueueMode queue) { Play(name); return this[name]; }
 		public AnimationState CrossFadeQueued(string name) { Play(name); return this[name]; }
 		public void Stop() { m_playing = null; }
 		public void Stop(string name) { if (m_playing == name) m_playing = null; }
-		public bool IsPlaying(string name) { return m_playing == name && isPlaying; }
+		public bool IsPlaying(string name) { return m_playing == name && Running(name); }
 		public void Sample() { }
 		public void Rewind() { foreach (AnimationState st in m_states.Values) st.time = 0f; }
 		public IEnumerator GetEnumerator() { return new List<AnimationState>(m_states.Values).GetEnumerator(); }
 		public override string DumpInfo() { return isPlaying ? "anim " + m_playing : null; }
-	}
-
-	public class RuntimeAnimatorController : Object
-	{
 	}
 
 	public struct AnimatorStateInfo
@@ -141,21 +131,16 @@ namespace UnityEngine
 		public bool applyRootMotion { get; set; }
 		public Vector3 deltaPosition { get { return Vector3.zero; } }
 		public int layerCount { get { return 1; } }
-		public RuntimeAnimatorController runtimeAnimatorController { get; set; }
 
 		public static int StringToHash(string name) { return name == null ? 0 : name.GetHashCode(); }
 		public void Play(string state) { m_state = state; }
 		public void Play(string state, int layer) { m_state = state; }
 		public void Play(string state, int layer, float normalizedTime) { m_state = state; }
 		public void CrossFade(string state, float duration) { m_state = state; }
-		public void SetTrigger(string name) { m_params[name] = 1f; }
-		public void ResetTrigger(string name) { m_params[name] = 0f; }
 		public void SetBool(string name, bool v) { m_params[name] = v ? 1f : 0f; }
-		public bool GetBool(string name) { float v; return m_params.TryGetValue(name, out v) && v != 0f; }
 		public void SetFloat(string name, float v) { m_params[name] = v; }
 		public float GetFloat(string name) { float v; return m_params.TryGetValue(name, out v) ? v : 0f; }
 		public void SetInteger(string name, int v) { m_params[name] = v; }
-		public int GetInteger(string name) { return (int)GetFloat(name); }
 		public AnimatorStateInfo GetCurrentAnimatorStateInfo(int layer)
 		{
 			AnimatorStateInfo i = new AnimatorStateInfo();
