@@ -160,6 +160,8 @@ public static class Scenes
 		main.m_subExchange = exchange;
 		main.m_loginBonus = bonus;
 		home.SetActive(true);
+
+		MenuEquip.Build(root);
 	}
 
 	// A panel object under root, inactive, with its component (fields filled with placeholders).

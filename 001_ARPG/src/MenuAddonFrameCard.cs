@@ -15,6 +15,7 @@ public class MenuAddonFrameCard : Base
 
 	public void SetBegin(CardData _card)
 	{
+		gameObject.SetActive(true);
 		m_targetId = -1;
 		for (int i = 0; i < m_addons.Length; i++)
 		{
@@ -24,7 +25,6 @@ public class MenuAddonFrameCard : Base
 			m_addons[i].baseFrame = i < _card.addon.Count ? "MenuAddonFrameOn" : "MenuAddonFrameOff";
 			m_addons[i].eff = false;
 		}
-		gameObject.SetActive(true);
 	}
 
 	// スロットを押した: そこを付け替え先にする

@@ -11,6 +11,7 @@ public class MenuAddonSel : Base
 	// _haveNum: 持っているアドオンストーンの数 (足りない分は購入ボタン)
 	public void SetBegin(int _haveNum)
 	{
+		gameObject.SetActive(true);
 		m_haveNum = _haveNum;
 		for (int i = 0; i < m_stones.Length; i++)
 		{
@@ -20,7 +21,6 @@ public class MenuAddonSel : Base
 			m_stones[i].SetFrame(i < _haveNum ? MenuAddonBtnStone.STATE.OFF : MenuAddonBtnStone.STATE.BUY);
 		}
 		SetStoneNum();
-		gameObject.SetActive(true);
 	}
 
 	// 選んだストーンの数を表示する

@@ -9,6 +9,7 @@ public class MenuEquipMain : MenuBase
 	UILabel mWeaponName;
 	UILabel mSupportNum;
 	bool mEqChangeBtnEnable = false;
+	bool mIsLoading = false;
 
 	// 装備変更のボタンが押せるか
 	public bool eqChangeBtnEnable
@@ -26,7 +27,18 @@ public class MenuEquipMain : MenuBase
 		mSupportSel.SetEndCallback(SupportSelEnd);
 		m_isDecide = false;
 		gameObject.SetActive(true);
-		ViewStart();
+		// 所持カードと装備セットを受け取ってから表示する
+		mIsLoading = true;
+		MonoSingleton<RequestManager>.GetInstance().RequestCardStock();
+	}
+
+	void Update()
+	{
+		if (mIsLoading && !MonoSingleton<RequestManager>.GetInstance().GetIsRequesting())
+		{
+			mIsLoading = false;
+			ViewStart();
+		}
 	}
 
 	void ViewStart()

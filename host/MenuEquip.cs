@@ -1,0 +1,111 @@
+// Menu scene: the equipment panels (issue 14) under MenuPanel/MenuController. Their opener (the menu
+// controller's mode switch) is not in the commit: the builder opens each through its own entry. The player
+// state's support slots and money come from a request not in the commit yet; the builder sets them.
+using UnityEngine;
+
+public static class MenuEquip
+{
+	public static void Build(Transform root)
+	{
+		UserStatus us = Singleton<UserStatus>.GetInstance();
+		us.playerState.sslot = 3;
+		us.playerState.money = 1000;
+
+		GameObject ctrlGo = new GameObject("MenuController");
+		ctrlGo.transform.parent = root;
+		MenuController ctrl = ctrlGo.AddComponent<MenuController>();
+		MenuController.mMenuSortCondition = Child(ctrlGo.transform, "MenuSortCondition").AddComponent<MenuSortCondition>();
+
+		// Equip screen: weapon and support count, recommend window, support-deck picker, model view.
+		GameObject mainGo = Child(ctrlGo.transform, "MenuEquipMain");
+		MenuEquipMain main = mainGo.AddComponent<MenuEquipMain>();
+		Button(mainGo.transform, "SupportBtn", main.OpenSupport);
+		Button(mainGo.transform, "RecommendBtn", main.OpenRecommend);
+
+		GameObject recGo = Child(mainGo.transform, "EquipRecommendWindow");
+		EquipRecommendWindow rec = recGo.AddComponent<EquipRecommendWindow>();
+		Object.DestroyImmediate(rec.m_MenuEquipMain.gameObject);
+		rec.m_MenuEquipMain = main;
+		string[] attrBtns = { "NeutralBtn", "FireBtn", "StrBtn", "WaterBtn", "WindBtn", "DarkBtn", "HolytBtn" };
+		for (int i = 0; i < attrBtns.Length; i++)
+		{
+			int attr = (int)CardData.ATTRIBUTE.NEUTRAL + i;
+			Button(recGo.transform, attrBtns[i], () => rec.SetRecommend(attr));
+		}
+		Button(recGo.transform, "CloseBtn", rec.CloseWindow);
+
+		GameObject selGo = Child(mainGo.transform, "SupportCardSelector");
+		SupportCardSelector sel = selGo.AddComponent<SupportCardSelector>();
+		sel.m_cardPrefab.SetActive(false);
+		sel.transform.Find("CardListPos/CardList");
+
+		GameObject modelGo = new GameObject("EquipModelView");
+		modelGo.transform.parent = mainGo.transform;
+		modelGo.AddComponent<EquipModelView>();
+
+		// Blacksmith artifact making.
+		GameObject artGo = Child(ctrlGo.transform, "MenuArtifactSel");
+		MenuArtifactSel art = artGo.AddComponent<MenuArtifactSel>();
+		art.menuController = ctrl;
+		art.transform.Find("MenuCardInfoS").gameObject.AddComponent<MenuCardInfoFrameS>();
+		art.transform.Find("MenuMatListFrameS").gameObject.AddComponent<MenuMatListFrameS>();
+		art.transform.Find("MenuFactoryChara").gameObject.AddComponent<MenuFactoryChara>();
+		Button(artGo.transform, "MenuBtnDecide", art.SetDecide).gameObject.AddComponent<MenuBtnDecide>();
+		art.transform.Find("HomeBtn").gameObject.AddComponent<UIWidget>();
+		art.transform.Find("HomeBtn").gameObject.AddComponent<UIButton>();
+		art.m_tutorial.gameObject.SetActive(false);
+		art.Init();
+
+		// Addon screen: the card's addon slots and the addon-stone toggles.
+		GameObject addonGo = Child(ctrlGo.transform, "MenuAddon");
+		MenuAddonFrameCard frame = Child(addonGo.transform, "MenuAddonFrameCard").AddComponent<MenuAddonFrameCard>();
+		frame.m_addons = new MenuAddonAddon[4];
+		for (int i = 0; i < frame.m_addons.Length; i++)
+		{
+			GameObject slot = new GameObject("Addon" + i);
+			slot.transform.parent = frame.transform;
+			frame.m_addons[i] = slot.AddComponent<MenuAddonAddon>();
+			EventDelegate.Add(frame.m_addons[i].m_baseBtn.onClick, frame.m_addons[i].OnClickTarget);
+		}
+		MenuAddonSel addonSel = Child(addonGo.transform, "MenuAddonSel").AddComponent<MenuAddonSel>();
+		addonSel.m_stones = new MenuAddonBtnStone[3];
+		for (int i = 0; i < addonSel.m_stones.Length; i++)
+		{
+			GameObject stone = new GameObject("Stone" + i);
+			stone.transform.parent = addonSel.transform;
+			stone.AddComponent<UISprite>();
+			stone.AddComponent<UIButton>();
+			stone.AddComponent<BoxCollider>();
+			stone.transform.Find("Eff");
+			addonSel.m_stones[i] = stone.AddComponent<MenuAddonBtnStone>();
+		}
+
+		// The card stock first (the equip screen asks for it), then each panel on its card.
+		main.SetBegin();
+		Player.RunUntil(() => us.cardStock != null, 3000);
+		CardData weapon = us.GetMainEquipedCard(CardData.TYPE.WEAPON);
+		art.baseCard = us.cardStock.Find(c => c.isArtifactQualified);
+		art.SetBegin();
+		addonGo.SetActive(true);
+		frame.SetBegin(weapon);
+		addonSel.SetBegin(2);
+	}
+
+	// An inactive child (a panel opened later by its entry).
+	static GameObject Child(Transform parent, string name)
+	{
+		GameObject go = new GameObject(name);
+		go.transform.parent = parent;
+		go.SetActive(false);
+		return go;
+	}
+
+	static Transform Button(Transform parent, string name, EventDelegate.Callback onClick)
+	{
+		GameObject go = new GameObject(name);
+		go.transform.parent = parent;
+		go.AddComponent<BoxCollider>();
+		EventDelegate.Add(go.AddComponent<UIButton>().onClick, onClick);
+		return go.transform;
+	}
+}
