@@ -1,6 +1,7 @@
 // Menu scene: the equipment panels (issue 14) under MenuPanel/MenuController. Their opener (the menu
-// controller's mode switch) is not in the commit: the builder opens each through its own entry. The player
-// state's support slots and money come from a request not in the commit yet; the builder sets them.
+// controller's mode switch) is not in the commit: the equip screen is opened here through its entry, the
+// blacksmith and addon screens by buttons calling theirs. The player state's support slots and money come
+// from a request not in the commit yet; the builder sets them.
 using UnityEngine;
 
 public static class MenuEquip
@@ -38,6 +39,7 @@ public static class MenuEquip
 		SupportCardSelector sel = selGo.AddComponent<SupportCardSelector>();
 		sel.m_cardPrefab.SetActive(false);
 		sel.transform.Find("CardListPos/CardList");
+		Button(sel.transform.Find("CardSortPanel"), "SortBtn", sel.SetSortType);
 
 		GameObject modelGo = new GameObject("EquipModelView");
 		modelGo.transform.parent = mainGo.transform;
@@ -55,6 +57,13 @@ public static class MenuEquip
 		art.transform.Find("HomeBtn").gameObject.AddComponent<UIButton>();
 		art.m_tutorial.gameObject.SetActive(false);
 		art.Init();
+		// Blacksmith button: the card to make an artifact of (the card pick is not in the commit) is the first
+		// one with a recipe.
+		Button(ctrlGo.transform, "BlackSmithBtn", () =>
+		{
+			art.baseCard = us.cardStock.Find(c => c.isArtifactQualified);
+			art.SetBegin();
+		});
 
 		// Addon screen: the card's addon slots and the addon-stone toggles.
 		GameObject addonGo = Child(ctrlGo.transform, "MenuAddon");
@@ -80,15 +89,16 @@ public static class MenuEquip
 			addonSel.m_stones[i] = stone.AddComponent<MenuAddonBtnStone>();
 		}
 
-		// The card stock first (the equip screen asks for it), then each panel on its card.
+		// Addon button: the equipped weapon's slots, two addon stones held.
+		Button(ctrlGo.transform, "AddonBtn", () =>
+		{
+			addonGo.SetActive(true);
+			frame.SetBegin(us.GetMainEquipedCard(CardData.TYPE.WEAPON));
+			addonSel.SetBegin(2);
+		});
+
+		// The equip screen asks for the card stock and equip sets; the buttons above work once they are in.
 		main.SetBegin();
-		Player.RunUntil(() => us.cardStock != null, 3000);
-		CardData weapon = us.GetMainEquipedCard(CardData.TYPE.WEAPON);
-		art.baseCard = us.cardStock.Find(c => c.isArtifactQualified);
-		art.SetBegin();
-		addonGo.SetActive(true);
-		frame.SetBegin(weapon);
-		addonSel.SetBegin(2);
 	}
 
 	// An inactive child (a panel opened later by its entry).

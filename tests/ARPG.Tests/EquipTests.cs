@@ -1,0 +1,233 @@
+using System;
+using System.Collections.Generic;
+using System.IO;
+using System.Reflection;
+using UnityEngine;
+using Xunit;
+
+// Equipment panels (Menu scene as the host builds them) against the game-server stand-in: support-deck
+// picker, artifact making, recommended arms, addon slots/stones, equip model drag.
+[Collection("Engine")]
+public class EquipTests : IDisposable
+{
+	const string MAIN = "MenuPanel/MenuController/MenuEquipMain/";
+	const string SEL = MAIN + "SupportCardSelector/";
+	const string ART = "MenuPanel/MenuController/MenuArtifactSel/";
+	const string ADDON = "MenuPanel/MenuController/MenuAddon/";
+
+	GameServer m_Server = GameServer.Start();
+	string m_Prefs = Path.GetTempFileName();
+	string m_Addr = Environment.GetEnvironmentVariable(Boot.SERVER_ADDR_ENV);
+
+	public EquipTests()
+	{
+		Player.Reset();
+		PlayerPrefs.SetPath(m_Prefs);
+		Scenes.Register();
+		Environment.SetEnvironmentVariable(Boot.SERVER_ADDR_ENV, new Uri(m_Server.BaseUrl).Authority);
+		Fresh<UserStatus>();
+		Fresh<LocalSaveData>();
+	}
+
+	public void Dispose()
+	{
+		Boot.reboot(Boot.Reboot.Logout);
+		Dorbetor.Http.Destroy();
+		Player.Reset();
+		Fresh<UserStatus>();
+		Fresh<LocalSaveData>();
+		ArpgExtensions.disableSetReturn = false;
+		Environment.SetEnvironmentVariable(Boot.SERVER_ADDR_ENV, m_Addr);
+		m_Server.Stop();
+		File.Delete(m_Prefs);
+	}
+
+	static void Fresh<T>() where T : class, new()
+	{
+		typeof(Singleton<T>).GetField("s_instance", BindingFlags.NonPublic | BindingFlags.Static).SetValue(null, null);
+	}
+
+	static UserStatus Us { get { return Singleton<UserStatus>.GetInstance(); } }
+
+	static string Text(string path)
+	{
+		return GameObject.Find(path).GetComponent<UILabel>().text;
+	}
+
+	static bool Shown(string path)
+	{
+		return GameObject.Find(path).activeInHierarchy;
+	}
+
+	static void Tap(string path)
+	{
+		Assert.True(Player.Tap(path));
+		Player.Step();
+	}
+
+	bool Sent(string start)
+	{
+		return Player.RunUntil(() => m_Server.Log.Exists(l => l.Contains(start)), 3000);
+	}
+
+	// The card row in the picker's list that shows this card name.
+	static string Card(string name)
+	{
+		for (int i = 0; i < 15; i++)
+		{
+			string path = SEL + "CardListPos/CardList/Card" + i;
+			if (Shown(path) && Text(path + "/Name") == name)
+			{
+				return path;
+			}
+		}
+		throw new Exception(name + " not listed");
+	}
+
+	// The Menu scene with the card stock in.
+	static void LoadMenu()
+	{
+		Player.LoadScene("Menu");
+		Assert.True(Player.RunUntil(() => Us.cardStock != null && !MonoSingleton<RequestManager>.GetInstance().GetIsRequesting(), 3000));
+		Player.Step();
+	}
+
+	static void OpenPicker()
+	{
+		LoadMenu();
+		Tap(MAIN + "SupportBtn");
+		Player.Step(40);
+	}
+
+	[Fact]
+	public void SupportPickerSelectsUpToTheSlotsAndSavesWithSupportDeckEdit()
+	{
+		OpenPicker();
+		Assert.Equal("1/3", Text(SEL + "CardSortPanel/SupportStatus/Stock/Label"));	// the deck's card, preselected
+		Tap(Card("風の指輪"));
+		Tap(Card("光の兜"));
+		Assert.Equal("3/3", Text(SEL + "CardSortPanel/SupportStatus/Stock/Label"));
+		Tap(Card("フレイムスタッフ"));	// one more than the slots: refused
+		Assert.Equal("3/3", Text(SEL + "CardSortPanel/SupportStatus/Stock/Label"));
+		Assert.False(Shown(Card("フレイムスタッフ") + "/Selected"));
+
+		Tap(SEL + "CardSortPanel/ConfirmBtn");
+		Assert.True(Sent("/SupportDeckEdit.do?set_id=0&equip_sheet=5003&equip_sheet=5005&equip_sheet=5007&equip_sheet=0"));
+		Assert.True(Player.RunUntil(() => !Shown(SEL.TrimEnd('/')), 300));
+		Assert.Equal("3/3", Text(MAIN + "Support/Num"));
+		Assert.Equal(new List<long> { 5003, 5005, 5007 }, Us.supportEquipCardIds);
+	}
+
+	[Fact]
+	public void PickerGreysTheEquipedCardsAndFiltersByType()
+	{
+		OpenPicker();
+		Tap(Card("ロングソード"));	// in the equip set in use: grey, not selectable
+		Assert.False(Shown(Card("ロングソード") + "/Selected"));
+		Assert.Equal("1/3", Text(SEL + "CardSortPanel/SupportStatus/Stock/Label"));
+		Assert.False(Shown(SEL + "CardListPos/CardList/Card9"));	// junk (cost 999) not listed
+
+		// Sort window: rings only, close: only the ring is listed.
+		Tap(SEL + "CardSortPanel/SortBtn");
+		Tap("MenuPanel/MenuController/MenuSortCondition/Type/Ring");
+		Tap("MenuPanel/MenuController/MenuSortCondition/CloseBtn");
+		Assert.Equal("風の指輪", Text(SEL + "CardListPos/CardList/Card0/Name"));
+		Assert.False(Shown(SEL + "CardListPos/CardList/Card1"));
+	}
+
+	[Fact]
+	public void SupportDeckEditErrorShowsTheWindowAndKeepsTheDeck()
+	{
+		m_Server.Replies["SupportDeckEdit"] = "{\"res_code\":1}";
+		OpenPicker();
+		Tap(Card("風の指輪"));
+		Tap(SEL + "CardSortPanel/ConfirmBtn");
+		Assert.True(Sent("/SupportDeckEdit.do"));
+		Assert.True(Player.RunUntil(() => Shown("CommonWindow/Window"), 300));
+		Assert.Equal(new List<long> { 5003 }, Us.supportEquipCardIds);
+	}
+
+	[Fact]
+	public void ArtifactOrderSendsCardEvolveAndShowsTheResult()
+	{
+		LoadMenu();
+		Tap("MenuPanel/MenuController/BlackSmithBtn");
+		Player.Step(30);
+		Assert.Equal("2/2", Text(ART + "MenuMatListFrameS/MatList/Mat0/Num"));
+		Tap(ART + "MenuBtnDecide");
+		Assert.Equal("アーティファクトを作成しますか？", Text("CommonWindow/Window/Body"));
+		Tap("CommonWindow/Window/Btn1");
+		Assert.True(Sent("/CardEvolve.do?card_id=5008"));
+		Assert.True(Player.RunUntil(() => !MonoSingleton<RequestManager>.GetInstance().GetIsOrderRequesting(), 300));
+		Assert.Equal(500, Us.playerState.money);
+		Assert.False(Us.cardStock.Exists(c => c.stdId == 9001));	// materials used
+
+		Tap("MenuPanel/MenuController/BlackSmithBtn");
+		Player.Step(5);
+		Assert.Equal("賢者の剣フレイムブレード", Text(ART + "MenuCardInfoS/Name"));
+		Assert.Equal("320", Text(ART + "MenuCardInfoS/Atk"));
+		Assert.False(Shown(ART + "MenuBtnDecide"));
+	}
+
+	[Fact]
+	public void ArtifactWithoutEnoughMoneyIsRefused()
+	{
+		LoadMenu();
+		Tap("MenuPanel/MenuController/BlackSmithBtn");
+		Player.Step(30);
+		Us.playerState.money = 100;
+		Tap(ART + "MenuBtnDecide");
+		Assert.Equal("ゴールドが足りません。", Text("CommonWindow/Window/Body"));
+		Player.Step(10);
+		Assert.DoesNotContain(m_Server.Log, l => l.Contains("CardEvolve"));
+	}
+
+	[Fact]
+	public void RecommendWindowSetsTheRecommendedArms()
+	{
+		LoadMenu();
+		Assert.Equal("ロングソード", Text(MAIN + "Weapon/Name"));
+		Tap(MAIN + "RecommendBtn");
+		Assert.True(Shown(MAIN + "EquipRecommendWindow"));
+		Tap(MAIN + "EquipRecommendWindow/WaterBtn");
+		Assert.False(Shown(MAIN + "EquipRecommendWindow"));
+		Assert.Equal("ウォーターハンマー", Text(MAIN + "Weapon/Name"));
+		Assert.Contains(5003L, Us.equipCardIds);
+		Assert.DoesNotContain(5001L, Us.equipCardIds);
+	}
+
+	[Fact]
+	public void AddonSlotAndStoneTogglesShowTheirStates()
+	{
+		LoadMenu();
+		Tap("MenuPanel/MenuController/AddonBtn");
+		string slot = ADDON + "MenuAddonFrameCard/Addon";
+		Assert.Equal("AddonType2", GameObject.Find(slot + "0/m_title").GetComponent<UISprite>().spriteName);
+		Assert.False(Shown(slot + "1/m_title"));
+		Tap(slot + "1/m_baseBtn");
+		Assert.True(Shown(slot + "1/m_goEff"));
+		Assert.False(Shown(slot + "0/m_goEff"));
+
+		string stone = ADDON + "MenuAddonSel/Stone";
+		Assert.Equal("MenuAddonBtnStoneBuy", GameObject.Find(stone + "2").GetComponent<UISprite>().spriteName);
+		Tap(stone + "0");
+		Assert.Equal("MenuAddonBtnStoneOn", GameObject.Find(stone + "0").GetComponent<UISprite>().spriteName);
+		Assert.Equal("1", Text(ADDON + "MenuAddonSel/m_stoneNum"));
+		Tap(stone + "0");
+		Assert.Equal("MenuAddonBtnStoneOff", GameObject.Find(stone + "0").GetComponent<UISprite>().spriteName);
+		Assert.Equal("0", Text(ADDON + "MenuAddonSel/m_stoneNum"));
+	}
+
+	[Fact]
+	public void DraggingTurnsAndScalesTheEquipModel()
+	{
+		LoadMenu();
+		EquipModelView view = GameObject.Find(MAIN + "EquipModelView").GetComponent<EquipModelView>();
+		Quaternion before = view.TargetModel.localRotation;
+		view.SendMessage("OnDrag", new Vector2(40f, 50f));
+		Assert.NotEqual(before, view.TargetModel.localRotation);
+		Assert.True(view.GetScale() > 1f);
+		view.SendMessage("OnDrag", new Vector2(0f, 10000f));
+		Assert.Equal(view.maxScale, view.GetScale());
+	}
+}
