@@ -1,7 +1,6 @@
 // Menu scene: the equipment panels (issue 14) under MenuPanel/MenuController. Their opener (the menu
 // controller's mode switch) is not in the commit: the equip screen is opened here through its entry, the
-// blacksmith and addon screens by buttons calling theirs. The player state's support slots and money come
-// from a request not in the commit yet; the builder sets them.
+// blacksmith and addon screens by buttons calling theirs.
 using UnityEngine;
 
 public static class MenuEquip
@@ -9,8 +8,6 @@ public static class MenuEquip
 	public static void Build(Transform root)
 	{
 		UserStatus us = Singleton<UserStatus>.GetInstance();
-		us.playerState.sslot = 3;
-		us.playerState.money = 1000;
 
 		GameObject ctrlGo = new GameObject("MenuController");
 		ctrlGo.transform.parent = root;
@@ -27,10 +24,12 @@ public static class MenuEquip
 		EquipRecommendWindow rec = recGo.AddComponent<EquipRecommendWindow>();
 		Object.DestroyImmediate(rec.m_MenuEquipMain.gameObject);
 		rec.m_MenuEquipMain = main;
-		string[] attrBtns = { "NeutralBtn", "FireBtn", "StrBtn", "WaterBtn", "WindBtn", "DarkBtn", "HolytBtn" };
+		string[] attrBtns = { "NeutralBtn", "FireBtn", "WaterBtn", "WindBtn", "DarkBtn", "HolytBtn" };
+		CardData.ATTRIBUTE[] attrs = { CardData.ATTRIBUTE.NEUTRAL, CardData.ATTRIBUTE.FIRE, CardData.ATTRIBUTE.WATER,
+			CardData.ATTRIBUTE.WIND, CardData.ATTRIBUTE.DARK, CardData.ATTRIBUTE.LIGHT };
 		for (int i = 0; i < attrBtns.Length; i++)
 		{
-			int attr = (int)CardData.ATTRIBUTE.NEUTRAL + i;
+			int attr = (int)attrs[i];
 			Button(recGo.transform, attrBtns[i], () => rec.SetRecommend(attr));
 		}
 		Button(recGo.transform, "CloseBtn", rec.CloseWindow);

@@ -70,19 +70,19 @@ public static class ArpgExtensions
 		return go.transform.GetSafeComponent<T>();
 	}
 
+	// パスで子を探す. 無ければエラーを出す.
+	public static Transform SafeFind(this Transform tr, string path)
+	{
+		Transform found = tr.Find(path);
+		if (found == null)
+		{
+			Debug.LogError(tr.name + " has no child " + path);
+		}
+		return found;
+	}
+
 	public static Color mColorWhite = Color.white;
 	public static Color mColorGray = new Color(0.5f, 0.5f, 0.5f, 1f);
 	// 戻るボタンを効かなくする (確認ウィンドウを開いている間)
 	public static bool disableSetReturn = false;
-
-	// 子をパスで探す. 無ければエラーを出す.
-	public static Transform SafeFind(this Transform tr, string name)
-	{
-		Transform found = tr.Find(name);
-		if (found == null)
-		{
-			Debug.LogError(tr.name + " has no child " + name);
-		}
-		return found;
-	}
 }

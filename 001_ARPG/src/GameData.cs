@@ -103,6 +103,25 @@ public class GameData
 		}
 	}
 
+	// シークエンスチュートリアルを見た・遊んだ印
+	public enum SEQ_TUTORIAL_FLAG
+	{
+		SHOW_BOOST,
+		PLAY_BOOST,
+		SHOW_DUN_SINGLE,
+		SHOW_DUN_MULTI,
+		SHOW_DUN_SPECIAL,
+		PLAY_DUN_MULTI,
+		PLAY_DUN_SPECIAL,
+		SHOW_EVO,
+	}
+
+	// プレイヤーランク (レベルごとの経験値・スタミナ上限) とスタミナの回復秒 (マスターデータ)
+	public static List<SSvPlayerRank> playerRank = new List<SSvPlayerRank>();
+	public static int stpHealSec = 0;
+	// スタミナ全回復に使うCP (マスターデータ)
+	public static int stpRecoverCp = 0;
+
 	// カードを同時に選べる最大数
 	public const int SEL_CARD_MAX = 10;
 
@@ -111,18 +130,5 @@ public class GameData
 	{
 		EVO_MAIN,
 		EVO_COMP,
-	}
-
-	// 一度見たチュートリアル (端末に保存するビット)
-	public enum SEQ_TUTORIAL_FLAG
-	{
-		SHOW_BOOST = 1 << 0,
-		PLAY_BOOST = 1 << 1,
-		SHOW_DUN_SPECIAL = 1 << 2,
-		SHOW_DUN_MULTI = 1 << 3,
-		PLAY_DUN_MULTI = 1 << 4,
-		PLAY_DUN_SPECIAL = 1 << 5,
-		SHOW_DUN_SINGLE = 1 << 6,
-		SHOW_EVO = 1 << 7,
 	}
 }

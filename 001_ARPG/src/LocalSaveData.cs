@@ -49,10 +49,10 @@ public class LocalSaveData : Singleton<LocalSaveData>
 		PlayerPrefs.Save();
 	}
 
-	// 一度見たチュートリアルの印を付けて保存する
+	// シークエンスチュートリアルの印を立てて保存する.
 	public void SetSeqTutFlag(GameData.SEQ_TUTORIAL_FLAG _flag)
 	{
-		PlayerPrefs.SetInt("seqTutFlag", PlayerPrefs.GetInt("seqTutFlag", 0) | (int)_flag);
+		PlayerPrefs.SetInt("seqTutFlag", PlayerPrefs.GetInt("seqTutFlag", 0) | (1 << (int)_flag));
 		PlayerPrefs.Save();
 	}
 }

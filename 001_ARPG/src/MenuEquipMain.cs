@@ -27,9 +27,19 @@ public class MenuEquipMain : MenuBase
 		mSupportSel.SetEndCallback(SupportSelEnd);
 		m_isDecide = false;
 		gameObject.SetActive(true);
-		// 所持カードと装備セットを受け取ってから表示する
+		// プレイヤーの状態(サポートスロット数)と所持カード・装備セットを受け取ってから表示する
 		mIsLoading = true;
-		MonoSingleton<RequestManager>.GetInstance().RequestCardStock();
+		RequestManager rm = MonoSingleton<RequestManager>.GetInstance();
+		if (!rm.GetIsEnableMasterData())
+		{
+			// スロット数はマスターデータのランクから
+			rm.RequestMasterData(delegate() { rm.RequestPlayerState(); });
+		}
+		else
+		{
+			rm.RequestPlayerState();
+		}
+		rm.RequestCardStock();
 	}
 
 	void Update()

@@ -30,16 +30,15 @@ public class MenuSortCondition : MonoBehaviour
 		Amulet,
 	}
 
-	// CardData.ATTRIBUTE の NEUTRAL から同じ並び
+	// CardData.ATTRIBUTE の FIRE から同じ並び
 	public enum Attribute
 	{
-		Neutral,
 		Fire,
-		Earth,
 		Water,
 		Wind,
-		Dark,
 		Light,
+		Dark,
+		Neutral,
 	}
 
 	public enum Order
@@ -115,7 +114,7 @@ public class MenuSortCondition : MonoBehaviour
 	{
 		for (int i = 0; i <= (int)SortMethod.SpDef; i++) SetBtn("Method/" + (SortMethod)i, METHOD_BIT + i);
 		for (int i = 0; i <= (int)Type.Amulet; i++) SetBtn("Type/" + (Type)i, TYPE_BIT + i);
-		for (int i = 0; i <= (int)Attribute.Light; i++) SetBtn("Attribute/" + (Attribute)i, ATTR_BIT + i);
+		for (int i = 0; i <= (int)Attribute.Neutral; i++) SetBtn("Attribute/" + (Attribute)i, ATTR_BIT + i);
 		for (int i = 0; i <= (int)Order.Desc; i++) SetBtn("Order/" + (Order)i, ORDER_BIT + i);
 	}
 
@@ -202,7 +201,7 @@ public class MenuSortCondition : MonoBehaviour
 	public Attribute[] GetAttributeFilter()
 	{
 		List<Attribute> list = new List<Attribute>();
-		for (int i = 0; i <= (int)Attribute.Light; i++)
+		for (int i = 0; i <= (int)Attribute.Neutral; i++)
 		{
 			if ((mSetting & mEnable & (1 << (ATTR_BIT + i))) != 0)
 			{
@@ -219,6 +218,6 @@ public class MenuSortCondition : MonoBehaviour
 
 	public static Attribute GetAttribute(CardData _card)
 	{
-		return (Attribute)(_card.attr - CardData.ATTRIBUTE.NEUTRAL);
+		return (Attribute)(_card.attr - CardData.ATTRIBUTE.FIRE);
 	}
 }

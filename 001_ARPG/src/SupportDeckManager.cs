@@ -28,18 +28,18 @@ public class SupportDeckManager
 		}
 	}
 
-	// 条件を満たしたセット効果の数と、その効果で装備セットのカードに足される能力
-	public static int GetSupportBonus(PlayerData.EquipSheet _sheet, CardData[] _cards, out int _atk, out int _matk, out int _def, out int _mdef)
+	// 条件を満たしたセット効果の数と、その効果で使用中の装備セットのカードに足される能力
+	public static int GetSupportBonus(CardData.ActorParam _sheet, CardData[] _cards, out int _atk, out int _matk, out int _def, out int _mdef)
 	{
 		_atk = _matk = _def = _mdef = 0;
 		int bonus = 0;
 		List<CardData> equiped = new List<CardData>();
-		List<CardData> stock = Singleton<UserStatus>.GetInstance().cardStock;
-		if (stock != null)
+		UserStatus us = Singleton<UserStatus>.GetInstance();
+		if (us.cardStock != null)
 		{
-			foreach (CardData card in stock)
+			foreach (CardData card in us.cardStock)
 			{
-				if (_sheet.id.Contains(card.id))
+				if (us.equipCardIds.Contains(card.id))
 				{
 					equiped.Add(card);
 				}

@@ -159,7 +159,7 @@ public class EquipTests : IDisposable
 		Tap("CommonWindow/Window/Btn1");
 		Assert.True(Sent("/CardEvolve.do?card_id=5008"));
 		Assert.True(Player.RunUntil(() => !MonoSingleton<RequestManager>.GetInstance().GetIsOrderRequesting(), 300));
-		Assert.Equal(500, Us.playerState.money);
+		Assert.Equal(12000, Us.playerState.money);	// 12500 - 500
 		Assert.False(Us.cardStock.Exists(c => c.stdId == 9001));	// materials used
 
 		Tap("MenuPanel/MenuController/BlackSmithBtn");

@@ -35,6 +35,7 @@ namespace UnityEngine
 		}
 
 		public static string loadedLevelName { get { return Player.s_loadedScene; } }
+		public static string identifier { get { return "jp.co.arpg"; } }
 		public static void LoadLevel(string name) { Player.LoadScene(name); }
 		public static void LoadLevelAdditive(string name) { Player.LoadScene(name, true); }
 
