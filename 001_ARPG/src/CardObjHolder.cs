@@ -49,6 +49,7 @@ public class CardObjHolder
 
 	static int mFirst = -1;
 	static int mCount = 0;
+	static bool mShowAddOn = false;
 
 	GameObject mGo;
 	UILabel mName;
@@ -203,8 +204,6 @@ public class CardObjHolder
 		mFirst = 0;
 		Bind(_vobjs, _filtered);
 	}
-
-	static bool mShowAddOn = false;
 
 	static void Bind(CardObjHolder[] _vobjs, List<CardDetail> _filtered)
 	{

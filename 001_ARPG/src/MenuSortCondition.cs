@@ -61,10 +61,34 @@ public class MenuSortCondition : MonoBehaviour
 
 		public EnableSetting(SortMethod[] _methods, Type[] _types, Attribute[] _attrs, Order[] _orders)
 		{
-			if (_methods != null) foreach (SortMethod m in _methods) mSetting |= 1 << (METHOD_BIT + (int)m);
-			if (_types != null) foreach (Type t in _types) mSetting |= 1 << (TYPE_BIT + (int)t);
-			if (_attrs != null) foreach (Attribute a in _attrs) mSetting |= 1 << (ATTR_BIT + (int)a);
-			if (_orders != null) foreach (Order o in _orders) mSetting |= 1 << (ORDER_BIT + (int)o);
+			if (_methods != null)
+			{
+				foreach (SortMethod m in _methods)
+				{
+					mSetting |= 1 << (METHOD_BIT + (int)m);
+				}
+			}
+			if (_types != null)
+			{
+				foreach (Type t in _types)
+				{
+					mSetting |= 1 << (TYPE_BIT + (int)t);
+				}
+			}
+			if (_attrs != null)
+			{
+				foreach (Attribute a in _attrs)
+				{
+					mSetting |= 1 << (ATTR_BIT + (int)a);
+				}
+			}
+			if (_orders != null)
+			{
+				foreach (Order o in _orders)
+				{
+					mSetting |= 1 << (ORDER_BIT + (int)o);
+				}
+			}
 		}
 	}
 
@@ -112,10 +136,22 @@ public class MenuSortCondition : MonoBehaviour
 	// 選べる項目のボタンを今の設定で表示する
 	void Refresh()
 	{
-		for (int i = 0; i <= (int)SortMethod.SpDef; i++) SetBtn("Method/" + (SortMethod)i, METHOD_BIT + i);
-		for (int i = 0; i <= (int)Type.Amulet; i++) SetBtn("Type/" + (Type)i, TYPE_BIT + i);
-		for (int i = 0; i <= (int)Attribute.Neutral; i++) SetBtn("Attribute/" + (Attribute)i, ATTR_BIT + i);
-		for (int i = 0; i <= (int)Order.Desc; i++) SetBtn("Order/" + (Order)i, ORDER_BIT + i);
+		for (int i = 0; i <= (int)SortMethod.SpDef; i++)
+		{
+			SetBtn("Method/" + (SortMethod)i, METHOD_BIT + i);
+		}
+		for (int i = 0; i <= (int)Type.Amulet; i++)
+		{
+			SetBtn("Type/" + (Type)i, TYPE_BIT + i);
+		}
+		for (int i = 0; i <= (int)Attribute.Neutral; i++)
+		{
+			SetBtn("Attribute/" + (Attribute)i, ATTR_BIT + i);
+		}
+		for (int i = 0; i <= (int)Order.Desc; i++)
+		{
+			SetBtn("Order/" + (Order)i, ORDER_BIT + i);
+		}
 	}
 
 	void SetBtn(string _path, int _bit)
