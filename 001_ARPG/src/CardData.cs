@@ -134,4 +134,17 @@ public class CardData
 		}
 		isArtifact = _data.art != null && _data.art.abl != 0;
 	}
+
+	// 属性名 (火・水…) から属性
+	public static ATTRIBUTE getAttr(string _name)
+	{
+		for (int i = (int)ATTRIBUTE.FIRE; i <= (int)ATTRIBUTE.NEUTRAL; i++)
+		{
+			if (Singleton<TextResourceManager>.GetInstance().GetTextOrg(AttrNameTexts[i]) == _name)
+			{
+				return (ATTRIBUTE)i;
+			}
+		}
+		return ATTRIBUTE.NO;
+	}
 }
