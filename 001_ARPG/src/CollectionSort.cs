@@ -1,10 +1,10 @@
 using System.Collections.Generic;
 using System.Reflection;
 
-// 並び替え. 条件は "メンバ[.メンバ] ASC|DESC" (同じ値は元の順のまま).
+// 並び替え (リストか配列). 条件は "メンバ[.メンバ] [ASC|DESC]" (既定は ASC、同じ値は元の順のまま).
 public class CollectionSort<T>
 {
-	public static void Sort(List<T> _list, string _condition)
+	public static void Sort(IList<T> _list, string _condition)
 	{
 		string[] words = _condition.Split(' ');
 		string[] path = words[0].Split('.');
