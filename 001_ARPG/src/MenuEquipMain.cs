@@ -124,14 +124,9 @@ public class MenuEquipMain : MenuBase
 		mSupportSel.SelectCardCommit();
 	}
 
+	// サポートデッキの選択画面が閉じた: 保存の応答を待って表示し直す
 	void SupportSelEnd(List<CardData> _selections)
 	{
-		UserStatus us = Singleton<UserStatus>.GetInstance();
-		us.supportEquipCardIds.Clear();
-		foreach (CardData card in _selections)
-		{
-			us.supportEquipCardIds.Add(card.id);
-		}
-		ViewStart();
+		mIsLoading = true;
 	}
 }

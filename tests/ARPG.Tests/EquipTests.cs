@@ -114,7 +114,7 @@ public class EquipTests : IDisposable
 		Tap(SEL + "CardSortPanel/ConfirmBtn");
 		Assert.True(Sent("/SupportDeckEdit.do?set_id=0&equip_sheet=5003&equip_sheet=5005&equip_sheet=5007&equip_sheet=0"));
 		Assert.True(Player.RunUntil(() => !Shown(SEL.TrimEnd('/')), 300));
-		Assert.Equal("3/3", Text(MAIN + "Support/Num"));
+		Assert.True(Player.RunUntil(() => Text(MAIN + "Support/Num") == "3/3", 300));
 		Assert.Equal(new List<long> { 5003, 5005, 5007 }, Us.supportEquipCardIds);
 	}
 
@@ -144,7 +144,10 @@ public class EquipTests : IDisposable
 		Tap(SEL + "CardSortPanel/ConfirmBtn");
 		Assert.True(Sent("/SupportDeckEdit.do"));
 		Assert.True(Player.RunUntil(() => Shown("CommonWindow/Window"), 300));
+		Assert.True(Player.RunUntil(() => !Shown(SEL.TrimEnd('/')), 300));
+		Player.Step();
 		Assert.Equal(new List<long> { 5003 }, Us.supportEquipCardIds);
+		Assert.Equal("1/3", Text(MAIN + "Support/Num"));
 	}
 
 	[Fact]
