@@ -199,7 +199,7 @@ public class AdvController : Base
 		{
 		case STEP.NO:							break;
 		case STEP.CMN_REQ:
-			if( MonoSingleton<CommonWindow>.GetInstance().isReady == true &&
+			if( m_stepHis == STEP.CMN_REQ && MonoSingleton<CommonWindow>.GetInstance().isReady == true &&
 				MonoSingleton<RequestManager>.GetInstance().GetIsRequesting() == false &&
 				Singleton<TextResourceManager>.GetInstance().isReady == true )
 			{
@@ -691,7 +691,7 @@ public class AdvController : Base
 		AdvData.Data advData = m_datas[m_advStep];
 		if( !string.IsNullOrEmpty( advData.sound ) && advData.sound.CompareTo( "null" ) != 0 )
 		{
-			SoundManager.GetInstance().PlayAb( SoundManager.KEY_VOICE, SoundManager.KEY_VOICE, advData.sound, false );
+			SoundManager.GetInstance().PlayAb( SoundManager.KEY_VOICE, SoundManager.VOL_VOICE, advData.sound, false );
 		}
 	}
 	void RequestSounds()

@@ -81,6 +81,22 @@ public static class ArpgExtensions
 		return found;
 	}
 
+	// 入力欄から使えない文字(絵文字などの拡張文字、制御文字)を取り除く. 取り除いたら true.
+	public static bool InvalidCharValidator(UIInput input)
+	{
+		System.Text.StringBuilder sb = new System.Text.StringBuilder();
+		foreach (char c in input.value)
+		{
+			if (!char.IsSurrogate(c) && !char.IsControl(c))
+			{
+				sb.Append(c);
+			}
+		}
+		bool bad = sb.Length != input.value.Length;
+		input.value = sb.ToString();
+		return bad;
+	}
+
 	public static Color mColorWhite = Color.white;
 	public static Color mColorGray = new Color(0.5f, 0.5f, 0.5f, 1f);
 	// 戻るボタンを効かなくする (確認ウィンドウを開いている間)

@@ -56,6 +56,14 @@ public class CardData
 		public ATTRIBUTE weaponAttr;
 	}
 
+	// 表の属性名 (火・水・風・光・闇・無) から属性.
+	public static ATTRIBUTE getAttr(string _name)
+	{
+		string[] names = { "", "火", "水", "風", "光", "闇", "無" };
+		int i = System.Array.IndexOf(names, _name);
+		return i > 0 ? (ATTRIBUTE)i : ATTRIBUTE.NO;
+	}
+
 	// 付与されたアドオン
 	public class Addon
 	{
@@ -133,18 +141,5 @@ public class CardData
 			artifactRecipe = new RecipeData(_data.art.rcp);
 		}
 		isArtifact = _data.art != null && _data.art.abl != 0;
-	}
-
-	// 属性名 (火・水…) から属性
-	public static ATTRIBUTE getAttr(string _name)
-	{
-		for (int i = (int)ATTRIBUTE.FIRE; i <= (int)ATTRIBUTE.NEUTRAL; i++)
-		{
-			if (Singleton<TextResourceManager>.GetInstance().GetTextOrg(AttrNameTexts[i]) == _name)
-			{
-				return (ATTRIBUTE)i;
-			}
-		}
-		return ATTRIBUTE.NO;
 	}
 }

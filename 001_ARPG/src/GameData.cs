@@ -122,6 +122,42 @@ public class GameData
 	// スタミナ全回復に使うCP (マスターデータ)
 	public static int stpRecoverCp = 0;
 
+	// ワールドID (50以下は通常ワールド)
+	public enum WORLD_ID
+	{
+		NO = 0,
+		NORMAL_MAX = 50,
+		SPECIAL,
+		SP_SINGLE,
+		MULTI,
+		FRIEND,
+		LAST_BOSS,
+		GUILD_BOSS,
+	}
+
+	// プレイヤーの通常攻撃コンボ (SSvPlayerCombo から作る). [i] は共通アニメーション名
+	public class PlayerAttack
+	{
+		public int type;
+		public List<SSvPlayerAttack> combo = new List<SSvPlayerAttack>();
+		public string[] common;
+
+		public PlayerAttack(SSvPlayerCombo _data)
+		{
+			type = _data.type;
+			if (_data.combo != null)
+			{
+				combo.AddRange(_data.combo);
+			}
+			common = _data.common;
+		}
+
+		public string this[int i]
+		{
+			get { return (common != null && i < common.Length) ? common[i] : string.Empty; }
+		}
+	}
+
 	// カードを同時に選べる最大数
 	public const int SEL_CARD_MAX = 10;
 

@@ -20,6 +20,12 @@ public class MenuController : Base
 	// シーン読み込み後に開く画面
 	public static MODE mInitModeRedirect = MODE.NO;
 
+	// 画面のステップ (マッチングから戻るとき)
+	public enum STEP
+	{
+		NO,
+	}
+
 	// 並び替えウィンドウ (シーンの MenuSortCondition)
 	public static MenuSortCondition mMenuSortCondition = null;
 

@@ -39,7 +39,7 @@ public class MenuEquipMain : MenuBase
 		{
 			rm.RequestPlayerState();
 		}
-		rm.RequestCardStock();
+		rm.RequestDeckList();
 	}
 
 	void Update()

@@ -22,6 +22,7 @@ public class PlayerData
 	public class Actor
 	{
 		public string name = string.Empty;
+		public int gender;
 	}
 
 	// ホームのお知らせ
@@ -193,5 +194,18 @@ public class PlayerData
 	public class SupportEquipSheet
 	{
 		public List<long> id = new List<long>();
+	}
+
+	// チャットルーム
+	public class ChatRoom
+	{
+		public long mId;
+	}
+
+	// フレンド
+	public class Friend
+	{
+		public int id;
+		public string name;
 	}
 }

@@ -536,13 +536,237 @@ public class RequestManager : MonoSingleton<RequestManager>
 			}
 		}, null);
 	}
+	//------------------------------------------------------------
+	// 戦闘(ActionMainシーン)のリクエスト.
+	//------------------------------------------------------------
+
+	public delegate void EquipedDataCb(string icon, float atk_speed, float move_speed);
+
+	// マスターデータ(コンボ、スキル攻撃、Tips、敵).
+	public void RequestBaseData(System.Action<GetBaseDataResponse> cb)
+	{
+		SendHome(GetBaseDataRequest.Create(0, 0, 0), false, delegate(ServerWebResponse res)
+		{
+			cb((GetBaseDataResponse)res);
+		}, null);
+	}
+
+	// 参加者の装備パラメータ.
+	public void RequestUserEquipList(int[] user_ids, System.Action<SSvActionEquip[]> cb)
+	{
+		SendHome(UserEquipListRequest.Create(user_ids, new int[user_ids.Length], new int[user_ids.Length]), false, delegate(ServerWebResponse res)
+		{
+			cb(((UserEquipListResponse)res).equip_param);
+		}, null);
+	}
+
+	// 装備中の武器(アイコン、攻撃速度、移動速度).
+	public void RequestGetEquipedData(int user_id, bool is_npc, EquipedDataCb cb, bool is_ghost)
+	{
+		SendHome(DeckEquipedRequest.Create(user_id, is_npc ? 1 : 0, is_ghost ? 1 : 0), false, delegate(ServerWebResponse res)
+		{
+			DeckEquipedResponse data = (DeckEquipedResponse)res;
+			cb(data.weapon_base_id.ToString(), data.atk_speed, data.move_speed);
+		}, null);
+	}
+
+	// クエスト終了(結果).
+	public void RequestQuestEnd(QuestEndRequest req, voidBoolDlg cb)
+	{
+		SendHome(req, true, delegate(ServerWebResponse res)
+		{
+		}, cb);
+	}
+
+	// ミーティングルームの発言.
+	public void RequestMeetingFreeChat(RequestCb cb, long room_id, string msg)
+	{
+		SendHome(MeetingFreeChatRequest.Create(room_id, msg), false, delegate(ServerWebResponse res)
+		{
+			if (cb != null)
+			{
+				cb();
+			}
+		}, null);
+	}
+
+	// フレンド一覧.
+	public void RequestPlayerFriends(bool isBattle, bool isShowError)
+	{
+		SendHome(FriendListRequest.Create(), false, delegate(ServerWebResponse res)
+		{
+			SSvFriendData[] datas = ((FriendListResponse)res).datas;
+			List<PlayerData.Friend> friends = Singleton<UserStatus>.GetInstance().playerFriends;
+			friends.Clear();
+			if (datas != null)
+			{
+				foreach (SSvFriendData d in datas)
+				{
+					PlayerData.Friend f = new PlayerData.Friend();
+					f.id = d.id;
+					f.name = d.name;
+					friends.Add(f);
+				}
+			}
+		}, null);
+	}
+
+	public void RequestAutoWords(RequestCb cb, bool isBattle, bool isShowError)
+	{
+		RequestAutoWords(cb);
+	}
+
+	public void RequestMsgSetting(bool isOrder, bool isBattle)
+	{
+		RequestMsgSetting();
+	}
+
+	//------------------------------------------------------------
+	// ストーリー(Adventureシーン)とマッチングのリクエスト.
+	//------------------------------------------------------------
+
+	// 送って、失敗ならエラーウィンドウを出し、閉じたら送り直す. 成功するまで応答待ちに数える.
+	private void SendRetry(ServerWebRequestFunctions funcs, System.Action<ServerWebResponse> onOk)
+	{
+		++m_requestCount;
+		ServerWebRequestFacade.Request(
+			delegate(ServerWebRequestFunctions.SERVER_TYPE type)
+			{
+				--m_requestCount;
+				onOk(ServerWebAccessManager.Instance(type).GetResponseData());
+			},
+			delegate(ServerWebRequestFunctions.SERVER_TYPE type)
+			{
+				MonoSingleton<CommonWindow>.GetInstance().Open(ServerWebAccessManager.Instance(type).GetResponseData(), delegate()
+				{
+					--m_requestCount;
+					SendRetry(funcs, onOk);
+				});
+			},
+			funcs);
+	}
+
+	// シーケンスチュートリアルの済みフラグ(サーバ保存分)を端末に入れる.
+	public void RequestSeqTutorial()
+	{
+		SendRetry(TutorialLoadRequest.Create(), delegate(ServerWebResponse res)
+		{
+			SSvTutorialFlag[] flags = ((TutorialLoadResponse)res).flags;
+			if (flags == null)
+			{
+				return;
+			}
+			foreach (SSvTutorialFlag flag in flags)
+			{
+				if (flag.val != 0)
+				{
+					Singleton<LocalSaveData>.GetInstance().SetSeqTutFlag((GameData.SEQ_TUTORIAL_FLAG)flag.tag);
+				}
+			}
+		});
+	}
+
+	// 所持キャラクタ.
+	public void RequestPlayerActors()
+	{
+		SendRetry(ActorListRequest.Create(), delegate(ServerWebResponse res)
+		{
+			Singleton<UserStatus>.GetInstance().playerActors = ((ActorListResponse)res).actor_list;
+		});
+	}
+
+	// 使用中のキャラクタ.
+	public void RequestCurrentActor()
+	{
+		SendRetry(CurrentActorRequest.Create(), delegate(ServerWebResponse res)
+		{
+			SSvActor actor = ((CurrentActorResponse)res).current_actor;
+			if (actor != null)
+			{
+				Singleton<UserStatus>.GetInstance().playerActor.name = actor.name;
+			}
+		});
+	}
+
+	// ストーリーのコマンド列.
+	public void RequestAdvData(int _dungeonId, AdvData.TYPE _type)
+	{
+		SendRetry(AdvDataRequest.Create(_dungeonId, (int)_type), delegate(ServerWebResponse res)
+		{
+			SSvAdvData[] list = ((AdvDataResponse)res).adv_data_list;
+			List<AdvData.Data> datas = new List<AdvData.Data>();
+			if (list != null)
+			{
+				foreach (SSvAdvData data in list)
+				{
+					datas.Add(new AdvData.Data(data));
+				}
+			}
+			Singleton<UserStatus>.GetInstance().advData = datas;
+		});
+	}
+
+	// 入るダンジョン.
+	public void RequestPlayerDungeon(int _dungeonId, long _roomId, int _startMode)
+	{
+		SendRetry(QuestDungeonStdIdRequest.Create(_dungeonId, _roomId, _startMode), delegate(ServerWebResponse res)
+		{
+			SSvQuestDungeon data = ((QuestDungeonStdIdResponse)res).dungeon_data;
+			Singleton<UserStatus>.GetInstance().playerDungeon = data == null ? null : new Quest.Dungeon(data);
+		});
+	}
+
+	// 所持カード (未装備).
+	public void RequestCardStock()
+	{
+		SendRetry(CardListRequest.Create(), delegate(ServerWebResponse res)
+		{
+			Singleton<UserStatus>.GetInstance().cardList = ((CardListResponse)res).card;
+		});
+	}
+
+	// チュートリアルの段階を書く.
+	public void RequestOrderWriteTutorialStep(RequestCb cb, int _step, bool _isOrder)
+	{
+		SendHome(TutorialStepRequest.Create(_step), _isOrder, delegate(ServerWebResponse res)
+		{
+			Singleton<UserStatus>.GetInstance().playerBasic.tutorialStep = _step;
+			if (cb != null)
+			{
+				cb();
+			}
+		}, null);
+	}
+
+	// ダンジョンを始める (ルーム、遊び方、一緒に遊ぶユーザ). 結果は cb に、成功ならnull、失敗なら応答.
+	public void RequestOrderBeginDungeon(long _roomId, Matching.ConnectType _type, List<int> _users, FailedResponse cb, bool _isOrder)
+	{
+		int[] users = _users == null ? new int[0] : _users.ToArray();
+		++m_requestCount;
+		if (_isOrder)
+		{
+			++m_orderRequestCount;
+		}
+		ServerWebRequestFacade.Request(
+			delegate(ServerWebRequestFunctions.SERVER_TYPE type)
+			{
+				EndHome(_isOrder);
+				cb(null);
+			},
+			delegate(ServerWebRequestFunctions.SERVER_TYPE type)
+			{
+				EndHome(_isOrder);
+				cb(ServerWebAccessManager.Instance(type).GetResponseData());
+			},
+			QuestStartRequest.Create(_roomId, (int)_type, users.Length, users));
+	}
 
 	//------------------------------------------------------------
 	// 装備・カードのリクエスト.
 	//------------------------------------------------------------
 
 	// 所持カードと装備セット (DeckList.do).
-	public void RequestCardStock()
+	public void RequestDeckList()
 	{
 		SendHome(DeckListRequest.Create(), false, delegate(ServerWebResponse res)
 		{

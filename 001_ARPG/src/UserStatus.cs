@@ -88,6 +88,45 @@ public class UserStatus : Singleton<UserStatus>
 	}
 
 	//------------------------------------------------------------
+	// ストーリー(Adventureシーン)、マッチング、ミーティングルームで読むもの.
+	//------------------------------------------------------------
+	// ストーリーのコマンド列 (AdvData.do)
+	public List<AdvData.Data> advData = null;
+	// キャラクタ作成で先読みする装備画像名
+	public List<string> charaCreateData = null;
+	// ストーリー一覧 (読み直させるときnull)
+	public SSvStoryTopNode[] playerStoryViews = null;
+	// 所持キャラクタ (ActorList.do)
+	public SSvActorDetail[] playerActors = null;
+	// 所持カード (CardList.do)
+	public SSvCardData[] cardList = null;
+	// 入るダンジョン (QuestDungeonStdId.do)
+	public Quest.Dungeon playerDungeon = null;
+	// 戦闘のあとガチャへ (ガチャIDと武器ID)
+	public bool mActionToGacha = false;
+	public int mGachaStartId = 0;
+	public int mGachaStartWeaponId = 0;
+	// マッチングで入ったチャットルーム
+	public PlayerData.ChatRoom mMatchingChatRoom = null;
+	// Friendシーンで開くチャットルーム
+	public long directStartingRoomId = 0;
+	public bool m_isMoveChat = false;
+	// 戦闘に入ったシーン (戻り先)
+	public bool mFromGuildSceneForMeetingRoom = false;
+	public bool mDungeonStartsFromMenuScene = false;
+	public bool mFromWithFriend = false;
+	// Mapシーンを開くワールドと、フォーカスするダンジョン
+	public GameData.WORLD_ID mMapStartWorldId = GameData.WORLD_ID.NO;
+	public int mLastDungeonStdIdToFocus = 0;
+
+	// 戦闘で読むもの.
+	public int userId;
+	public bool AutoPlay;
+	public List<PlayerData.Friend> playerFriends = new List<PlayerData.Friend>();
+	// 招待できるフレンドの数
+	public static int maxRequestFriend = 3;
+
+	//------------------------------------------------------------
 	// 装備・カード.
 	//------------------------------------------------------------
 	// 育成強化仕様 (マスターデータ)
