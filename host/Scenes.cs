@@ -283,11 +283,11 @@ public static class Scenes
 			d.area_id = 1;
 			d.title = "森の入口";
 			ActionSettings.setDungeon(new Quest.Dungeon(d));
+			// The quest starts as the matching screen starts it before loading the battle (QuestStart).
+			bool begun = false;
+			MonoSingleton<RequestManager>.GetInstance().RequestOrderBeginDungeon(ActionSettings.ticketId, ActionSettings.matchingType, ActionSettings.getUserList(), res => begun = true, true);
+			Player.RunUntil(() => begun, 3000);
 		}
-		// The quest starts as the matching screen starts it before loading the battle (QuestStart).
-		bool begun = false;
-		MonoSingleton<RequestManager>.GetInstance().RequestOrderBeginDungeon(ActionSettings.ticketId, ActionSettings.matchingType, ActionSettings.getUserList(), res => begun = true, true);
-		Player.RunUntil(() => begun, 3000);
 		new GameObject("Action2D").AddComponent<Action2D>();
 		new GameObject("ActionCamera").AddComponent<ActionCamera>();
 		new GameObject("ActionTutorial").AddComponent<ActionTutorial>();
