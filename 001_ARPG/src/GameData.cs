@@ -157,4 +157,14 @@ public class GameData
 			get { return (common != null && i < common.Length) ? common[i] : string.Empty; }
 		}
 	}
+
+	// カードを同時に選べる最大数
+	public const int SEL_CARD_MAX = 10;
+
+	// 画面ごとのチュートリアル
+	public enum SEQ_TUTORIAL_TYPE
+	{
+		EVO_MAIN,
+		EVO_COMP,
+	}
 }

@@ -36,6 +36,8 @@ public class PlayerData
 	public class HomePub
 	{
 		public List<PubInfo> infoList = new List<PubInfo>();
+		// アドオンストーンのCP価格
+		public int addonStoneCp;
 	}
 
 	// ホーム呼び出し (参加募集)
@@ -149,6 +151,8 @@ public class PlayerData
 		public long stpTime;
 		public int stpMax;
 		public long stpHealSec;
+		// サポートスロット数
+		public int sslot;
 
 		// 今のスタミナ
 		public int stpNow
@@ -181,6 +185,15 @@ public class PlayerData
 	public class ActorEquiped
 	{
 		public List<CardData.ActorParam> sheet = new List<CardData.ActorParam>();
+		// 使用中のセットの番号と、セットごとのサポートカード
+		public int now;
+		public List<SupportEquipSheet> supports = new List<SupportEquipSheet>();
+	}
+
+	// サポート装備セット (サポートカードUID、空きは0)
+	public class SupportEquipSheet
+	{
+		public List<long> id = new List<long>();
 	}
 
 	// チャットルーム

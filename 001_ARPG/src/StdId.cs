@@ -16,4 +16,17 @@ public class StdId
 	{
 		return SUPER_ARMOR;
 	}
+
+	// 装備の区分 (カードのsub_typeと同じ番号)
+	public enum StdIdTypeDef
+	{
+		Unset,
+		Sword,
+		Hammer,
+		Staff,
+		Armor,
+		Helmet,
+		Ring,
+		Amulet,
+	}
 }
