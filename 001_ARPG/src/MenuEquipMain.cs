@@ -39,7 +39,7 @@ public class MenuEquipMain : MenuBase
 		{
 			rm.RequestPlayerState();
 		}
-		rm.RequestDeckList();
+		rm.RequestCardStock();
 	}
 
 	void Update()

@@ -716,15 +716,6 @@ public class RequestManager : MonoSingleton<RequestManager>
 		});
 	}
 
-	// 所持カード (未装備).
-	public void RequestCardStock()
-	{
-		SendRetry(CardListRequest.Create(), delegate(ServerWebResponse res)
-		{
-			Singleton<UserStatus>.GetInstance().cardList = ((CardListResponse)res).card;
-		});
-	}
-
 	// チュートリアルの段階を書く.
 	public void RequestOrderWriteTutorialStep(RequestCb cb, int _step, bool _isOrder)
 	{
@@ -766,7 +757,7 @@ public class RequestManager : MonoSingleton<RequestManager>
 	//------------------------------------------------------------
 
 	// 所持カードと装備セット (DeckList.do).
-	public void RequestDeckList()
+	public void RequestCardStock()
 	{
 		SendHome(DeckListRequest.Create(), false, delegate(ServerWebResponse res)
 		{

@@ -98,8 +98,6 @@ public class UserStatus : Singleton<UserStatus>
 	public SSvStoryTopNode[] playerStoryViews = null;
 	// 所持キャラクタ (ActorList.do)
 	public SSvActorDetail[] playerActors = null;
-	// 所持カード (CardList.do)
-	public SSvCardData[] cardList = null;
 	// 入るダンジョン (QuestDungeonStdId.do)
 	public Quest.Dungeon playerDungeon = null;
 	// 戦闘のあとガチャへ (ガチャIDと武器ID)

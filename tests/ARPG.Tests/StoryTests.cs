@@ -156,7 +156,7 @@ public class StoryTests : IDisposable
 		Player.LoadScene("Adventure");
 		Assert.True(Player.RunUntil(() => Shown("AdvController/BtnSkip"), 3000));
 		Assert.True(Asked("QuestDungeonStdId.do?dungeon_uid=10101"));
-		Assert.True(Asked("CardList.do"));
+		Assert.True(Asked("DeckList.do"));
 		Assert.True(Player.Tap("AdvController/BtnSkip"));
 		Assert.True(Player.RunUntil(() => Asked("QuestStart.do") && MenuMatching.GetState() == MenuMatching.STATE.HAS_CONNECTION, 3000));
 		Assert.Equal(880001, MenuMatching.GetDungeonParam().room_id);
