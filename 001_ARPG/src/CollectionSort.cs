@@ -30,6 +30,13 @@ public class CollectionSort<T>
 		}
 	}
 
+	public static void Sort(T[] _array, string _condition)
+	{
+		List<T> list = new List<T>(_array);
+		Sort(list, _condition);
+		list.CopyTo(_array);
+	}
+
 	static object Get(object _obj, string[] _path)
 	{
 		foreach (string name in _path)

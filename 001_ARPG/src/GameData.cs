@@ -71,6 +71,8 @@ public class GameData
 		public int type;
 		public int eventId;
 		public string name;
+		// ナビキャラ (NAVI_CHARA_TYPE)
+		public int navi;
 	}
 
 	// ナビキャラ
@@ -143,5 +145,28 @@ public class GameData
 		{
 			get { return (common != null && i < common.Length) ? common[i] : string.Empty; }
 		}
+	}
+
+	// ワールドの種類 (ワールドID. 通常のワールドは 1 から)
+	public enum WORLD_ID
+	{
+		NO = 0,
+		SPECIAL = 11,
+		MULTI = 12,
+	}
+
+	// LINE で送るメッセージ (マスターデータ)
+	public static SSvLineMessage[] lineMessages = new SSvLineMessage[0];
+
+	public static SSvLineMessage GetLineMessageLine(int _id)
+	{
+		foreach (SSvLineMessage mes in lineMessages)
+		{
+			if (mes.id == _id)
+			{
+				return mes;
+			}
+		}
+		return null;
 	}
 }

@@ -188,5 +188,76 @@ public class PlayerData
 	{
 		public int id;
 		public string name;
+		public int level;
+		// 最終ログイン時刻 (UnixTime秒)
+		public long loginTime;
+
+		public Friend()
+		{
+		}
+
+		public Friend(SSvFriendData _data)
+		{
+			id = _data.id;
+			name = _data.name;
+			level = _data.level;
+			loginTime = _data.time;
+		}
+
+		// 最終ログインからの時間 ("[time]前" の書式はテキストリソースの _key)
+		public string UserLoginStr(string _key)
+		{
+			long sec = Math.Max(0, Utility.GetElapSec(loginTime));
+			TextResourceManager text = Singleton<TextResourceManager>.GetInstance();
+			string time;
+			if (sec < 3600)
+			{
+				time = text.GetTextOrg("TimeMinute").Replace("[num]", (sec / 60).ToString());
+			}
+			else if (sec < 86400)
+			{
+				time = text.GetTextOrg("TimeHour").Replace("[num]", (sec / 3600).ToString());
+			}
+			else
+			{
+				time = text.GetTextOrg("TimeDay").Replace("[num]", (sec / 86400).ToString());
+			}
+			return text.GetTextOrg(_key).Replace("[time]", time);
+		}
+	}
+
+	// ギルドの貢献者 (フレンドと順位)
+	public class GuildContributor
+	{
+		public Friend mFriend;
+		public int mNum;
+	}
+
+	// 自分との関係
+	public enum FRIEND_STAT
+	{
+		NONE,
+		FRIEND,
+		NPC,
+	}
+
+	// ユーザーの詳細 (UserDetail.do)
+	public class Detail
+	{
+		public int id;
+		public string name;
+		public int level;
+		public string message;
+		public long lastLoginTime;
+		public string guildName;
+		public FRIEND_STAT stat;
+	}
+
+	// ゲームを遊んでいる LINE の友だち (LineFriendList.do)
+	public class LineFriend
+	{
+		public string mid;
+		public string name;
+		public Friend mFriend;
 	}
 }

@@ -45,4 +45,16 @@ public class Quest
 			dungeon = new Dungeon(_data.dungeon);
 		}
 	}
+
+	// ダンジョンIDのワールドID (ダンジョンIDはワールドID×100+番号).
+	public static int Did2Wid(int _did)
+	{
+		return _did / 100;
+	}
+
+	// ワールドの種類.
+	public static GameData.WORLD_ID TellDungeonType(int _wid)
+	{
+		return (GameData.WORLD_ID)_wid;
+	}
 }

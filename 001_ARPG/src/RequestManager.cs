@@ -141,6 +141,7 @@ public class RequestManager : MonoSingleton<RequestManager>
 					menu.type = shop.type;
 					menu.eventId = shop.event_id;
 					menu.name = shop.button;
+					menu.navi = shop.navi;
 					userStatus.tradeMenus.Add(menu);
 				}
 			}
@@ -334,6 +335,10 @@ public class RequestManager : MonoSingleton<RequestManager>
 				GameData.playerRank.AddRange(data.player_rank_list);
 			}
 			GameData.stpHealSec = data.sv_def.stp_heal_sec;
+			if (data.line_mes != null)
+			{
+				GameData.lineMessages = data.line_mes;
+			}
 			if (data.cp_immediate_list != null)
 			{
 				foreach (SSvCpImmediate cpImmediate in data.cp_immediate_list)
@@ -626,5 +631,141 @@ public class RequestManager : MonoSingleton<RequestManager>
 	public void RequestMsgSetting(bool isOrder, bool isBattle)
 	{
 		RequestMsgSetting();
+	}
+
+	//------------------------------------------------------------
+	// ギルド(Guildシーン)と LINE の友だちのリクエスト.
+	//------------------------------------------------------------
+
+	public delegate void RequestFriendDetailDlg(PlayerData.Detail detail);
+	public delegate void LineAddMemberToChatRoomMesCB(LineLineChatAddMemberMesResponse resp);
+
+	// ユーザーの詳細.
+	public void RequestFriendDetail(RequestFriendDetailDlg cb, int userId, bool isNpc, bool isBattle, bool isShowError)
+	{
+		SendHome(UserDetailRequest.Create(userId, isNpc ? 1 : 0), false, delegate(ServerWebResponse res)
+		{
+			UserDetailResponse data = (UserDetailResponse)res;
+			PlayerData.Detail detail = new PlayerData.Detail();
+			detail.id = data.id;
+			detail.name = data.actorName;
+			detail.level = data.level;
+			detail.message = data.message;
+			detail.lastLoginTime = data.lastLoginTime;
+			detail.guildName = data.guild_name;
+			detail.stat = isNpc ? PlayerData.FRIEND_STAT.NPC : PlayerData.FRIEND_STAT.NONE;
+			cb(detail);
+		}, null);
+	}
+
+	public void RequestFriendDetail(RequestFriendDetailDlg cb, PlayerData.Friend friend, bool isBattle, bool isShowError)
+	{
+		RequestFriendDetail(cb, friend.id, false, isBattle, isShowError);
+	}
+
+	// ギルドのホーム. メンバーをギルドポイントの多い順に貢献者にする.
+	public void RequestGuildHome(RequestCb cb)
+	{
+		SendHome(GuildHomeRequest.Create(), false, delegate(ServerWebResponse res)
+		{
+			SSvGuildMemberData[] members = ((GuildHomeResponse)res).member_list;
+			List<PlayerData.GuildContributor> contributors = Singleton<UserStatus>.GetInstance().mGuildContributors;
+			contributors.Clear();
+			if (members != null)
+			{
+				List<SSvGuildMemberData> list = new List<SSvGuildMemberData>(members);
+				list.Sort(delegate(SSvGuildMemberData a, SSvGuildMemberData b)
+				{
+					return b.guild_user_data.guild_point.CompareTo(a.guild_user_data.guild_point);
+				});
+				for (int i = 0; i < list.Count; i++)
+				{
+					PlayerData.GuildContributor contributor = new PlayerData.GuildContributor();
+					contributor.mFriend = new PlayerData.Friend(list[i].prof_data);
+					contributor.mNum = i + 1;
+					contributors.Add(contributor);
+				}
+			}
+			if (cb != null)
+			{
+				cb();
+			}
+		}, null);
+	}
+
+	// ゲームを遊んでいる LINE の友だち.
+	public void RequestLineFriendList(RequestCb cb)
+	{
+		SendHome(LineLineFriendListRequest.Create(), false, delegate(ServerWebResponse res)
+		{
+			SSvLineFriendData[] list = ((LineLineFriendListResponse)res).friend_list;
+			List<PlayerData.LineFriend> friends = Singleton<UserStatus>.GetInstance().lineFriends;
+			friends.Clear();
+			if (list != null)
+			{
+				foreach (SSvLineFriendData data in list)
+				{
+					PlayerData.LineFriend friend = new PlayerData.LineFriend();
+					friend.mid = data.mid;
+					friend.name = data.name;
+					friend.mFriend = data.friend_base != null ? new PlayerData.Friend(data.friend_base) : null;
+					friends.Add(friend);
+				}
+			}
+			if (cb != null)
+			{
+				cb();
+			}
+		}, null);
+	}
+
+	// LINE 招待の報酬と招待数.
+	public void RequestLineInvitationRewardList(System.Action<LineInvitationRewardListResponse> cb)
+	{
+		SendHome(LineInvitationRewardListRequest.Create(), false, delegate(ServerWebResponse res)
+		{
+			cb((LineInvitationRewardListResponse)res);
+		}, null);
+	}
+
+	// LINE で招待したことをサーバに知らせる.
+	public void LineInvite(string inviterId, string targetId, FailedResponse failedCb, System.Action<LineLineInviteResponse> cb, bool isShowError)
+	{
+		SendHome(LineLineInviteRequest.Create(inviterId, targetId), true, delegate(ServerWebResponse res)
+		{
+			cb((LineLineInviteResponse)res);
+		}, null);
+	}
+
+	// チャットルームに LINE の友だちを加える.
+	public void RequestLineAddMemberToChatRoom(RequestCb cb, long roomId, List<PlayerData.LineFriend> friends, bool isShowError)
+	{
+		SendHome(LineChatAddMemberRequest.Create(roomId, LineFriendUserIds(friends)), true, delegate(ServerWebResponse res)
+		{
+			if (cb != null)
+			{
+				cb();
+			}
+		}, null);
+	}
+
+	// チャットルームに加えたことを LINE で知らせる.
+	public void RequestLineAddMemberToChatRoomMes(LineAddMemberToChatRoomMesCB cb, long roomId, List<PlayerData.LineFriend> friends, bool isShowError)
+	{
+		string token = MonoSingleton<AppModuleScript>.GetInstance().getLineManager().GetAccessToken();
+		SendHome(LineLineChatAddMemberMesRequest.Create(token, roomId, LineFriendUserIds(friends)), true, delegate(ServerWebResponse res)
+		{
+			cb((LineLineChatAddMemberMesResponse)res);
+		}, null);
+	}
+
+	private int[] LineFriendUserIds(List<PlayerData.LineFriend> friends)
+	{
+		int[] ids = new int[friends.Count];
+		for (int i = 0; i < friends.Count; i++)
+		{
+			ids[i] = friends[i].mFriend.id;
+		}
+		return ids;
 	}
 }

@@ -91,4 +91,59 @@ public class UserStatus : Singleton<UserStatus>
 	public int userId;
 	public bool AutoPlay;
 	public List<PlayerData.Friend> playerFriends = new List<PlayerData.Friend>();
+
+	// ギルドと LINE の友だち.
+	public List<PlayerData.GuildContributor> mGuildContributors = new List<PlayerData.GuildContributor>();
+	public List<PlayerData.LineFriend> lineFriends = new List<PlayerData.LineFriend>();
+	// 表示中のチャットルーム
+	public long mCurrCharRoom = 0;
+
+	public PlayerData.LineFriend GetLineFriendDataByLineAccountId(string _mid)
+	{
+		foreach (PlayerData.LineFriend friend in lineFriends)
+		{
+			if (friend.mid == _mid)
+			{
+				return friend;
+			}
+		}
+		return null;
+	}
+
+	// ギルドの画面から行き先へ渡すもの.
+	public int mGachaStartId = -999;
+	public bool m_isMoveChat = false;
+	public bool m_isBackGuild = false;
+	public long directStartingRoomId = 0;
+	public string totalInfoUrl = string.Empty;
+	public long totalInfoDate = 0;
+	public int mMapStartDungeonId = 0;
+	public int mMapStartFromRankingAreaId = 0;
+	public GameData.WORLD_ID mMapStartWorldId = GameData.WORLD_ID.NO;
+
+	// 交換メニューのうちイベント _tradeId のものの番号 (無ければ -1).
+	public int getShopIndex(int _tradeId)
+	{
+		for (int i = 0; i < tradeMenus.Count; i++)
+		{
+			if (tradeMenus[i].eventId == _tradeId)
+			{
+				return i;
+			}
+		}
+		return -1;
+	}
+
+	// 交換メニューのうちギルドショップの番号 (無ければ -1).
+	public int getGuildShopIndex()
+	{
+		for (int i = 0; i < tradeMenus.Count; i++)
+		{
+			if (tradeMenus[i].navi == (int)GameData.NAVI_CHARA_TYPE.GUILD_SHOP)
+			{
+				return i;
+			}
+		}
+		return -1;
+	}
 }

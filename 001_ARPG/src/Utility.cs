@@ -94,4 +94,14 @@ public class Utility
 			}
 		}
 	}
+
+	// サーバから来たページの URL (ゲームサーバからの相対パスもある) を完全な URL にする.
+	public static string convertUrl(string _url)
+	{
+		if (_url.StartsWith("http"))
+		{
+			return _url;
+		}
+		return NetworkContext.baseURL + _url.TrimStart('/');
+	}
 }
