@@ -11,6 +11,7 @@ public static class Scenes
 		Player.RegisterScene("ActionMain", ActionMain);
 		Player.RegisterScene("Map", Map);
 		Player.RegisterScene("KitExample", KitExample.Build);
+		Player.RegisterScene("Guild", Guild);
 	}
 
 	// Title: TitleAct with the children it finds by path and the scene objects its fields point at; the
@@ -287,5 +288,47 @@ public static class Scenes
 		new GameObject("ActionCamera").AddComponent<ActionCamera>();
 		new GameObject("ActionTutorial").AddComponent<ActionTutorial>();
 		new GameObject("ActionMain").AddComponent<ActionMain>();
+	}
+
+	// Guild: the guild background GuildBg with its info ticker "HomeInfo" (MenuHomeInfo), the contributors popup
+	// (GuildContributor) and the LINE friend list (LineInvitation). Started here directly, it boots first. The
+	// guild controller is not in the commit: the builder loads what it would (master data, user data, the home
+	// state with its notices, the guild home with its members), opens the ticker, and gives its buttons:
+	// "HomeInfo/BtnInfo" runs the shown notice's banner (MenuHomeInfo.ClickJoin), "BtnContributor" opens the
+	// contributors, "BtnLineInvite" / "BtnChatInvite" the LINE friends to invite / to add to the chat room.
+	static void Guild()
+	{
+		if (!Boot.isFinishedBoot())
+		{
+			Boot.Init();
+			Player.RunUntil(Boot.isFinishedBoot, 300);
+		}
+		RequestManager rm = MonoSingleton<RequestManager>.GetInstance();
+		rm.RequestMasterData();
+		rm.RequestPlayerBasic();
+		rm.RequestPlayerState();
+		rm.RequestGuildHome(null);
+
+		GameObject bgGo = new GameObject("GuildBg");
+		bgGo.SetActive(false);
+		MenuHomeInfo info = Panel<MenuHomeInfo>(bgGo.transform, "HomeInfo");
+		info.m_textAnim = info.m_trTextBase.gameObject.AddComponent<TweenAlpha>();
+		info.m_homeCall.m_message = info.m_homeCall.transform.Find("Message").gameObject.AddComponent<UILabel>();
+		info.m_homeCall.gameObject.SetActive(false);
+		Button(Child(info.gameObject, "BtnInfo"), info.ClickJoin);
+		GuildBg bg = bgGo.AddComponent<GuildBg>();
+		bg.m_menuTotalInfo.gameObject.SetActive(false);
+		bgGo.SetActive(true);
+		info.Show();
+
+		GuildContributor contributor = Panel<GuildContributor>(bgGo.transform, "GuildContributor");
+		contributor.gameObject.AddComponent<UIPanel>();
+		contributor.Init();
+		Button(Child(bgGo, "BtnContributor"), () => contributor.Activate(false));
+
+		LineInvitation line = Panel<LineInvitation>(bgGo.transform, "LineInvitation");
+		line.Init();
+		Button(Child(bgGo, "BtnLineInvite"), () => line.SetBegin(false));
+		Button(Child(bgGo, "BtnChatInvite"), () => line.SetBegin(true));
 	}
 }

@@ -393,6 +393,18 @@ public class RequestManager : MonoSingleton<RequestManager>
 				}
 			}
 			userStatus.playerState = state;
+			userStatus.playerHomePub.infoList.Clear();
+			if (data.info_list != null)
+			{
+				foreach (SSvPlayerDataPubInfo info in data.info_list)
+				{
+					PlayerData.PubInfo pub = new PlayerData.PubInfo();
+					pub.name = info.name;
+					pub.action = (GameData.BANNER_ACTION)info.action;
+					pub.actionValue = info.action_value;
+					userStatus.playerHomePub.infoList.Add(pub);
+				}
+			}
 			if (cb != null)
 			{
 				cb();
