@@ -303,6 +303,12 @@ public static class Scenes
 			Boot.Init();
 			Player.RunUntil(Boot.isFinishedBoot, 300);
 		}
+		// The LINE account signed in on the device (none unless ARPG_LINE_USER names one).
+		string lineUser = System.Environment.GetEnvironmentVariable("ARPG_LINE_USER");
+		if (!string.IsNullOrEmpty(lineUser))
+		{
+			LGCoreLite.LGCoreLiteAPI.SignedInProfile = new LGCoreLite.UserProfile(lineUser, lineUser, "", "");
+		}
 		RequestManager rm = MonoSingleton<RequestManager>.GetInstance();
 		rm.RequestMasterData();
 		rm.RequestPlayerBasic();
