@@ -22,6 +22,7 @@ namespace UnityEngine
 	{
 		public static RuntimePlatform platform { get { return RuntimePlatform.WindowsEditor; } }
 		public static NetworkReachability internetReachability { get { return NetworkReachability.ReachableViaLocalAreaNetwork; } }
+		public static string identifier { get { return "jp.co.arpg"; } }
 
 		public static string dataPath { get { return Path.Combine(persistentDataPath, "Data"); } }
 		public static string persistentDataPath
