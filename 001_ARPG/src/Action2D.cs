@@ -52,6 +52,7 @@ public class Action2D : MonoBehaviour
 	public GameObject meeting { get; private set; }
 
 	ButtonEvent[] buttons = new ButtonEvent[(int)Button.Num];
+	UILabel name_label;
 	UILabel hp_label;
 	UILabel sp_label;
 	UILabel status_label;
@@ -70,6 +71,7 @@ public class Action2D : MonoBehaviour
 	{
 		instance = this;
 		Transform t = transform;
+		name_label = t.Find("Status/Name").GetComponent<UILabel>();
 		hp_label = t.Find("Status/HP").GetComponent<UILabel>();
 		sp_label = t.Find("Status/SP").GetComponent<UILabel>();
 		status_label = t.Find("Status/Effect").GetComponent<UILabel>();
@@ -117,7 +119,7 @@ public class Action2D : MonoBehaviour
 	public void setPlayer(ActionPlayer ap)
 	{
 		player = ap;
-		t_name().text = ap.PlayerName;
+		name_label.text = ap.PlayerName;
 		ActionPlayer.DamageParameter dp = ap.getDamageParameter();
 		for (int i = 0; i < 2; ++i)
 		{
@@ -134,11 +136,6 @@ public class Action2D : MonoBehaviour
 		{
 			buttons[(int)Button.Item0].gameObject.SetActive(false);
 		}
-	}
-
-	UILabel t_name()
-	{
-		return transform.Find("Status/Name").GetComponent<UILabel>();
 	}
 
 	/// <summary>ボタン押下（MeetingRoom などが呼び出し先を替える）</summary>
@@ -257,6 +254,11 @@ public class Action2D : MonoBehaviour
 		message.text = string.IsNullOrEmpty(name) ? string.Format("+{0}", val) : string.Format("{0} +{1}", name, val);
 	}
 
+	public void showChat(string name, string msg)
+	{
+		message.text = string.Format("{0}: {1}", name, msg);
+	}
+
 	/// <summary>ダメージ数字（空いている表示を使い回す）</summary>
 	public void showDamage(int val, Action2DDamage.Type type, bool sp, Vector3 pos, int down)
 	{
@@ -286,6 +288,20 @@ public class Action2D : MonoBehaviour
 			damages.Add(d);
 		}
 		d.show(val, (int)type, sp, pos, 1.0f, false);
+	}
+
+	/// <summary>敵の HP ゲージ（ダメージを受けると少しの間出る）</summary>
+	public Action2DEnemyGauge createEnemyGauge(string name)
+	{
+		GameObject o = new GameObject(name);
+		o.SetActive(false);
+		o.transform.parent = transform.Find("EnemyGauges");
+		Action2DEnemyGauge g = o.AddComponent<Action2DEnemyGauge>();
+		g.hp = o.transform.Find("hp");
+		g.hp_r = o.transform.Find("hp_r");
+		g.attr = o.transform.Find("attr").gameObject.AddComponent<UISprite>();
+		o.SetActive(true);
+		return g;
 	}
 
 	public void setWarpZone(Vector3 pos)
@@ -339,5 +355,12 @@ public class Action2D : MonoBehaviour
 	public void enterMeetingRoom(int level, string user_id)
 	{
 		meeting.transform.Find("Members/" + user_id).GetComponent<UILabel>().text = string.Format("Lv{0}", level);
+	}
+
+	/// <summary>ミーティングルームのチャットルームボタン（押すと cb）</summary>
+	public void ChatRoomComponentSetup(VoidDelegate cb)
+	{
+		GameObject btn = meeting.transform.Find("ChatRoom").gameObject;
+		EventDelegate.Set(btn.GetSafeComponent<UIButton>().onClick, delegate() { cb(btn); });
 	}
 }

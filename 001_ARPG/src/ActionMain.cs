@@ -137,16 +137,11 @@ public class ActionMain : MonoBehaviour
 		{
 			users.AddRange(ActionSettings.getUserList());
 		}
-		bool started_quest = false;
-		rm.RequestQuestStart(ActionSettings.ticketId, (int)ActionSettings.matchingType, users.ToArray(), delegate(bool ok)
-		{
-			started_quest = ok;
-		});
 		rm.RequestUserEquipList(users.ToArray(), delegate(SSvActionEquip[] list)
 		{
 			setEquipParameter(list);
 		});
-		while (!equip_loaded || !started_quest || us.playerState == null)
+		while (!equip_loaded || us.playerState == null)
 		{
 			yield return 0;
 		}
@@ -286,7 +281,7 @@ public class ActionMain : MonoBehaviour
 			{
 				atk.Add(a);
 			}
-			e.init(p, atk, stg, null);
+			e.init(p, atk, stg, act2d != null ? act2d.createEnemyGauge(go.name) : null);
 			enemies.Add(e);
 		}
 	}
@@ -454,10 +449,34 @@ public class ActionMain : MonoBehaviour
 		return result_sent;
 	}
 
-	/// <summary>ミーティングルーム</summary>
+	/// <summary>ミーティングルーム（一人なら MeetingRoom がすぐ次のシーンへ進める）</summary>
 	void startMeeting()
 	{
 		Meeting = true;
+		new GameObject("MeetingRoom").AddComponent<MeetingRoom>();
+	}
+
+	/// <summary>ミーティングルームに集まる人（CPU・ゴーストは数えない）</summary>
+	public int MeetingPlayerNum
+	{
+		get
+		{
+			int n = 0;
+			foreach (ActionPlayer ap in players)
+			{
+				if (ap != null && !ap.isGhost())
+				{
+					++n;
+				}
+			}
+			return n;
+		}
+	}
+
+	/// <summary>ミーティングルームを始める：各プレイヤーの戦績と、いちばん攻撃した人</summary>
+	public void startMeetingRoom(Transform t)
+	{
+		Entry(t.gameObject);
 		ActionSettings.Result.PlayerInfo max = null;
 		foreach (ActionPlayer ap in players)
 		{
@@ -467,28 +486,16 @@ public class ActionMain : MonoBehaviour
 				max = info;
 			}
 		}
-		Transform room = transform.Find("MeetingRoom");
 		foreach (ActionPlayer ap in players)
 		{
 			if (ap != null)
 			{
-				ap.startMeeting(room, room, max, my_player.getResultInfo());
+				ap.startMeeting(t, t, max, my_player.getResultInfo());
 			}
 		}
-		act2d.setButtonDownEvent(Action2D.Button.MeetingExit, delegate(int id) { finish(); }, 0);
 	}
 
-	public int MeetingPlayerNum
-	{
-		get { return players.Count; }
-	}
-
-	public void startMeetingRoom(Transform t)
-	{
-		Entry(t.gameObject);
-	}
-
-	/// <summary>戦闘を終えてマップへ</summary>
+	/// <summary>戦闘を終える（次のシーンは MeetingRoom が決める）</summary>
 	public void finish()
 	{
 		foreach (ActionPlayer ap in players)
@@ -499,7 +506,6 @@ public class ActionMain : MonoBehaviour
 			}
 		}
 		players.Clear();
-		Dorbetor.Scene.LoadLevel("Map", false);
 	}
 
 	//------------------------------------------------------------
@@ -726,8 +732,35 @@ public class ActionMain : MonoBehaviour
 		return ActionSettings.ticketId;
 	}
 
+	/// <summary>発言を出す（自動発言はここでサーバに送る。チャット欄の発言は送ってから来る）</summary>
 	public void sendChatMessage(string msg, bool auto)
 	{
-		MonoSingleton<RequestManager>.GetInstance().RequestMeetingFreeChat(null, getRoomId(), msg);
+		if (auto)
+		{
+			MonoSingleton<RequestManager>.GetInstance().RequestMeetingFreeChat(null, getRoomId(), msg);
+		}
+		if (act2d != null && my_player != null)
+		{
+			act2d.showChat(my_player.PlayerName, msg);
+		}
+	}
+
+	/// <summary>ミーティングルームの再挑戦: 同じダンジョンに入り直すか聞き、OKならストーリー(クエスト前)からマッチングへ</summary>
+	public void SetStpWindow(bool open)
+	{
+		Quest.Dungeon d = ActionSettings.getDungeon();
+		if (!open || d == null)
+		{
+			return;
+		}
+		CommonWindow cw = MonoSingleton<CommonWindow>.GetInstance();
+		cw.Open("MeetingRestart", delegate()
+		{
+			PhotonRoot.DestroyComponent();
+			AdvController.m_dungeonId = d.stdId;
+			AdvController.m_advType = AdvData.TYPE.BEFORE_DUNGEON;
+			Dorbetor.Scene.LoadLevel("Adventure", false);
+		}, delegate() { });
+		cw.SetBodyReplace("[stp]", d.stp.ToString());
 	}
 }

@@ -578,17 +578,8 @@ public partial class ActionPlayer
 		public float c2 = 1.0f;
 		public StatusUpLimit status_up_limit = new StatusUpLimit();
 
-		/// <summary>開発用パラメータ（Resources の Data/devparam に値があれば読む）</summary>
+		/// <summary>開発用パラメータ（調整値）。reload は読み直しの入口</summary>
 		public DevParam(System.Action reload)
-		{
-			TextAsset t = Resources.Load<TextAsset>("Data/devparam");
-			if (t != null && !string.IsNullOrEmpty(t.text))
-			{
-				Dorbetor.NewJSON.JsonDecode<DevParam>(t.text);
-			}
-		}
-
-		public DevParam()
 		{
 		}
 
@@ -687,13 +678,13 @@ public partial class ActionPlayer
 		started = true;
 		valid = true;
 		model.SetActive(true);
-		setHP(hp_max, true);
-		setSP(0, true);
 		if (act2d != null && isMyPlayer())
 		{
 			act2d.setPlayer(this);
 			setVirtualKey();
 		}
+		setHP(hp_max, true);
+		setSP(0, true);
 		anim_stop();
 		reset_update_player();
 	}
@@ -871,7 +862,7 @@ public partial class ActionPlayer
 			}
 			if (wand_attack < 0)
 			{
-				hitEnemiesInFront(t);
+				hitEnemiesInFront();
 			}
 		}
 		if (t.combo_span > elapsed)
@@ -899,7 +890,7 @@ public partial class ActionPlayer
 	}
 
 	/// <summary>当たり判定の代わり：攻撃距離内・前方の敵に当てる</summary>
-	void hitEnemiesInFront(AttackTbl t)
+	void hitEnemiesInFront()
 	{
 		List<ActionEnemy> list = new List<ActionEnemy>(enemies);
 		foreach (ActionEnemy e in list)

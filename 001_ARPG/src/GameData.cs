@@ -124,6 +124,19 @@ public class GameData
 	// スタミナ全回復に使うCP (マスターデータ)
 	public static int stpRecoverCp = 0;
 
+	// ワールドID (50以下は通常ワールド)
+	public enum WORLD_ID
+	{
+		NO = 0,
+		NORMAL_MAX = 50,
+		SPECIAL,
+		SP_SINGLE,
+		MULTI,
+		FRIEND,
+		LAST_BOSS,
+		GUILD_BOSS,
+	}
+
 	// プレイヤーの通常攻撃コンボ (SSvPlayerCombo から作る). [i] は共通アニメーション名
 	public class PlayerAttack
 	{
@@ -145,14 +158,6 @@ public class GameData
 		{
 			get { return (common != null && i < common.Length) ? common[i] : string.Empty; }
 		}
-	}
-
-	// ワールドの種類 (ワールドID. 通常のワールドは 1 から)
-	public enum WORLD_ID
-	{
-		NO = 0,
-		SPECIAL = 11,
-		MULTI = 12,
 	}
 
 	// LINE で送るメッセージ (マスターデータ)

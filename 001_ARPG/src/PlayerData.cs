@@ -183,6 +183,12 @@ public class PlayerData
 		public List<CardData.ActorParam> sheet = new List<CardData.ActorParam>();
 	}
 
+	// チャットルーム
+	public class ChatRoom
+	{
+		public long mId;
+	}
+
 	// フレンド
 	public class Friend
 	{

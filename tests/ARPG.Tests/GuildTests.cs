@@ -59,6 +59,9 @@ public class GuildTests : IDisposable
 		Assert.True(Player.Tap("GuildBg/BtnLineInvite"));
 		Assert.True(Player.RunUntil(() => Asked("LineFriendList.do") && !MonoSingleton<RequestManager>.GetInstance().GetIsRequesting(), 3000));
 		Assert.Equal("たろう", Text("LineFriendListFrame0/NameBase/Name"));
+		// LINE is set up (and the profile asked) before the user gets to the row, as after the title.
+		Assert.True(Player.RunUntil(() => MonoSingleton<AppModuleScript>.GetInstance().getLineManager().IsReady(), 100));
+		Player.Step(2);
 		Assert.True(Player.Tap("LineFriendListFrame0/InviteBtn"));
 		Assert.Equal("たろうさんをLINEで招待しますか？", Text("CommonWindow/Window/Body"));
 		Assert.True(Player.Tap("CommonWindow/Window/Btn1"));
@@ -111,7 +114,8 @@ public class GuildTests : IDisposable
 		m_Server.Replies["LineInvite"] = "{\"res_code\":0,\"is_success\":0,\"invitation_number\":2,\"is_reward\":0,\"is_already\":1}";
 		LGCoreLite.LGCoreLiteAPI.SignedInProfile = new LGCoreLite.UserProfile("Uself", "じぶん", "", "");
 		InviteFirstFriend();
-		Assert.True(Player.RunUntil(() => Text("CommonWindow/Window/Body") == "このフレンドはすでに招待済みです。", 3000));
+		Player.RunUntil(() => Text("CommonWindow/Window/Body") == "このフレンドはすでに招待済みです。", 3000);
+		Assert.Equal("このフレンドはすでに招待済みです。", Text("CommonWindow/Window/Body"));
 		Assert.Equal("2", Text("LineInvitation/InvitationNum"));
 		Assert.True(GameObject.Find("LineFriendListFrame0/RareStoneIcon").GetComponent<UITexture>().enabled);
 	}

@@ -16,8 +16,6 @@ namespace UnityEngine
 
 		public void AddField(string fieldName, string value) { m_fields.Add(new KeyValuePair<string, string>(fieldName, value ?? "")); }
 		public void AddField(string fieldName, int i) { AddField(fieldName, i.ToString()); }
-		public void AddBinaryData(string fieldName, byte[] contents) { AddField(fieldName, Convert.ToBase64String(contents)); }
-		public void AddBinaryData(string fieldName, byte[] contents, string fileName) { AddBinaryData(fieldName, contents); }
 
 		public Dictionary<string, string> headers { get { return m_headers; } }
 
@@ -76,6 +74,7 @@ namespace UnityEngine
 
 		async Task Send(HttpRequestMessage req)
 		{
+			System.Threading.Interlocked.Increment(ref Player.s_inFlight);
 			try
 			{
 				using (HttpResponseMessage rsp = await s_client.SendAsync(req))
@@ -96,6 +95,7 @@ namespace UnityEngine
 				Console.WriteLine("HTTP " + req.Method + " " + m_url + " failed: " + e.Message);
 				m_error = e.Message;
 			}
+			finally { System.Threading.Interlocked.Decrement(ref Player.s_inFlight); }
 		}
 
 		public string url { get { return m_url; } }
