@@ -243,7 +243,6 @@ public class PlayerData
 	public enum FRIEND_STAT
 	{
 		NONE,
-		FRIEND,
 		NPC,
 	}
 
