@@ -96,4 +96,9 @@ public static class ArpgExtensions
 		input.value = sb.ToString();
 		return bad;
 	}
+
+	public static Color mColorWhite = Color.white;
+	public static Color mColorGray = new Color(0.5f, 0.5f, 0.5f, 1f);
+	// 戻るボタンを効かなくする (確認ウィンドウを開いている間)
+	public static bool disableSetReturn = false;
 }

@@ -1,10 +1,10 @@
 using System.Collections.Generic;
 using System.Reflection;
 
-// 並び替え. 条件は "メンバ[.メンバ] ASC|DESC" (同じ値は元の順のまま).
+// 並び替え (リストか配列). 条件は "メンバ[.メンバ] [ASC|DESC]" (既定は ASC、同じ値は元の順のまま).
 public class CollectionSort<T>
 {
-	public static void Sort(List<T> _list, string _condition)
+	public static void Sort(IList<T> _list, string _condition)
 	{
 		string[] words = _condition.Split(' ');
 		string[] path = words[0].Split('.');
@@ -28,13 +28,6 @@ public class CollectionSort<T>
 		{
 			_list[i] = src[order[i]];
 		}
-	}
-
-	public static void Sort(T[] _array, string _condition)
-	{
-		List<T> list = new List<T>(_array);
-		Sort(list, _condition);
-		list.CopyTo(_array);
 	}
 
 	static object Get(object _obj, string[] _path)

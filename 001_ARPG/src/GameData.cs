@@ -160,6 +160,16 @@ public class GameData
 		}
 	}
 
+	// カードを同時に選べる最大数
+	public const int SEL_CARD_MAX = 10;
+
+	// 画面ごとのチュートリアル
+	public enum SEQ_TUTORIAL_TYPE
+	{
+		EVO_MAIN,
+		EVO_COMP,
+	}
+
 	// LINE で送るメッセージ (マスターデータ)
 	public static SSvLineMessage[] lineMessages = new SSvLineMessage[0];
 

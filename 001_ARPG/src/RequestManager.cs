@@ -390,12 +390,13 @@ public class RequestManager : MonoSingleton<RequestManager>
 				{
 					state.expMax = rank.exp;
 					state.stpMax = rank.stp;
+					state.sslot = rank.sslot;
 				}
 			}
 			userStatus.playerState = state;
-			userStatus.playerHomePub.infoList.Clear();
 			if (data.info_list != null)
 			{
+				userStatus.playerHomePub.infoList.Clear();
 				foreach (SSvPlayerDataPubInfo info in data.info_list)
 				{
 					PlayerData.PubInfo pub = new PlayerData.PubInfo();
@@ -775,6 +776,143 @@ public class RequestManager : MonoSingleton<RequestManager>
 				cb(ServerWebAccessManager.Instance(type).GetResponseData());
 			},
 			QuestStartRequest.Create(_roomId, (int)_type, users.Length, users));
+	}
+
+	//------------------------------------------------------------
+	// 装備・カードのリクエスト.
+	//------------------------------------------------------------
+
+	// 所持カードと装備セット (DeckList.do).
+	public void RequestDeckList()
+	{
+		SendHome(DeckListRequest.Create(), false, delegate(ServerWebResponse res)
+		{
+			DeckListResponse deck = (DeckListResponse)res;
+			UserStatus us = Singleton<UserStatus>.GetInstance();
+			us.cardStock = new List<CardData>();
+			if (deck.card != null)
+			{
+				foreach (SSvCardData data in deck.card)
+				{
+					us.cardStock.Add(new CardData(data));
+				}
+			}
+			PlayerData.ActorEquiped equiped = us.actorEquiped;
+			equiped.sheet.Clear();
+			equiped.supports.Clear();
+			us.equipCardIds.Clear();
+			us.supportEquipCardIds.Clear();
+			us.allCardIdsButCurrentSet.Clear();
+			us.equipedCards.Clear();
+			if (deck.equiped == null || deck.equiped.Length == 0)
+			{
+				return;
+			}
+			SSvEquipData equip = deck.equiped[0];
+			for (int i = 0; i < equip.sheet.Length; i++)
+			{
+				SSvEquipSetSheet data = equip.sheet[i];
+				List<long> ids = new List<long>(data.eq != null ? data.eq : new long[0]);
+				// セットの戦力: カードの能力の合計と武器の属性
+				CardData.ActorParam param = new CardData.ActorParam();
+				foreach (CardData card in us.cardStock)
+				{
+					if (ids.Contains(card.id))
+					{
+						param.actorScore += card.atk + card.matk + card.def + card.mdef;
+						if (card.type == CardData.TYPE.WEAPON)
+						{
+							param.weaponAttr = card.attr;
+						}
+					}
+				}
+				PlayerData.SupportEquipSheet support = new PlayerData.SupportEquipSheet();
+				if (data.supports != null)
+				{
+					support.id.AddRange(data.supports);
+				}
+				equiped.sheet.Add(param);
+				equiped.supports.Add(support);
+				if (data.sid == equip.now)
+				{
+					equiped.now = i;
+					us.equipCardIds.AddRange(ids);
+					foreach (long id in support.id)
+					{
+						if (id != 0)
+						{
+							us.supportEquipCardIds.Add(id);
+						}
+					}
+				}
+				else
+				{
+					us.allCardIdsButCurrentSet.AddRange(ids);
+				}
+			}
+			foreach (CardData card in us.cardStock)
+			{
+				if (us.equipCardIds.Contains(card.id))
+				{
+					us.equipedCards.Add(card);
+				}
+			}
+		}, null);
+	}
+
+	// サポートデッキの保存 (SupportDeckEdit.do). 成功したら使用中のサポートセットを入れ替える.
+	public void RequestOrderSupportDeck(int _setId, PlayerData.SupportEquipSheet _sheet, bool _isOrder, voidBoolDlg _cb)
+	{
+		SendHome(SupportDeckEditRequest.Create(_setId, _sheet.id.ToArray()), _isOrder, delegate(ServerWebResponse res)
+		{
+			UserStatus us = Singleton<UserStatus>.GetInstance();
+			if (_setId != us.actorEquiped.now)
+			{
+				return;
+			}
+			us.supportEquipCardIds.Clear();
+			foreach (long id in _sheet.id)
+			{
+				if (id != 0)
+				{
+					us.supportEquipCardIds.Add(id);
+				}
+			}
+		}, _cb);
+	}
+
+	// 賢者の石を作る (CardEvolve.do). 成功したらカードを結果に替え、素材と料金を減らす.
+	public void RequestOrderArtifact(CardData _card)
+	{
+		SendHome(CardEvolveRequest.Create(_card.id), true, delegate(ServerWebResponse res)
+		{
+			SSvEvoOrderData evo = ((CardEvolveResponse)res).evo_data;
+			UserStatus us = Singleton<UserStatus>.GetInstance();
+			RecipeData recipe = _card.artifactRecipe;
+			if (recipe != null && us.cardStock != null)
+			{
+				for (int i = 0; i < recipe.matIds.Count; i++)
+				{
+					for (int j = 0; j < recipe.matNums[i]; j++)
+					{
+						CardData mat = us.cardStock.Find(c => c.stdId == recipe.matIds[i] && c != _card);
+						if (mat != null)
+						{
+							us.cardStock.Remove(mat);
+						}
+					}
+				}
+			}
+			us.playerState.money -= evo.money;
+			if (evo.upgrade != null)
+			{
+				_card.SetData(evo.upgrade);
+			}
+			else
+			{
+				_card.isArtifact = true;
+			}
+		}, null);
 	}
 
 	//------------------------------------------------------------

@@ -67,15 +67,34 @@ public class GuildTests : IDisposable
 		Assert.True(Player.Tap("CommonWindow/Window/Btn1"));
 	}
 
+	// The home state with one notice (name, banner action and its value).
+	void Notice(string name, int action, string value)
+	{
+		m_Server.Replies["Home"] = "{\"res_code\":0,\"server_time\":1797120000,\"state\":{\"level\":12,\"exp\":340,\"cp\":15,\"info_list\":[{\"name\":\"" + name + "\",\"action\":" + action + ",\"action_value\":\"" + value + "\"}]}}";
+	}
+
 	[Fact]
 	public void TheShownNoticesBannerOpensItsGacha()
 	{
+		Notice("ガチャ「星の剣」開催中！", (int)GameData.BANNER_ACTION.GACHA, "12");
 		LoadGuild();
 		Assert.Equal("ガチャ「星の剣」開催中！", Text("GuildBg/HomeInfo/m_trTextBase/InformationText"));
 		Assert.True(Player.Tap("GuildBg/HomeInfo/BtnInfo"));
 		Player.Step(2);
 		Assert.Equal("Gacha", Application.loadedLevelName);
 		Assert.Equal(12, Singleton<UserStatus>.GetInstance().mGachaStartId);
+	}
+
+	[Fact]
+	public void APickedUpUsersBannerOpensTheirDetail()
+	{
+		Notice("注目のプレイヤー", (int)GameData.BANNER_ACTION.PICKUP_USER, "2002");
+		LoadGuild();
+		Assert.True(Player.Tap("GuildBg/HomeInfo/BtnInfo"));
+		Assert.True(Player.RunUntil(() => MonoSingleton<CommonUserStatus>.GetInstance().isActive, 3000));
+		Assert.True(Asked("UserDetail.do?user_id=2002&is_npc=0"));
+		Assert.Equal("ミナ", Text("CommonUserStatus/Window/Name"));
+		Assert.Equal("NONE", Text("CommonUserStatus/Window/Stat"));
 	}
 
 	[Fact]
