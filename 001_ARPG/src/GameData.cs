@@ -71,6 +71,8 @@ public class GameData
 		public int type;
 		public int eventId;
 		public string name;
+		// ナビキャラ (NAVI_CHARA_TYPE)
+		public int navi;
 	}
 
 	// ナビキャラ
@@ -166,5 +168,20 @@ public class GameData
 	{
 		EVO_MAIN,
 		EVO_COMP,
+	}
+
+	// LINE で送るメッセージ (マスターデータ)
+	public static SSvLineMessage[] lineMessages = new SSvLineMessage[0];
+
+	public static SSvLineMessage GetLineMessageLine(int _id)
+	{
+		foreach (SSvLineMessage mes in lineMessages)
+		{
+			if (mes.id == _id)
+			{
+				return mes;
+			}
+		}
+		return null;
 	}
 }

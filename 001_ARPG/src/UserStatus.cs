@@ -124,6 +124,57 @@ public class UserStatus : Singleton<UserStatus>
 
 	// 直前のクエストの結果 (サブクエストの達成など).
 	public DungeonData.Result dungeonResult = new DungeonData.Result();
+
+	// ギルドと LINE の友だち.
+	public List<PlayerData.GuildContributor> mGuildContributors = new List<PlayerData.GuildContributor>();
+	public List<PlayerData.LineFriend> lineFriends = new List<PlayerData.LineFriend>();
+	// 表示中のチャットルーム
+	public long mCurrCharRoom = 0;
+
+	public PlayerData.LineFriend GetLineFriendDataByLineAccountId(string _mid)
+	{
+		foreach (PlayerData.LineFriend friend in lineFriends)
+		{
+			if (friend.mid == _mid)
+			{
+				return friend;
+			}
+		}
+		return null;
+	}
+
+	// ギルドの画面から行き先へ渡すもの.
+	public bool m_isBackGuild = false;
+	public string totalInfoUrl = string.Empty;
+	public long totalInfoDate = 0;
+	public int mMapStartDungeonId = 0;
+	public int mMapStartFromRankingAreaId = 0;
+
+	// 交換メニューのうちイベント _tradeId のものの番号 (無ければ -1).
+	public int getShopIndex(int _tradeId)
+	{
+		for (int i = 0; i < tradeMenus.Count; i++)
+		{
+			if (tradeMenus[i].eventId == _tradeId)
+			{
+				return i;
+			}
+		}
+		return -1;
+	}
+
+	// 交換メニューのうちギルドショップの番号 (無ければ -1).
+	public int getGuildShopIndex()
+	{
+		for (int i = 0; i < tradeMenus.Count; i++)
+		{
+			if (tradeMenus[i].navi == (int)GameData.NAVI_CHARA_TYPE.GUILD_SHOP)
+			{
+				return i;
+			}
+		}
+		return -1;
+	}
 	// 招待できるフレンドの数
 	public static int maxRequestFriend = 3;
 
