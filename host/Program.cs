@@ -1,5 +1,6 @@
 // The start (DESIGN §3): plays Unity's part. Loads the named scene (default Title), then reads commands
-// from standard input: tap <path>, type <path> <text>, frames <n>, dump, scene <name>, quit. Exits on quit or end of input.
+// from standard input: tap <path>, type <path> <text>, frames <n>, dump, scene <name>, quit. Exits on quit
+// or end of input.
 using System;
 using System.Threading;
 using UnityEngine;

@@ -310,7 +310,8 @@ public static class Scenes
 		new GameObject("ActionMain").AddComponent<ActionMain>();
 		ChatWindow(act2d.transform.Find("Meeting").gameObject);
 
-		// The sub-quest reveal, opened from the meeting room's SubQuest button (the result screen that opens it is not in the commit).
+		// The sub-quest reveal, opened from the meeting room's SubQuest button (the result screen that opens it
+		// is not in the commit).
 		GameObject reveal = Child(act2d.gameObject, "ResultSubQuestReveal");
 		reveal.SetActive(false);
 		ResultSubQuestReveal subQuest = reveal.AddComponent<ResultSubQuestReveal>();
@@ -318,8 +319,8 @@ public static class Scenes
 	}
 
 	// The meeting room's chat window (the meeting's Chat button opens it, the first time once the auto words are
-	// in, with the preset messages and the auto words as its preset pages): tabs, preset buttons (they send ButtonUp with their button number, 15 on), the
-	// input, the log and the close button.
+	// in, with the preset messages and the auto words as its preset pages): tabs, preset buttons (they send
+	// ButtonUp with their button number, 15 on), the input, the log and the close button.
 	static void ChatWindow(GameObject meeting)
 	{
 		GameObject go = Child(meeting, "ChatWindow");
