@@ -70,6 +70,7 @@ public class Action2D : MonoBehaviour
 	void Awake()
 	{
 		instance = this;
+		Dorbetor.Scene.DontDestroyOnLoad(gameObject);
 		Transform t = transform;
 		name_label = t.Find("Status/Name").GetComponent<UILabel>();
 		hp_label = t.Find("Status/HP").GetComponent<UILabel>();

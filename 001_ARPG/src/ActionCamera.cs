@@ -25,6 +25,7 @@ public class ActionCamera : MonoBehaviour
 	void Awake()
 	{
 		instance = this;
+		Dorbetor.Scene.DontDestroyOnLoad(gameObject);
 		cam = GetComponent<Camera>();
 		if (cam == null)
 		{

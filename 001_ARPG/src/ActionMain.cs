@@ -96,6 +96,8 @@ public class ActionMain : MonoBehaviour
 	void Awake()
 	{
 		instance = this;
+		// 戦闘のオブジェクトはステージ（ミーティングルームのモデル）の読み込みを越えて残る（finish で消す）
+		Dorbetor.Scene.DontDestroyOnLoad(gameObject);
 		gameObject.AddComponent<PhotonView>();
 		gameObject.AddComponent<ActionRPC>();
 	}
@@ -506,6 +508,15 @@ public class ActionMain : MonoBehaviour
 			}
 		}
 		players.Clear();
+		if (Action2D.get() != null)
+		{
+			Destroy(Action2D.get().gameObject);
+		}
+		if (ActionCamera.getInstance() != null)
+		{
+			Destroy(ActionCamera.getInstance().gameObject);
+		}
+		Destroy(gameObject);
 	}
 
 	//------------------------------------------------------------
