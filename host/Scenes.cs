@@ -54,6 +54,9 @@ public static class Scenes
 		Button(act.mMaintenance.transform.Find("BtnDetail").gameObject, act.OnClickMaintenanceDetail);
 		Button(act.mMaintenance.transform.Find("BtnUpdate").gameObject, act.OnClickMaintenanceUpdate);
 		go.SetActive(true);
+		// The kit's Noah GUID and Pnote push set-up are scene objects of the title.
+		new GameObject("NoahInitSequence").AddComponent<NoahInitSequence>();
+		new GameObject("PnoteInitSequence").AddComponent<PnoteInitSequence>();
 	}
 
 	// Drops the blank placeholder the engine filled a field with, for the scene object that takes its place.
