@@ -1,38 +1,25 @@
-using System;
 using System.Collections.Generic;
-using System.IO;
 using UnityEngine;
 using Xunit;
 
 // The battle scene as the host builds it (HUD, camera, loading tips, ActionMain), against the game-server
 // stand-in on 127.0.0.1 whose data files hold the battle tables, the player's equipment and the quest replies.
-public class BattleScene : IDisposable
+public class BattleScene : GameTest
 {
-	public GameServer Server = GameServer.Start();
-	string m_Prefs = Path.GetTempFileName();
-	string m_Addr = Environment.GetEnvironmentVariable(Boot.SERVER_ADDR_ENV);
 	int m_TutorialStep = Singleton<UserStatus>.GetInstance().playerBasic.tutorialStep;
 
 	public BattleScene()
 	{
-		Player.Reset();
-		PlayerPrefs.SetPath(m_Prefs);
-		Scenes.Register();
-		Environment.SetEnvironmentVariable(Boot.SERVER_ADDR_ENV, new Uri(Server.BaseUrl).Authority);
-		Boot.reboot(Boot.Reboot.Logout);
 		ActionSettings.setDungeon(null);
 	}
 
-	public void Dispose()
+	public GameServer Server { get { return m_Server; } }
+
+	public override void Dispose()
 	{
 		Singleton<UserStatus>.GetInstance().playerBasic.tutorialStep = m_TutorialStep;
 		ActionSettings.setDungeon(null);
-		Boot.reboot(Boot.Reboot.Logout);
-		Dorbetor.Http.Destroy();
-		Player.Reset();
-		Environment.SetEnvironmentVariable(Boot.SERVER_ADDR_ENV, m_Addr);
-		Server.Stop();
-		File.Delete(m_Prefs);
+		base.Dispose();
 	}
 
 	// Loads the scene and plays until the loading tips hand over and the player stands in stage 0.
@@ -43,28 +30,11 @@ public class BattleScene : IDisposable
 			&& ActionMain.getInstance().getActionPlayer().getHp() > 0, 3000));
 		return ActionMain.getInstance();
 	}
-
-	public bool Asked(string request)
-	{
-		lock (Server.Log) return Server.Log.Exists(l => l.Contains(request));
-	}
-
-	public static string Text(string path)
-	{
-		return GameObject.Find(path).GetComponent<UILabel>().text;
-	}
 }
 
 [Collection("Engine")]
-public class BattleTests : IDisposable
+public class BattleTests : BattleScene
 {
-	BattleScene m_Scene = new BattleScene();
-
-	public void Dispose()
-	{
-		m_Scene.Dispose();
-	}
-
 	static ActionEnemy Enemy(ActionMain main, int i)
 	{
 		return main.getEnemies(0)[i];
@@ -73,9 +43,9 @@ public class BattleTests : IDisposable
 	[Fact]
 	public void NormalAttackHitsTheEnemyInFrontByTheWorkedOutDamage()
 	{
-		ActionMain main = m_Scene.Load();
-		Assert.True(m_Scene.Asked("QuestStart.do"));
-		Assert.Equal("HP 1000/1000", BattleScene.Text("Action2D/Status/HP"));
+		ActionMain main = Load();
+		Assert.True(Asked("QuestStart.do"));
+		Assert.Equal("HP 1000/1000", Text("Action2D/Status/HP"));
 		Vector3 p = main.getPlayer().transform.position;
 		Enemy(main, 0).transform.position = p + new Vector3(0, 0, 3);
 		Enemy(main, 1).transform.position = p + new Vector3(0, 0, 12);
@@ -87,13 +57,13 @@ public class BattleTests : IDisposable
 		int damage = (int)(100 * 100f / (100 + 20) * 1.5f);
 		Assert.Equal(300 - damage, Enemy(main, 0).Hp);
 		Assert.Equal(300, Enemy(main, 1).Hp);
-		Assert.Contains("Goblin " + (300 - damage) + "/300", BattleScene.Text("Action2D/Enemies"));
+		Assert.Contains("Goblin " + (300 - damage) + "/300", Text("Action2D/Enemies"));
 	}
 
 	[Fact]
 	public void AreaMagicDamagesEveryEnemyInRangeAndNoneOutside()
 	{
-		ActionMain main = m_Scene.Load();
+		ActionMain main = Load();
 		Vector3 p = main.getPlayer().transform.position;
 		Enemy(main, 0).transform.position = p + new Vector3(-3, 0, 2);	// the area skill reaches 6 all round
 		Enemy(main, 1).transform.position = p + new Vector3(0, 0, -15);
@@ -105,48 +75,48 @@ public class BattleTests : IDisposable
 		int damage = (int)(150 * 100f / (100 + 10) * 1.5f);
 		Assert.Equal(300 - damage, Enemy(main, 0).Hp);
 		Assert.Equal(300, Enemy(main, 1).Hp);
-		Assert.Equal("0%", BattleScene.Text("Action2D/Buttons/Skill0/Label"));	// waits for 3 hits again
+		Assert.Equal("0%", Text("Action2D/Buttons/Skill0/Label"));	// waits for 3 hits again
 	}
 
 	[Fact]
 	public void PlayerAtZeroHpIsDeadAndTheQuestFails()
 	{
-		ActionMain main = m_Scene.Load();
+		ActionMain main = Load();
 		ActionPlayer ap = main.getActionPlayer();
 		ActionEnemy.AttackData hit = new ActionEnemy.AttackData();
 		hit.power = 100000;
 		hit.vec = Vector3.forward;
 		ap.getDamaged(hit);
-		Assert.Equal("HP 0/1000", BattleScene.Text("Action2D/Status/HP"));
+		Assert.Equal("HP 0/1000", Text("Action2D/Status/HP"));
 
-		Assert.True(Player.RunUntil(() => m_Scene.Asked("QuestEnd.do"), 3000));
+		Assert.True(Player.RunUntil(() => Asked("QuestEnd.do"), 3000));
 		Assert.True(ap.isDead());
-		Assert.True(m_Scene.Asked("QuestEnd.do?quest_clear=0&dungeon_uid=101"));
-		Assert.StartsWith("FAILED", BattleScene.Text("Action2D/Result/Label"));
+		Assert.True(Asked("QuestEnd.do?quest_clear=0&dungeon_uid=101"));
+		Assert.StartsWith("FAILED", Text("Action2D/Result/Label"));
 	}
 
 	[Fact]
 	public void KillingTheLastEnemyClearsTheStageAndSendsTheResult()
 	{
 		Singleton<UserStatus>.GetInstance().playerBasic.tutorialStep = 20;	// past the tutorial: back to the map
-		ActionMain main = m_Scene.Load();
+		ActionMain main = Load();
 		// attack until both goblins, then (after the warp zone) the boss of stage 1 fall
 		Assert.True(Player.RunUntil(() =>
 		{
 			Player.Tap("Action2D/Buttons/Attack");
-			return m_Scene.Asked("QuestEnd.do");
+			return Asked("QuestEnd.do");
 		}, 3000));
 		Assert.Equal(1, main.getStage());
 		Assert.True(main.isCleared());
-		Assert.True(m_Scene.Asked("QuestEnd.do?quest_clear=1&dungeon_uid=101"));
-		Assert.True(m_Scene.Asked("&kill=3&"));
-		Assert.True(m_Scene.Asked("&dm_num=1&dm_ids=102&dm_vls="));	// damage to the boss (600 HP)
+		Assert.True(Asked("QuestEnd.do?quest_clear=1&dungeon_uid=101"));
+		Assert.True(Asked("&kill=3&"));
+		Assert.True(Asked("&dm_num=1&dm_ids=102&dm_vls="));	// damage to the boss (600 HP)
 		string end;
-		lock (m_Scene.Server.Log) end = m_Scene.Server.Log.Find(l => l.Contains("QuestEnd.do"));
+		lock (m_Server.Log) end = m_Server.Log.Find(l => l.Contains("QuestEnd.do"));
 		Assert.True(int.Parse(end.Substring(end.IndexOf("dm_vls=") + 7)) >= 600);
 
 		// the result, then the meeting room: alone, it ends the battle and returns to the map
-		Assert.StartsWith("CLEAR", BattleScene.Text("Action2D/Result/Label"));
+		Assert.StartsWith("CLEAR", Text("Action2D/Result/Label"));
 		Assert.True(Player.RunUntil(() => Application.loadedLevelName == "Map", 3000));
 		Assert.True(main.Meeting);
 		Assert.Null(ActionMain.getInstance());
@@ -155,7 +125,7 @@ public class BattleTests : IDisposable
 	[Fact]
 	public void DisconnectedPlayerIsTakenOverByTheCpu()
 	{
-		ActionMain main = m_Scene.Load();
+		ActionMain main = Load();
 		ActionPlayer ap = main.getActionPlayer();
 		Assert.False(ap.isGhost());
 

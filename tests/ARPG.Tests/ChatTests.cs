@@ -1,5 +1,4 @@
 using System;
-using System.Reflection;
 using UnityEngine;
 using Xunit;
 
@@ -15,19 +14,14 @@ public class ChatTests : IDisposable
 
 	public ChatTests()
 	{
-		FreshUserStatus();
+		GameTest.Fresh<UserStatus>();
 		m_Scene = new BattleScene();
 	}
 
 	public void Dispose()
 	{
 		m_Scene.Dispose();
-		FreshUserStatus();
-	}
-
-	static void FreshUserStatus()
-	{
-		typeof(Singleton<UserStatus>).GetField("s_instance", BindingFlags.NonPublic | BindingFlags.Static).SetValue(null, null);
+		GameTest.Fresh<UserStatus>();
 	}
 
 	// Attacks until the quest ends and its result is sent, then opens the meeting room as MeetingRoom does

@@ -1,63 +1,33 @@
 using System;
 using System.Collections.Generic;
-using System.IO;
-using System.Reflection;
 using UnityEngine;
 using Xunit;
 
 // Equipment panels (Menu scene as the host builds them) against the game-server stand-in: support-deck
 // picker, artifact making, recommended arms, addon slots/stones, equip model drag.
 [Collection("Engine")]
-public class EquipTests : IDisposable
+public class EquipTests : GameTest
 {
 	const string MAIN = "MenuPanel/MenuController/MenuEquipMain/";
 	const string SEL = MAIN + "SupportCardSelector/";
 	const string ART = "MenuPanel/MenuController/MenuArtifactSel/";
 	const string ADDON = "MenuPanel/MenuController/MenuAddon/";
 
-	GameServer m_Server = GameServer.Start();
-	string m_Prefs = Path.GetTempFileName();
-	string m_Addr = Environment.GetEnvironmentVariable(Boot.SERVER_ADDR_ENV);
-
-	public EquipTests()
+	public EquipTests() : base(false)
 	{
-		Player.Reset();
-		PlayerPrefs.SetPath(m_Prefs);
-		Scenes.Register();
-		Environment.SetEnvironmentVariable(Boot.SERVER_ADDR_ENV, new Uri(m_Server.BaseUrl).Authority);
 		Fresh<UserStatus>();
 		Fresh<LocalSaveData>();
 	}
 
-	public void Dispose()
+	public override void Dispose()
 	{
-		Boot.reboot(Boot.Reboot.Logout);
-		Dorbetor.Http.Destroy();
-		Player.Reset();
+		base.Dispose();
 		Fresh<UserStatus>();
 		Fresh<LocalSaveData>();
 		ArpgExtensions.disableSetReturn = false;
-		Environment.SetEnvironmentVariable(Boot.SERVER_ADDR_ENV, m_Addr);
-		m_Server.Stop();
-		File.Delete(m_Prefs);
-	}
-
-	static void Fresh<T>() where T : class, new()
-	{
-		typeof(Singleton<T>).GetField("s_instance", BindingFlags.NonPublic | BindingFlags.Static).SetValue(null, null);
 	}
 
 	static UserStatus Us { get { return Singleton<UserStatus>.GetInstance(); } }
-
-	static string Text(string path)
-	{
-		return GameObject.Find(path).GetComponent<UILabel>().text;
-	}
-
-	static bool Shown(string path)
-	{
-		return GameObject.Find(path).activeInHierarchy;
-	}
 
 	static void Tap(string path)
 	{

@@ -1,48 +1,22 @@
-using System;
-using System.IO;
 using UnityEngine;
 using Xunit;
 
 // Guild scene as the host builds it: the info ticker's banner, the contributors popup and its friend detail
 // (UserDetail.do), and a LINE friend row's invite (LINE message through the sign-in stand-in, then LineInvite.do).
 [Collection("Engine")]
-public class GuildTests : IDisposable
+public class GuildTests : GameTest
 {
-	GameServer m_Server = GameServer.Start();
-	string m_Prefs = Path.GetTempFileName();
-	string m_Addr = Environment.GetEnvironmentVariable(Boot.SERVER_ADDR_ENV);
-
 	public GuildTests()
 	{
-		Player.Reset();
-		PlayerPrefs.SetPath(m_Prefs);
-		Scenes.Register();
-		Environment.SetEnvironmentVariable(Boot.SERVER_ADDR_ENV, new Uri(m_Server.BaseUrl).Authority);
-		Boot.reboot(Boot.Reboot.Logout);
 		// Home calls and chat news another test may have left (the ticker would show them first).
 		Singleton<UserStatus>.GetInstance().playerHomePopup = null;
 		Singleton<UserStatus>.GetInstance().chatPopup = null;
 	}
 
-	public void Dispose()
+	public override void Dispose()
 	{
 		LGCoreLite.LGCoreLiteAPI.SignedInProfile = null;
-		Boot.reboot(Boot.Reboot.Logout);
-		Dorbetor.Http.Destroy();
-		Player.Reset();
-		Environment.SetEnvironmentVariable(Boot.SERVER_ADDR_ENV, m_Addr);
-		m_Server.Stop();
-		File.Delete(m_Prefs);
-	}
-
-	static string Text(string path)
-	{
-		return GameObject.Find(path).GetComponent<UILabel>().text;
-	}
-
-	bool Asked(string request)
-	{
-		lock (m_Server.Log) return m_Server.Log.Exists(l => l.Contains(request));
+		base.Dispose();
 	}
 
 	void LoadGuild()

@@ -1,23 +1,12 @@
-using System;
-using System.IO;
-using System.Reflection;
 using UnityEngine;
 using Xunit;
 
 // Home (Menu scene) panels as the host builds them, against the game-server stand-in.
 [Collection("Engine")]
-public class HomeTests : IDisposable
+public class HomeTests : GameTest
 {
-	GameServer m_Server = GameServer.Start();
-	string m_Prefs = Path.GetTempFileName();
-	string m_Addr = Environment.GetEnvironmentVariable(Boot.SERVER_ADDR_ENV);
-
-	public HomeTests()
+	public HomeTests() : base(false)
 	{
-		Player.Reset();
-		PlayerPrefs.SetPath(m_Prefs);
-		Scenes.Register();
-		Environment.SetEnvironmentVariable(Boot.SERVER_ADDR_ENV, new Uri(m_Server.BaseUrl).Authority);
 		Fresh<UserStatus>();
 		Fresh<LocalSaveData>();
 		MenuHomeMain.tradeMenuIdx = -1;
@@ -25,35 +14,25 @@ public class HomeTests : IDisposable
 		CopyClipBoardPlugin.text = string.Empty;
 	}
 
-	public void Dispose()
+	public override void Dispose()
 	{
-		Boot.reboot(Boot.Reboot.Logout);
-		Dorbetor.Http.Destroy();
-		Player.Reset();
+		base.Dispose();
 		Fresh<UserStatus>();
 		Fresh<LocalSaveData>();
-		Environment.SetEnvironmentVariable(Boot.SERVER_ADDR_ENV, m_Addr);
-		m_Server.Stop();
-		File.Delete(m_Prefs);
 	}
 
-	// The program's plain singletons start empty, as on a fresh start.
-	static void Fresh<T>() where T : class, new()
-	{
-		typeof(Singleton<T>).GetField("s_instance", BindingFlags.NonPublic | BindingFlags.Static).SetValue(null, null);
-	}
-
+	// Paths below the Menu scene's MenuPanel.
 	static GameObject Go(string path)
 	{
 		return GameObject.Find("MenuPanel/" + path);
 	}
 
-	static string Text(string path)
+	static new string Text(string path)
 	{
 		return Go(path).GetComponent<UILabel>().text;
 	}
 
-	static bool Shown(string path)
+	static new bool Shown(string path)
 	{
 		return Go(path).activeInHierarchy;
 	}

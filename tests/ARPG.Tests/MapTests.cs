@@ -1,37 +1,13 @@
 using System;
-using System.IO;
 using UnityEngine;
 using Xunit;
 
 // Map scene as the host builds it: header (level, exp, STP and boost countdowns), boost use, STP recovery
 // from a dungeon row, and the CP purchase that the store stand-in leaves unpaid.
 [Collection("Engine")]
-public class MapTests : IDisposable
+public class MapTests : GameTest
 {
 	const string HOME = "{\"res_code\":0,\"server_time\":1797120000,\"state\":{\"level\":12,\"exp\":340,\"stp_val\":8,\"stp_time\":1797119880,\"cp\":{0},\"boost_time\":{1},\"boost_title\":\"経験値ブースト\"}}";
-
-	GameServer m_Server = GameServer.Start();
-	string m_Prefs = Path.GetTempFileName();
-	string m_Addr = Environment.GetEnvironmentVariable(Boot.SERVER_ADDR_ENV);
-
-	public MapTests()
-	{
-		Player.Reset();
-		PlayerPrefs.SetPath(m_Prefs);
-		Scenes.Register();
-		Environment.SetEnvironmentVariable(Boot.SERVER_ADDR_ENV, new Uri(m_Server.BaseUrl).Authority);
-		Boot.reboot(Boot.Reboot.Logout);
-	}
-
-	public void Dispose()
-	{
-		Boot.reboot(Boot.Reboot.Logout);
-		Dorbetor.Http.Destroy();
-		Player.Reset();
-		Environment.SetEnvironmentVariable(Boot.SERVER_ADDR_ENV, m_Addr);
-		m_Server.Stop();
-		File.Delete(m_Prefs);
-	}
 
 	void LoadMap(int cp = 15, long boostTime = 0)
 	{
@@ -39,21 +15,6 @@ public class MapTests : IDisposable
 		Player.LoadScene("Map");
 		Assert.True(Player.RunUntil(() => GameObject.Find("MapController").GetComponent<MapController>().step == MapController.STEP.DUNGEON_SEL, 3000));
 		Player.Step(1);
-	}
-
-	static string Text(string path)
-	{
-		return GameObject.Find(path).GetComponent<UILabel>().text;
-	}
-
-	static bool Shown(string path)
-	{
-		return GameObject.Find(path).activeInHierarchy;
-	}
-
-	bool Asked(string api)
-	{
-		lock (m_Server.Log) return m_Server.Log.Exists(l => l.Contains(api));
 	}
 
 	// Moves the server clock on by sec seconds.

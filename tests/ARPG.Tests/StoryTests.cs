@@ -1,6 +1,5 @@
 using System;
 using System.Collections.Generic;
-using System.IO;
 using UnityEngine;
 using Xunit;
 
@@ -8,47 +7,23 @@ using Xunit;
 // requests, the messages shown tap by tap, the end by the story's type, single matching into the battle,
 // and the meeting room's way out.
 [Collection("Engine")]
-public class StoryTests : IDisposable
+public class StoryTests : GameTest
 {
-	GameServer m_Server = GameServer.Start();
-	string m_Prefs = Path.GetTempFileName();
-	string m_Addr = Environment.GetEnvironmentVariable(Boot.SERVER_ADDR_ENV);
-
 	public StoryTests()
 	{
-		Player.Reset();
-		PlayerPrefs.SetPath(m_Prefs);
-		Scenes.Register();
-		Environment.SetEnvironmentVariable(Boot.SERVER_ADDR_ENV, new Uri(m_Server.BaseUrl).Authority);
-		Boot.reboot(Boot.Reboot.Logout);
 		ActionSettings.setDungeon(null);
 		AdvController.m_dungeonId = 0;
 		AdvController.m_advType = AdvData.TYPE.BEFORE_DUNGEON;
 	}
 
-	public void Dispose()
+	public override void Dispose()
 	{
 		ActionSettings.setDungeon(null);
 		AdvController.m_dungeonId = 0;
 		AdvController.m_advType = AdvData.TYPE.BEFORE_DUNGEON;
 		ActionSettings.matchingType = Matching.ConnectType.SINGLE;
 		ActionSettings.ticketId = 0;
-		Boot.reboot(Boot.Reboot.Logout);
-		Dorbetor.Http.Destroy();
-		Player.Reset();
-		Environment.SetEnvironmentVariable(Boot.SERVER_ADDR_ENV, m_Addr);
-		m_Server.Stop();
-		File.Delete(m_Prefs);
-	}
-
-	bool Asked(string request)
-	{
-		lock (m_Server.Log) return m_Server.Log.Exists(l => l.Contains(request));
-	}
-
-	static string Text(string path)
-	{
-		return GameObject.Find(path).GetComponent<UILabel>().text;
+		base.Dispose();
 	}
 
 	static bool ErrorShown()
@@ -56,7 +31,8 @@ public class StoryTests : IDisposable
 		return MonoSingleton<CommonWindow>.Exists() && MonoSingleton<CommonWindow>.GetInstance().GetActive();
 	}
 
-	static bool Shown(string path)
+	// Unlike GameTest.Shown, an object not there is not shown.
+	static new bool Shown(string path)
 	{
 		GameObject go = GameObject.Find(path);
 		return go != null && go.activeInHierarchy;

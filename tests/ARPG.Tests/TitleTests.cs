@@ -1,5 +1,4 @@
 using System;
-using System.IO;
 using System.Net;
 using System.Net.Sockets;
 using UnityEngine;
@@ -7,41 +6,19 @@ using Xunit;
 
 // Program start: the Title scene (TitleAct) as the host builds it, CommonWindow, AssetbundleLoader2, Boot.
 [Collection("Engine")]
-public class TitleTests : IDisposable
+public class TitleTests : GameTest
 {
-	GameServer m_Server = GameServer.Start();
-	string m_Prefs = Path.GetTempFileName();
-	string m_Addr = Environment.GetEnvironmentVariable(Boot.SERVER_ADDR_ENV);
 	string m_BaseUrl = NetworkContext.baseURL;
 
-	public TitleTests()
+	public TitleTests() : base(false)
 	{
-		Player.Reset();
-		PlayerPrefs.SetPath(m_Prefs);
-		Scenes.Register();
-		Environment.SetEnvironmentVariable(Boot.SERVER_ADDR_ENV, new Uri(m_Server.BaseUrl).Authority);
 	}
 
-	public void Dispose()
+	public override void Dispose()
 	{
-		Boot.reboot(Boot.Reboot.Logout);
-		Dorbetor.Http.Destroy();
-		Player.Reset();
-		Environment.SetEnvironmentVariable(Boot.SERVER_ADDR_ENV, m_Addr);
+		base.Dispose();
 		NetworkContext.baseURL = NetworkContext.chatURL = NetworkContext.commonURL = NetworkContext.rootURL = m_BaseUrl;
 		Singleton<UserStatus>.GetInstance().isMaintenance = false;
-		m_Server.Stop();
-		File.Delete(m_Prefs);
-	}
-
-	static bool Shown(string path)
-	{
-		return GameObject.Find(path).activeInHierarchy;
-	}
-
-	static string Text(string path)
-	{
-		return GameObject.Find(path).GetComponent<UILabel>().text;
 	}
 
 	[Fact]
