@@ -15,8 +15,9 @@ public static class Scenes
 		Player.RegisterScene("Adventure", Adventure);
 	}
 
-	// Title: TitleAct with the children it finds by path and the scene objects its fields point at; the
-	// buttons call TitleAct's own handlers (as their UIButton onClick would in the scene).
+	// Title: TitleAct with the children it finds by path and the scene objects its fields point at, and the
+	// title flow (TitleController) beside it; the buttons call their handlers (as their UIButton onClick would
+	// in the scene).
 	static void Title()
 	{
 		GameObject go = new GameObject("TitleAct");
@@ -48,7 +49,9 @@ public static class Scenes
 			act.mSkipAnims[i].clip = act.mSkipAnims[i][skipAnims[i]].clip;
 		}
 		act.mMaintenance.SetActive(false);
-		Button(act.m_goBtnContinue, () => act.SetSkip());
+		TitleController flow = go.AddComponent<TitleController>();
+		Button(act.m_goBtnInitial, flow.OnClickInitial);
+		Button(act.m_goBtnContinue, flow.OnClickContinue);
 		Button(t.Find("Title/BottomLeft/BtnClearCache").gameObject, act.OnClickClearCache);
 		Button(t.Find("Title/BottomLeft/BtnSoundDebug").gameObject, act.SetSoundDebug);
 		Button(act.mMaintenance.transform.Find("BtnDetail").gameObject, act.OnClickMaintenanceDetail);
@@ -79,7 +82,7 @@ public static class Scenes
 		if (!Boot.isFinishedBoot())
 		{
 			Boot.Init();
-			Player.RunUntil(Boot.isFinishedBoot, 300);
+			if (!Player.RunUntil(Boot.isFinishedBoot, 300)) return;
 		}
 		Transform root = new GameObject("MenuPanel").transform;
 		root.gameObject.AddComponent<UIRoot>();
@@ -202,7 +205,7 @@ public static class Scenes
 		if (!Boot.isFinishedBoot())
 		{
 			Boot.Init();
-			Player.RunUntil(Boot.isFinishedBoot, 300);
+			if (!Player.RunUntil(Boot.isFinishedBoot, 300)) return;
 		}
 		Transform prefabs = new GameObject("Prefabs").transform;
 		prefabs.gameObject.SetActive(false);
@@ -292,7 +295,7 @@ public static class Scenes
 		if (!Boot.isFinishedBoot())
 		{
 			Boot.Init();
-			Player.RunUntil(Boot.isFinishedBoot, 300);
+			if (!Player.RunUntil(Boot.isFinishedBoot, 300)) return;
 		}
 		if (ActionSettings.getDungeon() == null)
 		{
@@ -397,7 +400,7 @@ public static class Scenes
 		if (!Boot.isFinishedBoot())
 		{
 			Boot.Init();
-			Player.RunUntil(Boot.isFinishedBoot, 300);
+			if (!Player.RunUntil(Boot.isFinishedBoot, 300)) return;
 		}
 		// The LINE account signed in on the device (none unless ARPG_LINE_USER names one).
 		string lineUser = System.Environment.GetEnvironmentVariable("ARPG_LINE_USER");

@@ -100,6 +100,15 @@ public static class Boot
 	}
 
 	/// <summary>
+	/// サーバで登録したアカウントIDを保存する.
+	/// </summary>
+	public static void SetAccountID(string id)
+	{
+		PlayerPrefs.SetString(ACCOUNT_ID_KEY, id);
+		PlayerPrefs.Save();
+	}
+
+	/// <summary>
 	/// 再起動. 接続をやり直す状態にしてタイトルへ.
 	/// </summary>
 	public static void reboot(Reboot type)
@@ -107,6 +116,7 @@ public static class Boot
 		Dorbetor.Log.d("Boot reboot:" + type);
 		s_step = STEP.NONE;
 		s_connector = null;
+		ServerWebAccessManager.s_Session = null;
 		Dorbetor.Scene.LoadLevel("Title", false);
 	}
 }

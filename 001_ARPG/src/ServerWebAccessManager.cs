@@ -12,7 +12,7 @@ public class ServerWebAccessManager : MonoBehaviour
 	public delegate void ErrorMessageHandler(ServerWebResponse response);
 
 	private static Dictionary<ServerWebRequestFunctions.SERVER_TYPE, ServerWebAccessManager> s_Instances = new Dictionary<ServerWebRequestFunctions.SERVER_TYPE, ServerWebAccessManager>();
-	private static string s_Session;		// サーバが返したセッション（Cookie）
+	public static string s_Session;		// サーバが返したセッション（Cookie）
 
 	private ServerWebRequestFunctions.SERVER_TYPE m_ServerType;
 	private ServerWebResponse m_ResponseData;

@@ -27,6 +27,7 @@ public class GameTest : IDisposable
 
 	public virtual void Dispose()
 	{
+		Player.RegisterScene("Title", delegate { });	// the reboot's title does not boot again
 		Boot.reboot(Boot.Reboot.Logout);
 		Dorbetor.Http.Destroy();
 		Player.Reset();

@@ -50,6 +50,59 @@ public class TitleTests : GameTest
 		Assert.True(Shown("TitleAct/Title/TitlePanel/Btn_FirstStart"));
 	}
 
+	// Skips the logo to the start buttons.
+	static void SkipLogo()
+	{
+		Player.Step(2);
+		Player.Tap("TitleAct/Touch Screen");
+		Player.Step(1);
+	}
+
+	[Fact]
+	public void InitialRegistersAndOpensTheFirstStoryThenContinueLogsInToTheHome()
+	{
+		Player.LoadScene("Title");
+		SkipLogo();
+		Assert.True(Player.Tap("TitleAct/Title/TitlePanel/Btn_FirstStart"));
+		Assert.True(Player.RunUntil(() => Application.loadedLevelName == "Adventure", 2000));
+		Assert.True(Asked("GET /common/RegistAccount.do?"));
+		Assert.Equal("7f3a9c2e51d04b86", Boot.GetAccountID(false));
+		Assert.True(Asked("GET /Login.do?account=7f3a9c2e51d04b86&"));
+
+		Boot.reboot(Boot.Reboot.Logout);
+		SkipLogo();
+		Assert.False(Shown("TitleAct/Title/TitlePanel/Btn_FirstStart"));
+		Assert.True(Player.Tap("TitleAct/Touch Screen"));
+		Assert.True(Player.RunUntil(() => Application.loadedLevelName == "Menu", 2000));
+		lock (m_Server.Log)
+		{
+			Assert.Single(m_Server.Log.FindAll(l => l.Contains("RegistAccount.do")));
+			Assert.Equal(2, m_Server.Log.FindAll(l => l.Contains("/Login.do?account=7f3a9c2e51d04b86&")).Count);
+		}
+	}
+
+	[Fact]
+	public void MaintenanceReplyToTheLoginOpensTheTitlesMaintenanceWindow()
+	{
+		Boot.SetAccountID("acc1");
+		m_Server.Replies["Login"] = "{\"res_code\":-4,\"msg\":\"ただいまメンテナンス中です\"}";
+		Player.LoadScene("Title");
+		SkipLogo();
+		Player.Tap("TitleAct/Touch Screen");
+		Assert.True(Player.RunUntil(() => Shown("TitleAct/mMaintenance"), 2000));
+		Assert.False(MonoSingleton<CommonWindow>.GetInstance().GetActive());
+		Assert.False(Shown("TitleAct/Touch Screen"));
+		Assert.Equal("Title", Application.loadedLevelName);
+
+		m_Server.Replies.Remove("Login");
+		Assert.True(Player.Tap("TitleAct/mMaintenance/BtnUpdate"));	// reboots to the title
+		Player.Step(1);
+		Assert.False(Shown("TitleAct/mMaintenance"));
+		SkipLogo();
+		Player.Tap("TitleAct/Touch Screen");
+		Assert.True(Player.RunUntil(() => Application.loadedLevelName == "Menu", 2000));
+	}
+
 	// Loads a bundle asset and returns how many times the server was asked for it so far.
 	int LoadCard()
 	{
@@ -118,8 +171,7 @@ public class TitleTests : GameTest
 	[Fact]
 	public void BootFindsTheGameServerThroughDcs()
 	{
-		Boot.reboot(Boot.Reboot.Logout);
-		Boot.Init();
+		Boot.reboot(Boot.Reboot.Logout);	// the title boots
 		Assert.True(Player.RunUntil(Boot.isFinishedBoot, 2000));
 		Assert.Equal(m_Server.BaseUrl, NetworkContext.baseURL);
 		Assert.Equal(m_Server.BaseUrl, NetworkContext.commonURL);
@@ -134,10 +186,13 @@ public class TitleTests : GameTest
 		int port = ((IPEndPoint)l.LocalEndpoint).Port;
 		l.Stop();
 		Environment.SetEnvironmentVariable(Boot.SERVER_ADDR_ENV, "127.0.0.1:" + port);
-		Boot.reboot(Boot.Reboot.Logout);
-		Boot.Init();
+		Boot.reboot(Boot.Reboot.Logout);	// the title boots
 		Assert.True(Player.RunUntil(() => MonoSingleton<CommonWindow>.GetInstance().GetActive(), 2000));
 		Assert.False(Boot.isFinishedBoot());
 		Assert.Equal("通信エラー", Text("CommonWindow/Window/Head"));
+
+		Player.LoadScene("Menu");	// started directly, it boots first and stops at the retry window
+		Assert.True(MonoSingleton<CommonWindow>.GetInstance().GetActive());
+		Assert.DoesNotContain("MenuPanel", Player.Dump());
 	}
 }

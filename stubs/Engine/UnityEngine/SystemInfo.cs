@@ -6,5 +6,6 @@ namespace UnityEngine
 	public static class SystemInfo
 	{
 		public static string operatingSystem { get { return Environment.OSVersion.ToString(); } }
+		public static string deviceUniqueIdentifier { get { return Environment.MachineName; } }
 	}
 }
