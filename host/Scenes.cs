@@ -301,6 +301,7 @@ public static class Scenes
 			d.world_id = 1;
 			d.area_id = 1;
 			d.title = "森の入口";
+			d.gacha_id = 201;
 			ActionSettings.setDungeon(new Quest.Dungeon(d));
 			// The quest starts as the matching screen starts it before loading the battle (QuestStart).
 			bool begun = false;

@@ -59,6 +59,7 @@ public class ActionEnemy : MonoBehaviour
 	ActionMain game;
 	SSvEnemy param;
 	List<SSvEnemyAttack> attacks = new List<SSvEnemyAttack>();
+	List<ActionPlayerBullet> bullets = new List<ActionPlayerBullet>();
 	AI ai;
 	EnemyStatus estatus;
 	Action2DEnemyGauge gauge;
@@ -129,6 +130,20 @@ public class ActionEnemy : MonoBehaviour
 		{
 			return;
 		}
+		// 当たり判定の代わり：体に入ったプレイヤーの弾（入ったときに一度）
+		List<ActionPlayerBullet> inside = new List<ActionPlayerBullet>();
+		foreach (ActionPlayerBullet b in FindObjectsOfType<ActionPlayerBullet>())
+		{
+			if (Vector3.Distance(b.transform.position, transform.position + Vector3.up * getColliderHeight() * 0.5f) <= getColliderHeight() * 0.5f)
+			{
+				inside.Add(b);
+				if (!bullets.Contains(b))
+				{
+					b.SendMessage("OnTriggerEnter", GetComponent<Collider>());
+				}
+			}
+		}
+		bullets = inside;
 		estatus.update();
 		if (estatus.Down.Stiff)
 		{
@@ -194,7 +209,7 @@ public class ActionEnemy : MonoBehaviour
 		next_attack = ActionMain.Time_realtimeSinceStartup + (a.interval > 0 ? a.interval : 2.0f);
 		AttackData ad = new AttackData();
 		ad.enemy = this;
-		ad.m_data = new EnemyAttackParam();
+		ad.m_data = new EnemyAttackParam(a);
 		ad.power = (int)(a.power * estatus.Down.PAtk);
 		ad.mpower = (int)(a.mpower * estatus.Down.MAtk);
 		ad.attr = a.attribute;
@@ -202,6 +217,17 @@ public class ActionEnemy : MonoBehaviour
 		ad.status_rate = a.stat_rate * 0.01f;
 		ad.status_time = param.stiff_time;
 		ad.vec = (p.transform.position - transform.position).normalized;
+		EnemyAttackParam.EffectData b = ad.m_data.effect(EnemyAttackParam.EffectType.BULLET);
+		if (b != null)
+		{
+			// 弾を撃つ（ダメージは当たった弾が渡す）
+			GameObject prefab = DataManager.get().getEffectPrefab(b.effect.id);
+			GameObject o = (GameObject)Instantiate(prefab, transform.position + Vector3.up * getColliderHeight() * 0.5f, transform.rotation);
+			ActionEnemyBullet eb = o.GetComponent<ActionEnemyBullet>();
+			eb.fire(p.gameObject, ad, b.effect.time, game.isHost(), b.effect, prefab, stage, false);
+			eb.setMakedPrefab(prefab);
+			return;
+		}
 		if (game.isHost() || p.isMyPlayer())
 		{
 			p.getDamaged(ad);
@@ -229,6 +255,7 @@ public class ActionEnemy : MonoBehaviour
 		{
 			val = (int)(val * (1.0f + ad.cb + ad.addon_critical));
 		}
+		int taken = Mathf.Min(val, hp);
 		hp -= val;
 		bool kill = hp <= 0;
 		if (kill)
@@ -256,7 +283,7 @@ public class ActionEnemy : MonoBehaviour
 		ap.addMeetingRoomValueAttackAmount(val);
 		if (isBoss())
 		{
-			ap.addBossDamage(param.id, val);
+			ap.addBossDamage(param.id, taken);
 		}
 		ap.addDamage(val, ad, kill, kill ? param.hate : 0);
 		if (kill)

@@ -133,6 +133,10 @@ public class ActionMain : MonoBehaviour
 		{
 			rm.RequestPlayerState(null);
 		}
+		if (string.IsNullOrEmpty(us.playerActor.name))
+		{
+			rm.RequestCurrentActor();
+		}
 		List<int> users = new List<int>();
 		users.Add(us.userId);
 		if (ActionSettings.getUserList() != null)
@@ -143,7 +147,7 @@ public class ActionMain : MonoBehaviour
 		{
 			setEquipParameter(list);
 		});
-		while (!equip_loaded || us.playerState == null)
+		while (!equip_loaded || us.playerState == null || rm.GetIsRequesting())
 		{
 			yield return 0;
 		}
@@ -372,7 +376,8 @@ public class ActionMain : MonoBehaviour
 			return;
 		}
 		// ステージ最後の敵は宝箱を落とす（ボスは良い箱）
-		TreasureBox.Instantiate(e.Param.id, e.isBoss() ? 118 : 117, e.transform.position, Quaternion.identity, 0, null);
+		Quest.Dungeon d = ActionSettings.getDungeon();
+		TreasureBox.Instantiate(d != null ? d.gacha_id : 0, e.isBoss() ? 118 : 117, e.transform.position, Quaternion.identity, 0, null);
 		if (stage >= last_stage)
 		{
 			cleared = true;
@@ -439,7 +444,18 @@ public class ActionMain : MonoBehaviour
 			dm_vls[n++] = kv.Value;
 		}
 		int[] apollo_info = new int[] { apollo.mSkillCount[0], apollo.mSkillCount[1], apollo.mSoulCount };
-		MonoSingleton<RequestManager>.GetInstance().RequestQuestEnd(QuestEndRequest.Create(clear ? 1 : 0, d != null ? d.stdId : 0, 0, new int[0], treasures.Count, treasures.ToArray(), time, kill, 0, clear ? 100 : 0, stage, 0, new int[0], apollo_info.Length, apollo_info, 0, new int[0], dm_ids.Length, dm_ids, dm_vls), delegate(bool ok)
+		// 使ったアイテム（持ち込んだ数から減った分、1個1件）
+		List<int> items = new List<int>();
+		ActionPlayer.DamageParameter.Item[] have = my_player.getDamageParameter().item;
+		SSvDeckItem[] had = equip[Singleton<UserStatus>.GetInstance().userId].items;
+		for (int i = 0; i < have.Length; ++i)
+		{
+			for (int k = have[i].num; k < had[i].num; ++k)
+			{
+				items.Add(have[i].id);
+			}
+		}
+		MonoSingleton<RequestManager>.GetInstance().RequestQuestEnd(QuestEndRequest.Create(clear ? 1 : 0, d != null ? d.stdId : 0, items.Count, items.ToArray(), treasures.Count, treasures.ToArray(), time, kill, 0, clear ? 100 : 0, stage, 0, new int[0], apollo_info.Length, apollo_info, 0, new int[0], dm_ids.Length, dm_ids, dm_vls), delegate(bool ok)
 		{
 			result_sent = ok;
 			Invoke("startMeeting", 2.0f);

@@ -622,6 +622,14 @@ public partial class ActionPlayer
 
 	void Update()
 	{
+		// 当たり判定の代わり：体に届いた敵の弾
+		foreach (ActionEnemyBullet b in FindObjectsOfType<ActionEnemyBullet>())
+		{
+			if (bcol != null && bcol.enabled && Vector3.Distance(b.transform.position, transform.position + Vector3.up * bcol.height * 0.5f) <= bcol.height * 0.5f)
+			{
+				b.collisionHit(bcol);
+			}
+		}
 		if (no_damage > 0)
 		{
 			no_damage -= Time.deltaTime;

@@ -79,6 +79,31 @@ public class BattleTests : BattleScene
 	}
 
 	[Fact]
+	public void BulletsFlyAndHitThroughTheirCollision()
+	{
+		ActionMain main = Load();
+		ActionPlayer ap = main.getActionPlayer();
+		Vector3 p = main.getPlayer().transform.position;
+		Enemy(main, 0).transform.position = p + new Vector3(0, 0, 4);
+		Enemy(main, 1).transform.position = p + new Vector3(0, 0, -40);
+
+		// the equipped bullet skill (404001): matk 100 x power 100 against mdef 10, fire on a fire-weak goblin
+		Assert.True(Player.Tap("Action2D/Buttons/Skill1"));
+		Assert.True(Player.RunUntil(() => Object.FindObjectsOfType<ActionPlayerBullet>().Length > 0, 60));
+		Assert.True(Player.RunUntil(() => Enemy(main, 0).Hp < 300, 60));
+		Assert.Equal(300 - (int)(100 * 100f / (100 + 10) * 1.5f), Enemy(main, 0).Hp);
+		Assert.Equal(300, Enemy(main, 1).Hp);
+
+		// the goblin's attacks take turns, a blow then a shot (effect 380: ActionEnemyBullet): mpower 40 against mdef 50
+		Assert.True(Player.RunUntil(() => Object.FindObjectsOfType<ActionEnemyBullet>().Length > 0, 600));
+		int hp = ap.getHp();
+		Assert.True(Player.RunUntil(() => ap.getHp() < hp, 60));
+		Assert.Equal(hp - (int)(40 * 100f / (100 + 50)), ap.getHp());
+		Player.Step(2);
+		Assert.Empty(Object.FindObjectsOfType<ActionEnemyBullet>());
+	}
+
+	[Fact]
 	public void PlayerAtZeroHpIsDeadAndTheQuestFails()
 	{
 		ActionMain main = Load();
@@ -100,24 +125,33 @@ public class BattleTests : BattleScene
 	{
 		Singleton<UserStatus>.GetInstance().playerBasic.tutorialStep = 20;	// past the tutorial: back to the map
 		ActionMain main = Load();
-		// attack until both goblins, then (after the warp zone) the boss of stage 1 fall
+		Assert.True(Player.Tap("Action2D/Buttons/Item0"));	// a potion
+		// attack until both goblins fall (their kills fill the soul gauge), then the soul on the boss of stage 1
+		Assert.True(Player.RunUntil(() =>
+		{
+			Player.Tap("Action2D/Buttons/Attack");
+			return main.getStage() == 1;
+		}, 3000));
+		Assert.Equal("SP 100/100", Text("Action2D/Status/SP"));
+		Player.Step(30);
+		Assert.True(Player.Tap("Action2D/Buttons/Soul"));
+		Assert.True(Player.RunUntil(() => main.getEnemies(1).Count > 0 && main.getEnemies(1)[0].Hp < 600, 60));
 		Assert.True(Player.RunUntil(() =>
 		{
 			Player.Tap("Action2D/Buttons/Attack");
 			return Asked("QuestEnd.do");
 		}, 3000));
-		Assert.Equal(1, main.getStage());
 		Assert.True(main.isCleared());
 		Assert.True(Asked("QuestEnd.do?quest_clear=1&dungeon_uid=101"));
+		// the potion used, the two chests of the dungeon's gacha 201, the damage to the boss up to its 600 HP
+		Assert.True(Asked("&item_num=1&item_list=301501&tbox_num=2&tbox_list=201&tbox_list=201&"));
 		Assert.True(Asked("&kill=3&"));
-		Assert.True(Asked("&dm_num=1&dm_ids=102&dm_vls="));	// damage to the boss (600 HP)
-		string end;
-		lock (m_Server.Log) end = m_Server.Log.Find(l => l.Contains("QuestEnd.do"));
-		Assert.True(int.Parse(end.Substring(end.IndexOf("dm_vls=") + 7)) >= 600);
+		Assert.True(Asked("&apollo_info_list=1&"));	// one soul
+		lock (m_Server.Log) Assert.True(m_Server.Log.Exists(l => l.EndsWith("&dm_num=1&dm_ids=102&dm_vls=600")));
 
-		// the result, then the meeting room: alone, it ends the battle and returns to the map
+		// the result, then the meeting room: alone, it ends the battle and goes on to the dungeon's gacha
 		Assert.StartsWith("CLEAR", Text("Action2D/Result/Label"));
-		Assert.True(Player.RunUntil(() => Application.loadedLevelName == "Map", 3000));
+		Assert.True(Player.RunUntil(() => Application.loadedLevelName == "Gacha", 3000));
 		Assert.True(main.Meeting);
 		Assert.Null(ActionMain.getInstance());
 	}
