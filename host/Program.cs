@@ -1,6 +1,6 @@
 // The start (DESIGN §3): plays Unity's part. Loads the named scene (default Title), then reads commands
-// from standard input: tap <path>, type <path> <text>, frames <n>, dump, scene <name>, quit. Exits on quit
-// or end of input.
+// from standard input: tap <path> [at <object>], drag <path> <dx> <dy>, hold <path> <frames>, key <KeyCode>,
+// type <path> <text>, frames <n>, dump, scene <name>, quit. Exits on quit or end of input.
 using System;
 using System.Threading;
 using UnityEngine;
@@ -34,7 +34,29 @@ static class Program
 			if (cmd == "quit") break;
 			if (cmd == "tap")
 			{
-				if (!Player.Tap(arg)) Console.WriteLine("no object at " + arg);
+				// "at <object>": the touch lands where that object is seen on the screen
+				sp = arg.LastIndexOf(" at ");
+				string path = sp < 0 ? arg : arg.Substring(0, sp);
+				if (!Player.Touch(path, sp < 0 ? null : arg.Substring(sp + 4).Trim(), Vector2.zero, 0)) Console.WriteLine("no object at " + arg);
+				Frames(1);
+			}
+			else if (cmd == "drag" || cmd == "hold")
+			{
+				// the numbers come last: a path may hold spaces
+				string[] w = arg.Split(' ');
+				int n = cmd == "drag" ? 2 : 1;
+				float dx, dy = 0f;
+				string path = string.Join(" ", w, 0, Math.Max(w.Length - n, 0));
+				if (w.Length <= n || !float.TryParse(w[w.Length - n], out dx) || (n == 2 && !float.TryParse(w[w.Length - 1], out dy)))
+					Console.WriteLine(cmd == "drag" ? "drag <path> <dx> <dy>" : "hold <path> <frames>");
+				else if (!Player.Touch(path, null, n == 2 ? new Vector2(dx, dy) : Vector2.zero, n == 2 ? 5 : (int)dx)) Console.WriteLine("no object at " + path);
+				Frames(1);
+			}
+			else if (cmd == "key")
+			{
+				KeyCode key;
+				if (Enum.TryParse(arg, out key)) Player.Key(key);
+				else Console.WriteLine("no key " + arg);
 				Frames(1);
 			}
 			else if (cmd == "type")
@@ -51,7 +73,7 @@ static class Program
 			}
 			else if (cmd == "dump") Console.Write(Player.Dump());
 			else if (cmd == "scene") Player.LoadScene(arg);
-			else if (cmd.Length > 0) Console.WriteLine("commands: tap <path>, type <path> <text>, frames <n>, dump, scene <name>, quit");
+			else if (cmd.Length > 0) Console.WriteLine("commands: tap <path> [at <object>], drag <path> <dx> <dy>, hold <path> <frames>, key <KeyCode>, type <path> <text>, frames <n>, dump, scene <name>, quit");
 			if (Player.QuitRequested) break;
 		}
 		if (server != null) server.Stop();

@@ -150,6 +150,7 @@ public static class Scenes
 			go.SetActive(true);
 			bonus.m_iconList.Add(icon);
 		}
+		Button(bonus.transform.Find("Frame").gameObject, bonus.SetSkip);	// a touch on the card closes it
 
 		// Account transfer page.
 		MenuModelTransfer transfer = Panel<MenuModelTransfer>(root, "MenuModelTransfer");

@@ -48,6 +48,20 @@ public class Action2D : MonoBehaviour
 		}
 	}
 
+	/// <summary>
+	/// 画面のタッチ領域（押す・離すを操作するプレイヤーの EventMouseDown / EventMouseUp へ）
+	/// </summary>
+	public class TouchArea : MonoBehaviour
+	{
+		void OnPress(bool down)
+		{
+			if (instance != null && instance.player != null)
+			{
+				instance.player.SendMessage(down ? "EventMouseDown" : "EventMouseUp");
+			}
+		}
+	}
+
 	/// <summary>ミーティングルームの画面</summary>
 	public GameObject meeting { get; private set; }
 
@@ -87,6 +101,7 @@ public class Action2D : MonoBehaviour
 			buttons[i].id = i;
 			buttons[i].cb = pushButton;
 		}
+		t.Find("Touch").gameObject.AddComponent<TouchArea>();
 		skill_label[0] = t.Find("Buttons/Skill0/Label").GetComponent<UILabel>();
 		skill_label[1] = t.Find("Buttons/Skill1/Label").GetComponent<UILabel>();
 		result = t.Find("Result").gameObject;
@@ -323,11 +338,12 @@ public class Action2D : MonoBehaviour
 			return;
 		}
 		System.Text.StringBuilder sb = new System.Text.StringBuilder();
+		ActionCamera acam = ActionCamera.getInstance();
 		foreach (ActionEnemy e in main.getEnemies(-1))
 		{
 			if (e.isAlive())
 			{
-				sb.AppendFormat("{0} {1}/{2} ", e.name, e.Hp, e.HpMax);
+				sb.AppendFormat("{0}{1} {2}/{3} ", acam != null && e.gameObject == acam.lockonEnemy ? "[LOCK]" : "", e.name, e.Hp, e.HpMax);
 			}
 		}
 		enemy_label.text = sb.ToString();

@@ -61,6 +61,29 @@ public class BattleTests : BattleScene
 	}
 
 	[Fact]
+	public void FlickOnTheTouchAreaMovesThePlayerAndATapOnAnEnemyLocksOnAndOff()
+	{
+		ActionMain main = Load();
+		Vector3 p = main.getPlayer().transform.position;
+		Enemy(main, 0).transform.position = p + new Vector3(-4, 0, 10);
+		Enemy(main, 1).transform.position = p + new Vector3(4, 0, 10);
+
+		// 100 px to the right of the 640 px screen: 100 / 640 x 20 m to the right of where the flick started
+		Assert.True(Player.Touch("Action2D/Touch", null, new Vector2(100f, 0f), 5));
+		Player.Step(30);
+		Assert.Equal(p.x + 3.125f, main.getPlayer().transform.position.x, 1);
+		Assert.Equal(p.z, main.getPlayer().transform.position.z, 1);
+		Assert.Null(ActionCamera.getInstance().lockonEnemy);	// a flick is no tap
+
+		Assert.True(Player.Touch("Action2D/Touch", "Goblin", Vector2.zero, 0));
+		Assert.Equal(Enemy(main, 0).gameObject, ActionCamera.getInstance().lockonEnemy);
+		Player.Step(1);
+		Assert.StartsWith("[LOCK]Goblin", Text("Action2D/Enemies"));
+		Assert.True(Player.Touch("Action2D/Touch", "Goblin", Vector2.zero, 0));	// the locked one again: off
+		Assert.Null(ActionCamera.getInstance().lockonEnemy);
+	}
+
+	[Fact]
 	public void AreaMagicDamagesEveryEnemyInRangeAndNoneOutside()
 	{
 		ActionMain main = Load();

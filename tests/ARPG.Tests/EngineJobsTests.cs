@@ -1,4 +1,3 @@
-using System.Collections.Generic;
 using System.Reflection;
 using UnityEngine;
 using Xunit;
@@ -69,41 +68,5 @@ public class EngineJobsTests
 		}
 		Assert.Equal(Vector3.zero, target.localPosition);
 		Assert.Equal(1, hidden);
-	}
-
-	static void PressSelect(float seconds)
-	{
-		Input.SetKey(KeyCode.Return, true);
-		KeyboardGamepad.Step();
-		Player.Step(Mathf.RoundToInt(seconds * 30f));
-		KeyboardGamepad.Step();
-		Input.SetKey(KeyCode.Return, false);
-		KeyboardGamepad.Step();
-		Player.Step(1);
-	}
-
-	[Fact]
-	public void KeyboardGamepadSendsSelectToTheTopOfItsFocusStack()
-	{
-		Player.Reset();
-		KeyboardGamepad.CleanCb();
-		List<string> got = new List<string>();
-		KeyboardGamepad.Event under = new KeyboardGamepad.Event();
-		under.mSelectBtnCb = () => got.Add("under");
-		KeyboardGamepad.Event top = new KeyboardGamepad.Event();
-		top.mSelectBtnCb = () => got.Add("top");
-		top.mSelectBtnDelayCb = () => got.Add("top long");
-		KeyboardGamepad.push(under);
-		KeyboardGamepad.push(top);
-
-		PressSelect(0.1f);
-		Assert.Equal(new[] { "top" }, got);
-		PressSelect(0.7f);		// held past 0.5 s: the long-press callback, not the short one
-		Assert.Equal(new[] { "top", "top long" }, got);
-
-		KeyboardGamepad.pop();
-		PressSelect(0.1f);
-		Assert.Equal(new[] { "top", "top long", "under" }, got);
-		KeyboardGamepad.CleanCb();
 	}
 }

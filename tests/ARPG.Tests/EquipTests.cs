@@ -170,6 +170,24 @@ public class EquipTests : GameTest
 	}
 
 	[Fact]
+	public void KeysGoToTheTopOfTheFocusStack()
+	{
+		LoadMenu();
+		GamepadInput.Start();	// the story starts the key reader before the home
+		MenuLoginBonus bonus = GameObject.Find("MenuPanel/LoginBonus").GetComponent<MenuLoginBonus>();
+		Assert.True(Player.RunUntil(() => GameObject.Find("MenuPanel/LoginBonus/Frame/Icon11").GetComponent<MenuLoginBonusIcon>().isPlay));
+		Tap(MAIN + "RecommendBtn");	// its window's close goes over the login-bonus card's skip
+
+		Player.Key(KeyCode.Return);
+		Player.Step();
+		Assert.False(Shown(MAIN + "EquipRecommendWindow"));
+		Player.Step(30);
+		Assert.False(bonus.isEnd);
+		Player.Key(KeyCode.DownArrow);	// any key: now the card's
+		Assert.True(Player.RunUntil(() => bonus.isEnd));
+	}
+
+	[Fact]
 	public void AddonSlotAndStoneTogglesShowTheirStates()
 	{
 		LoadMenu();
@@ -197,10 +215,10 @@ public class EquipTests : GameTest
 		LoadMenu();
 		EquipModelView view = GameObject.Find(MAIN + "EquipModelView").GetComponent<EquipModelView>();
 		Quaternion before = view.TargetModel.localRotation;
-		view.SendMessage("OnDrag", new Vector2(40f, 50f));
+		Assert.True(Player.Touch(MAIN + "EquipModelView", null, new Vector2(40f, 50f), 5));
 		Assert.NotEqual(before, view.TargetModel.localRotation);
 		Assert.True(view.GetScale() > 1f);
-		view.SendMessage("OnDrag", new Vector2(0f, 10000f));
+		Assert.True(Player.Touch(MAIN + "EquipModelView", null, new Vector2(0f, 10000f), 5));
 		Assert.Equal(view.maxScale, view.GetScale());
 	}
 }

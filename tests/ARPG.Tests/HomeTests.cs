@@ -71,9 +71,10 @@ public class HomeTests : GameTest
 		Assert.True(Player.Tap("MenuPanel/MenuHomeControlSetting/Setting1/RightBtn"));
 		Assert.True(Player.Tap("MenuPanel/MenuHomeControlSetting/Setting2/Scroll/CameraDirection/ReverseBtn"));
 		Assert.True(Player.Tap("MenuPanel/MenuHomeInviRequestSetting/BtnAll/Toggle"));
-		Go("MenuHomeSoundSetting/SliderBGM").GetComponent<UISlider>().value = 0.25f;
+		Assert.True(Player.Touch("MenuPanel/MenuHomeSoundSetting/SliderBGM", null, new Vector2(-75f, 0f), 5));	// 1 to 0.25 on its 100 px
 		Player.Step(1);
-		Go("MenuHomeSoundSetting").SetActive(false);	// closing the sound page saves
+		Assert.True(Player.Tap("MenuPanel/TrainSelMode/BtnMap"));	// leaving the home saves the sound page (OnDisable)
+		Assert.True(Player.RunUntil(() => Application.loadedLevelName == "Map"));
 
 		Player.Reset();
 		Fresh<LocalSaveData>();
@@ -139,10 +140,7 @@ public class HomeTests : GameTest
 		Assert.True(Shown("LoginBonus/Frame/Icon12/m_goFeature"));
 		Assert.Equal("12月のログインボーナス", Text("LoginBonus/m_title"));
 
-		GameObject target = Go("LoginBonus/m_todayTarget");
-		target.SendMessage("OnPress", true);
-		Player.Step(30);
-		target.SendMessage("OnPress", false);
+		Assert.True(Player.Touch("MenuPanel/LoginBonus/m_todayTarget", null, Vector2.zero, 30));	// held 1 s
 		Assert.True(MonoSingleton<CommonMiscStatus>.GetInstance().isActive);
 		Assert.Equal(900001, MonoSingleton<CommonMiscStatus>.GetInstance().stdId);
 		Assert.True(Shown("LoginBonus"));

@@ -1,4 +1,5 @@
-// Stand-in for NGUI's UIProgressBar and UISlider: hold a 0..1 value and run onChange when it changes.
+// Stand-in for NGUI's UIProgressBar and UISlider: hold a 0..1 value and run onChange when it changes; a
+// drag on a slider moves its value along its width (its widget's, else 100 px).
 using System.Collections.Generic;
 using UnityEngine;
 
@@ -31,4 +32,9 @@ public class UIProgressBar : MonoBehaviour
 
 public class UISlider : UIProgressBar
 {
+	void OnDrag(Vector2 delta)
+	{
+		UIWidget w = GetComponent<UIWidget>();
+		value += delta.x / (w != null ? w.width : 100f);
+	}
 }

@@ -15,7 +15,7 @@ namespace UnityEngine
 		}
 		public static Camera current { get { return main; } }
 
-		public float orthographicSize { get; set; } = 1f;
+		public float orthographicSize { get; set; } = 5f;	// Unity's default
 		public float depth { get; set; }
 		public Rect rect { get; set; } = new Rect(0f, 0f, 1f, 1f);
 		public float aspect { get { return (float)Screen.width / Screen.height; } }

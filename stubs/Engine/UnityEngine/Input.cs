@@ -1,5 +1,6 @@
 // Stand-in for UnityEngine.Input (Unity is not served by any registry): reports nothing pressed and no
-// touch unless a test or the host sets it (Input.SetKey); taps come through Player.Tap.
+// touch unless a test or the host sets it: keys through Player.Key (Input.SetKey), the touch (mouse button 0
+// and its position) through Player.Tap/Touch.
 using System.Collections.Generic;
 
 namespace UnityEngine
@@ -18,6 +19,10 @@ namespace UnityEngine
 		None = 0,
 		Return = 13,
 		Escape = 27,
+		UpArrow = 273,
+		DownArrow = 274,
+		RightArrow = 275,
+		LeftArrow = 276,
 		JoystickButton0 = 330,
 		JoystickButton7 = 337
 	}
@@ -27,6 +32,7 @@ namespace UnityEngine
 		static HashSet<KeyCode> s_held = new HashSet<KeyCode>();
 		static HashSet<KeyCode> s_down = new HashSet<KeyCode>();
 		static HashSet<KeyCode> s_up = new HashSet<KeyCode>();
+		internal static bool s_mouseUp;	// the touch was released (Player), until the next frame ends
 
 		// Stand-in only: a test or the host presses/releases a key; GetKeyDown/GetKeyUp see it until the next frame ends.
 		public static void SetKey(KeyCode key, bool pressed)
@@ -39,6 +45,7 @@ namespace UnityEngine
 		{
 			s_down.Clear();
 			s_up.Clear();
+			s_mouseUp = false;
 		}
 
 		internal static void Reset()
@@ -51,7 +58,7 @@ namespace UnityEngine
 		public static DeviceOrientation deviceOrientation { get; set; } = DeviceOrientation.Portrait;
 		public static bool anyKeyDown { get { return s_down.Count > 0; } }
 
-		public static bool GetMouseButtonUp(int button) { return false; }
+		public static bool GetMouseButtonUp(int button) { return button == 0 && s_mouseUp; }
 		public static bool GetKeyDown(KeyCode key) { return s_down.Contains(key); }
 		public static bool GetKeyUp(KeyCode key) { return s_up.Contains(key); }
 	}

@@ -1,7 +1,8 @@
 // Stand-in only (no such class in Unity): plays Unity's part here. It holds the scene objects, runs the
 // frame loop (Awake/OnEnable/Start/FixedUpdate/Update/coroutines/Invoke/LateUpdate/OnGUI/destroys, message
-// methods found by reflection as Unity does), the scene registry behind Application.LoadLevel, taps, the
-// text dump of the screen and the placeholders that stand where a scene or asset would have held objects.
+// methods found by reflection as Unity does), the scene registry behind Application.LoadLevel, taps, drags,
+// holds and keys, the text dump of the screen and the placeholders that stand where a scene or asset would
+// have held objects.
 using System;
 using System.Collections;
 using System.Collections.Generic;
@@ -124,14 +125,49 @@ namespace UnityEngine
 			return cond();
 		}
 
-		public static bool Tap(string path)
+		public static bool Tap(string path) { return Touch(path, null, Vector2.zero, 0); }
+
+		// A touch on the object at that path, as NGUI and Input see it (false if none): pressed (OnPress(true)) at
+		// the screen point where the object at `at` is seen (the screen centre without one), moved by `move` over
+		// `frames` frames (OnDrag each frame) or held for them, then released: OnPress(false), and OnClick unless
+		// it moved. Input.mousePosition follows the touch; GetMouseButtonUp sees the release in the next frame.
+		public static bool Touch(string path, string at, Vector2 move, int frames)
 		{
 			GameObject g = FindExisting(path);
-			if (g == null || !g.activeInHierarchy) return false;
+			GameObject a = at != null ? FindExisting(at) : null;
+			if (g == null || !g.activeInHierarchy || (at != null && a == null)) return false;
+			Input.mousePosition = a != null ? ScreenPoint(a.transform.position) : new Vector3(Screen.width / 2f, Screen.height / 2f, 0f);
 			Send(g, "OnPress", true);
+			for (int i = 0; i < frames; i++)
+			{
+				if (move != Vector2.zero)
+				{
+					Input.mousePosition += (Vector3)(move / frames);
+					Send(g, "OnDrag", move / frames);
+				}
+				Step(1);
+			}
+			Input.s_mouseUp = true;
 			Send(g, "OnPress", false);
-			Send(g, "OnClick", null);
+			if (move == Vector2.zero) Send(g, "OnClick", null);
 			return true;
+		}
+
+		// A key down for one frame (GetKeyDown in it), then up (GetKeyUp in the next frame).
+		public static void Key(KeyCode key)
+		{
+			Input.SetKey(key, true);
+			Step(1);
+			Input.SetKey(key, false);
+		}
+
+		// Where a point is seen on the screen: through the main camera, else the first one.
+		static Vector3 ScreenPoint(Vector3 p)
+		{
+			List<Object> cams = FindAll(typeof(Camera));
+			Camera cam = Camera.main;
+			if (cam == null && cams.Count > 0) cam = (Camera)cams[0];
+			return cam != null ? cam.WorldToScreenPoint(p) : p;
 		}
 
 		// Types text into the input at that path and presses return (as the device keyboard does); false if none.

@@ -1,5 +1,6 @@
 // Stand-in for UnityEngine.Transform (Unity is not served by any registry): the hierarchy node with
-// local and world position/rotation/scale; Find of a path that is not there makes a blank placeholder.
+// local and world position/rotation/scale; Find of a path that is not there makes a blank placeholder. The
+// screen dump shows the local position, turn and scale that are not the default.
 using System.Collections;
 using System.Collections.Generic;
 
@@ -120,5 +121,13 @@ namespace UnityEngine
 		public Transform FindChild(string path) { return Find(path); }
 
 		public IEnumerator GetEnumerator() { return new List<Transform>(m_children).GetEnumerator(); }
+
+		public override string DumpInfo()
+		{
+			string s = m_localPosition != Vector3.zero ? " pos " + m_localPosition : "";
+			if (m_localRotation != Quaternion.identity) s += " rot " + m_localRotation.eulerAngles;
+			if (m_localScale != Vector3.one) s += " scale " + m_localScale;
+			return s.Length > 0 ? s.Substring(1) : null;
+		}
 	}
 }
