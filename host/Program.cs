@@ -40,16 +40,23 @@ static class Program
 				if (!Player.Touch(path, sp < 0 ? null : arg.Substring(sp + 4).Trim(), Vector2.zero, 0)) Console.WriteLine("no object at " + arg);
 				Frames(1);
 			}
-			else if (cmd == "drag" || cmd == "hold")
+			else if (cmd == "drag")
 			{
 				// the numbers come last: a path may hold spaces
 				string[] w = arg.Split(' ');
-				int n = cmd == "drag" ? 2 : 1;
-				float dx, dy = 0f;
-				string path = string.Join(" ", w, 0, Math.Max(w.Length - n, 0));
-				if (w.Length <= n || !float.TryParse(w[w.Length - n], out dx) || (n == 2 && !float.TryParse(w[w.Length - 1], out dy)))
-					Console.WriteLine(cmd == "drag" ? "drag <path> <dx> <dy>" : "hold <path> <frames>");
-				else if (!Player.Touch(path, null, n == 2 ? new Vector2(dx, dy) : Vector2.zero, n == 2 ? 5 : (int)dx)) Console.WriteLine("no object at " + path);
+				float dx = 0f, dy = 0f;
+				string path = w.Length > 2 ? string.Join(" ", w, 0, w.Length - 2) : "";
+				if (w.Length < 3 || !float.TryParse(w[w.Length - 2], out dx) || !float.TryParse(w[w.Length - 1], out dy)) Console.WriteLine("drag <path> <dx> <dy>");
+				else if (!Player.Touch(path, null, new Vector2(dx, dy), 5)) Console.WriteLine("no object at " + path);
+				Frames(1);
+			}
+			else if (cmd == "hold")
+			{
+				sp = arg.LastIndexOf(' ');
+				int n = 0;
+				string path = sp < 0 ? arg : arg.Substring(0, sp);
+				if (sp < 0 || !int.TryParse(arg.Substring(sp + 1), out n)) Console.WriteLine("hold <path> <frames>");
+				else if (!Player.Touch(path, null, Vector2.zero, n)) Console.WriteLine("no object at " + path);
 				Frames(1);
 			}
 			else if (cmd == "key")
