@@ -195,8 +195,8 @@ public static class Scenes
 
 	// Map: MapController, the header MapBg, the boost picker MapBoostSel and the dungeon rows. Started here
 	// directly, it boots first (the Title/home flow has booted before it otherwise). The header's boost
-	// button opens the picker and its close button shuts it (as their UIButton onClick would in the scene);
-	// the row and boost prefabs sit under an inactive "Prefabs" holder.
+	// button opens the picker and its close button shuts it, the join side menu lists the recruiting rooms
+	// (as their UIButton onClick would in the scene); the row and boost prefabs sit under an inactive "Prefabs" holder.
 	static void Map()
 	{
 		if (!Boot.isFinishedBoot())
@@ -264,6 +264,8 @@ public static class Scenes
 		Child(boostListGo, "List");
 		Button(Child(selGo, "BtnClose"), sel.SetEnd);
 		Button(bgGo.transform.Find("Head/HomeInfo/Boost/BtnBoost").gameObject, sel.SetBegin);
+		// The side menu "じゅんびちゅう" lists the rooms that recruit (MapDungeonCategory).
+		Button(bg.m_btnJoin.gameObject, ctrl.RefreshJoinDungeons);
 
 		ctrlGo.SetActive(true);
 		bgGo.SetActive(true);

@@ -31,13 +31,14 @@ public class MapController : MonoBehaviour
 		StartCoroutine(Load());
 	}
 
-	// マスターデータ、プレイヤーの状態、アイテム、エリア、ダンジョンを順に読んでから表示する.
+	// マスターデータ (とプレイヤー基本データ)、プレイヤーの状態、アイテム、エリア、ダンジョンを順に読んでから表示する.
 	private IEnumerator Load()
 	{
 		RequestManager rm = MonoSingleton<RequestManager>.GetInstance();
 		if (!rm.GetIsEnableMasterData())
 		{
 			rm.RequestMasterData();
+			rm.RequestPlayerBasic();
 			yield return WaitRequest();
 		}
 		m_loaded = 0;
@@ -64,6 +65,7 @@ public class MapController : MonoBehaviour
 			m_mapBg.SetWorldTitle(us.playerAreas[m_worldId][m_areaId].title);
 		}
 		m_mapBg.SetActiveBtnSingle(true);
+		m_mapBg.SetActiveBtnJoin(true);
 		m_dungeonList.SetData(us.mapDungeons);
 		m_step = STEP.DUNGEON_SEL;
 	}
@@ -91,6 +93,21 @@ public class MapController : MonoBehaviour
 			m_dungeonCategory.SetData(Singleton<UserStatus>.GetInstance().joinDungeons);
 			m_step = STEP.DUNGEON_CATEGORY;
 		});
+	}
+
+	// ダンジョンに入る: 戦闘の設定 (遊び方、チケット、ダンジョン) をして、クエスト前のストーリーへ.
+	// ストーリー (AdvController) のあとマッチングしてクエストを始める.
+	public static void StartQuest(Quest.Dungeon _dungeon, Matching.ConnectType _type, long _ticketId)
+	{
+		ActionSettings.matchingType = _type;
+		ActionSettings.ticketId = _ticketId;
+		ActionSettings.setDungeon(_dungeon);
+		ActionSettings.setUserList(null);
+		AdvController.m_dungeonId = _dungeon.stdId;
+		AdvController.m_advType = AdvData.TYPE.BEFORE_DUNGEON;
+		AdvController.m_backToStorySel = false;
+		AdvController.m_backToMenu = false;
+		Dorbetor.Scene.LoadLevel("Adventure", false);
 	}
 
 	public void Jump2FriendScene()

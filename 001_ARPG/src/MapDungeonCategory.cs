@@ -45,10 +45,11 @@ public class MapDungeonCategory : MonoBehaviour
 		}
 	}
 
-	// 行で決定した募集.
+	// 行で決定した募集: そのルームに参加する.
 	public void SetSelected(Quest.DungeonJoin _join)
 	{
 		m_selected = _join;
 		Dorbetor.Log.i(name + ": selected ticket " + _join.ticketId);
+		MapController.StartQuest(_join.dungeon, Matching.ConnectType.JOIN, _join.ticketId);
 	}
 }

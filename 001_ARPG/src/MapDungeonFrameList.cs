@@ -45,10 +45,11 @@ public class MapDungeonFrameList : MonoBehaviour
 		}
 	}
 
-	// 行で決定したダンジョン.
+	// 行で決定したダンジョン: ひとりで遊ぶ.
 	public void SetSelected(Quest.Dungeon _dungeon, bool _isJoin)
 	{
 		m_selected = _dungeon;
 		Dorbetor.Log.i(name + ": selected dungeon " + _dungeon.stdId + (_isJoin ? " (join)" : string.Empty));
+		MapController.StartQuest(_dungeon, Matching.ConnectType.SINGLE, 0);
 	}
 }

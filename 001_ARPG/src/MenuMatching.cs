@@ -252,7 +252,7 @@ public class MenuMatching : MonoBehaviour
 					return;
 				}
 			}
-			MonoSingleton<CommonWindow>.GetInstance().Open( res, null );
+			MonoSingleton<CommonWindow>.GetInstance().Open( res, MatchingErrorCb );
 		}
 	}
 

@@ -58,6 +58,7 @@ public class RequestManager : MonoSingleton<RequestManager>
 	private long m_chatPopupPreTime = 0;
 
 	// 送って、応答が来たら成功ならonOk、失敗ならエラーウィンドウを出してresultCb(false).
+	// resultCbがなければ、ウィンドウを閉じたら送り直す (成功するまで応答待ちに数える).
 	private void SendHome(ServerWebRequestFunctions funcs, bool isOrder, System.Action<ServerWebResponse> onOk, voidBoolDlg resultCb)
 	{
 		++m_requestCount;
@@ -79,6 +80,15 @@ public class RequestManager : MonoSingleton<RequestManager>
 			delegate(ServerWebRequestFunctions.SERVER_TYPE type)
 			{
 				ServerWebResponse res = ServerWebAccessManager.Instance(type).GetResponseData();
+				if (resultCb == null)
+				{
+					MonoSingleton<CommonWindow>.GetInstance().Open(res, delegate()
+					{
+						EndHome(isOrder);
+						SendHome(funcs, isOrder, onOk, resultCb);
+					});
+					return;
+				}
 				EndHome(isOrder);
 				MonoSingleton<CommonWindow>.GetInstance().Open(res, null);
 				if (resultCb != null)
@@ -511,14 +521,17 @@ public class RequestManager : MonoSingleton<RequestManager>
 		}, null);
 	}
 
-	// ブーストアイテムを使う. 成功したらブースト時間を入れ、_isShowResult なら知らせる.
+	// ブーストの効果時間 (1時間).
+	private const long BOOST_SEC = 3600;
+
+	// ブーストアイテムを使う. 成功したらブースト時間 (始まり + 効果時間) を入れ、_isShowResult なら知らせる.
 	public void RequestOrderUseBoostItem(int _stdId, bool _isShowResult)
 	{
 		SendHome(BoostItemUseRequest.Create(_stdId), true, delegate(ServerWebResponse res)
 		{
 			BoostItemUseResponse boost = (BoostItemUseResponse)res;
 			UserStatus userStatus = Singleton<UserStatus>.GetInstance();
-			userStatus.playerState.boostTime = boost.boost_time;
+			userStatus.playerState.boostTime = boost.boost_time + BOOST_SEC;
 			userStatus.playerState.boostTitle = boost.boost_title;
 			ItemData item;
 			if (userStatus.itemStock.TryGetValue(_stdId, out item))

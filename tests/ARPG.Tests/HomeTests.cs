@@ -166,14 +166,18 @@ public class HomeTests : GameTest
 	}
 
 	[Fact]
-	public void ServerErrorOfTheTransferInfoShowsTheErrorWindow()
+	public void ServerErrorOfTheTransferInfoShowsTheErrorWindowAndBtn1AsksAgain()
 	{
 		m_Server.Replies["GetAccountTransferInfo"] = "{\"res_code\":105,\"msg\":\"引き継ぎ情報がありません\"}";
-		LoadMenu();
-		Assert.True(MonoSingleton<CommonWindow>.GetInstance().GetActive());
+		Player.LoadScene("Menu");
+		Assert.True(Player.RunUntil(() => Asked("GetAccountTransferInfo.do") && MonoSingleton<CommonWindow>.GetInstance().GetActive(), 3000));
 		Assert.Contains("引き継ぎ情報がありません", GameObject.Find("CommonWindow/Window/Body").GetComponent<UILabel>().text);
 		Assert.Contains("105", GameObject.Find("CommonWindow/Window/Body").GetComponent<UILabel>().text);
 		Assert.Null(Singleton<UserStatus>.GetInstance().takeOverInfo);
 		Assert.Equal("", Text("MenuModelTransfer/EmailRegister2/PasswordWrapper/Bg/PasswordLbl"));
+
+		m_Server.Replies.Remove("GetAccountTransferInfo");
+		Assert.True(Player.Tap("CommonWindow/Window/Btn1"));
+		Assert.True(Player.RunUntil(() => Text("MenuModelTransfer/EmailRegister2/PasswordWrapper/Bg/PasswordLbl") == "K7Q2M9XA", 3000));
 	}
 }

@@ -2,11 +2,22 @@ using System;
 using UnityEngine;
 using Xunit;
 
-// Map scene as the host builds it: header (level, exp, STP and boost countdowns), boost use, STP recovery
-// from a dungeon row, and the CP purchase that the store stand-in leaves unpaid.
+// Map scene as the host builds it: header (level, exp, STP and boost countdowns), boost use, a dungeon row and a
+// join row into their story and quest, STP recovery from a dungeon row, and the CP purchase that the store
+// stand-in leaves unpaid.
 [Collection("Engine")]
 public class MapTests : GameTest
 {
+	public override void Dispose()
+	{
+		ActionSettings.setDungeon(null);
+		ActionSettings.matchingType = Matching.ConnectType.SINGLE;
+		ActionSettings.ticketId = 0;
+		AdvController.m_dungeonId = 0;
+		AdvController.m_advType = AdvData.TYPE.BEFORE_DUNGEON;
+		base.Dispose();
+	}
+
 	const string HOME = "{\"res_code\":0,\"server_time\":1797120000,\"state\":{\"level\":12,\"exp\":340,\"stp_val\":8,\"stp_time\":1797119880,\"cp\":{0},\"boost_time\":{1},\"boost_title\":\"経験値ブースト\"}}";
 
 	void LoadMap(int cp = 15, long boostTime = 0)
@@ -87,19 +98,61 @@ public class MapTests : GameTest
 		Assert.Equal("ゴールドブーストを使用しますか？(使用中のブーストは上書きされます)", Text("CommonWindow/Window/Body"));
 	}
 
+	// Skips the story once its skip button shows.
+	static void SkipStory()
+	{
+		Assert.True(Player.RunUntil(() => Application.loadedLevelName == "Adventure" && GameObject.Find("AdvController/BtnSkip").activeInHierarchy, 3000));
+		Assert.True(Player.Tap("AdvController/BtnSkip"));
+	}
+
+	[Fact]
+	public void ADungeonRowPlaysItsStoryAndSingleQuestThenTheAfterStoryBackToTheMap()
+	{
+		LoadMap();
+		Assert.True(Player.Tap("MapDungeonFrameList/Dungeon0"));	// 5 STP: enough
+		SkipStory();
+		Assert.True(Asked("AdvData.do?dungeon_id=101&type=0"));
+		Assert.True(Player.RunUntil(() => Application.loadedLevelName == "ActionMain", 3000));
+		Assert.True(Asked("MatchingCreateRoom.do?did=101&is_open=0"));
+		Assert.True(Asked("QuestStart.do?ticket_id=880001&start_mode=0&user_num=0"));
+		Assert.Equal(Matching.ConnectType.SINGLE, ActionSettings.matchingType);
+
+		// Cleared: dungeon 101 has a story after it (message_id), then the map.
+		Assert.True(Player.RunUntil(() =>
+		{
+			Player.Tap("Action2D/Buttons/Attack");
+			return Application.loadedLevelName == "Adventure";
+		}, 3000));
+		Assert.True(Asked("QuestEnd.do?quest_clear=1&dungeon_uid=101"));
+		SkipStory();
+		Assert.True(Asked("AdvData.do?dungeon_id=101&type=1"));
+		Assert.True(Player.RunUntil(() => Application.loadedLevelName == "Map", 300));
+	}
+
+	[Fact]
+	public void AJoinRowJoinsItsRoomByTheTicket()
+	{
+		LoadMap();
+		Assert.True(Player.Tap("MapBg/m_btnJoin"));
+		Assert.True(Player.RunUntil(() => GameObject.Find("MapController").GetComponent<MapController>().step == MapController.STEP.DUNGEON_CATEGORY, 300));
+		Player.Step(1);
+		Assert.Equal("アリア : 森の入口", Text("MapDungeonCategory/Join0/Title"));
+		Assert.True(Player.Tap("MapDungeonCategory/Join0"));
+		SkipStory();
+		Assert.True(Player.RunUntil(() => Application.loadedLevelName == "ActionMain", 3000));
+		Assert.True(Asked("MatchingRoomStatus.do?room_id=3001"));
+		Assert.True(Asked("QuestStart.do?ticket_id=3001&start_mode=2"));
+		Assert.False(Asked("MatchingCreateRoom.do"));
+		Assert.Equal(Matching.ConnectType.JOIN, ActionSettings.matchingType);
+	}
+
 	[Fact]
 	public void ADungeonWithTooLittleStpOffersRecoveryThatRefillsStp()
 	{
 		LoadMap();
-		MapDungeonFrameList list = GameObject.Find("MapDungeonFrameList").GetComponent<MapDungeonFrameList>();
-		Assert.True(Player.Tap("MapDungeonFrameList/Dungeon0"));	// 5 STP: enough
-		Assert.False(MonoSingleton<CommonWindow>.GetInstance().GetActive());
-		Assert.Equal(101, list.selected.stdId);
-
 		Assert.True(Player.Tap("MapDungeonFrameList/Dungeon1"));	// 12 STP
 		Assert.Equal("STP不足", Text("CommonWindow/Window/Head"));
 		Assert.Equal("回復する", Text("CommonWindow/Window/Btn1/Label"));
-		Assert.Equal(101, list.selected.stdId);
 		Assert.True(Player.Tap("CommonWindow/Window/Btn1"));
 		Assert.True(Player.RunUntil(() => Text("MapBg/Head/StrStp") == "31/31", 3000));
 		Assert.True(Asked("GET /UserRecoverAp.do?type=1"));
@@ -109,7 +162,8 @@ public class MapTests : GameTest
 		Player.Tap("CommonWindow/Window/Btn1");
 		Assert.True(Player.Tap("MapDungeonFrameList/Dungeon1"));
 		Assert.False(MonoSingleton<CommonWindow>.GetInstance().GetActive());
-		Assert.Equal(102, list.selected.stdId);
+		Assert.True(Player.RunUntil(() => Application.loadedLevelName == "Adventure", 300));
+		Assert.Equal(102, ActionSettings.getDungeon().stdId);
 	}
 
 	[Fact]

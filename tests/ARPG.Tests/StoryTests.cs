@@ -111,8 +111,20 @@ public class StoryTests : GameTest
 	[Fact]
 	public void ServerErrorShowsTheErrorWindowAndTheStoryWaitsUntilTheResendAnswers()
 	{
+		// The master data first (GetBaseData), then the story (AdvData).
+		m_Server.Replies["GetBaseData"] = "{\"res_code\":500,\"state\":1,\"msg\":\"混雑しています\"}";
 		m_Server.Replies["AdvData"] = "{\"res_code\":500,\"state\":1,\"msg\":\"メンテナンス中\"}";
 		Player.LoadScene("Adventure");
+		Assert.True(Player.RunUntil(ErrorShown, 3000));
+		Assert.Contains("混雑しています", Text("CommonWindow/Window/Body"));
+		Player.Step(60);
+		Assert.False(Asked("AdvData.do"));
+		m_Server.Replies.Remove("GetBaseData");
+		Assert.True(Player.Tap("CommonWindow/Window/Btn1"));
+		Assert.True(Player.RunUntil(() => Asked("AdvData.do"), 3000));
+		Assert.Equal(2, m_Server.Log.FindAll(l => l.Contains("GetBaseData.do")).Count);
+		Assert.True(MonoSingleton<RequestManager>.GetInstance().GetIsEnableMasterData());
+
 		Assert.True(Player.RunUntil(ErrorShown, 3000));
 		Assert.Contains("メンテナンス中", Text("CommonWindow/Window/Body"));
 		Player.Step(60);
@@ -177,10 +189,13 @@ public class StoryTests : GameTest
 		Assert.False(Asked("QuestStart.do"));
 	}
 
-	[Fact]
-	public void QuestStartRefusedShowsTheServerErrorAndGoesBackToTheMenu()
+	// A listed code (501) and one outside the list (500) alike.
+	[Theory]
+	[InlineData(501)]
+	[InlineData(500)]
+	public void QuestStartRefusedShowsTheServerErrorAndGoesBackToTheMenu(int code)
 	{
-		m_Server.Replies["QuestStart"] = "{\"res_code\":501,\"state\":1,\"msg\":\"スタミナが足りません\"}";
+		m_Server.Replies["QuestStart"] = "{\"res_code\":" + code + ",\"state\":1,\"msg\":\"スタミナが足りません\"}";
 		Player.LoadScene("Adventure");
 		Assert.True(Player.RunUntil(() => Shown("AdvController/BtnSkip"), 3000));
 		Player.Tap("AdvController/BtnSkip");
