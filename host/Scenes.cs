@@ -84,11 +84,12 @@ public static class Scenes
 		Transform root = new GameObject("MenuPanel").transform;
 		root.gameObject.AddComponent<UIRoot>();
 
-		// Info ticker and the home call it opens.
+		// Info ticker (its tap: ClickJoin) and the home call it opens.
 		MenuHomeInfo info = Panel<MenuHomeInfo>(root, "MenuHomeInfo");
 		info.m_textAnim = info.m_trTextBase.gameObject.AddComponent<TweenAlpha>();
 		info.m_homeCall.m_message = info.m_homeCall.transform.Find("Message").gameObject.AddComponent<UILabel>();
 		info.m_homeCall.gameObject.SetActive(false);
+		Button(Child(info.gameObject, "BtnInfo"), info.ClickJoin);
 		info.Init();
 		info.Show();
 
@@ -315,17 +316,14 @@ public static class Scenes
 		new GameObject("ActionMain").AddComponent<ActionMain>();
 		ChatWindow(act2d.transform.Find("Meeting").gameObject);
 
-		// The sub-quest reveal, opened from the meeting room's SubQuest button (the result screen that opens it
-		// is not in the commit).
+		// The sub-quest reveal (the meeting room's SubQuest button opens it).
 		GameObject reveal = Child(act2d.gameObject, "ResultSubQuestReveal");
 		reveal.SetActive(false);
-		ResultSubQuestReveal subQuest = reveal.AddComponent<ResultSubQuestReveal>();
-		Button(act2d.transform.Find("Meeting/SubQuest").gameObject, () => subQuest.Show());
+		reveal.AddComponent<ResultSubQuestReveal>();
 	}
 
-	// The meeting room's chat window (the meeting's Chat button opens it, the first time once the auto words are
-	// in, with the preset messages and the auto words as its preset pages): tabs, preset buttons (they send
-	// ButtonUp with their button number, 15 on), the input, the log and the close button.
+	// The meeting room's chat window (Action2D opens it from the meeting's Chat button): tabs, preset buttons,
+	// the input, the log and the close button.
 	static void ChatWindow(GameObject meeting)
 	{
 		GameObject go = Child(meeting, "ChatWindow");
@@ -358,34 +356,10 @@ public static class Scenes
 		for (int i = 0; i < 3; i++)
 		{
 			GameObject btn = Child(chat.m_goPreset, "Btn" + i);
-			Action2D.Button b = (Action2D.Button)(15 + i);
-			Button(btn, () => chat.SendMessage("ButtonUp", b));
+			btn.AddComponent<UIButton>();
 			chat.m_presetList.Add(btn.AddComponent<UILabel>());
 		}
 		Button(go.transform.Find("Anchor/BtnClose").gameObject, chat.ClickClose);
-		bool ready = false;
-		Button(Child(meeting, "Chat"), delegate
-		{
-			if (ready)
-			{
-				go.SetActive(true);
-				return;
-			}
-			MonoSingleton<RequestManager>.GetInstance().RequestAutoWords(delegate
-			{
-				UserStatus us = Singleton<UserStatus>.GetInstance();
-				string[][] pages = { new string[3], new string[3], new string[3] };
-				for (int i = 0; i < 3; i++)
-				{
-					pages[0][i] = i < us.mPresetMsgs.Length ? us.mPresetMsgs[i] : string.Empty;
-					pages[1][i] = i < us.mAutoWords.Count ? us.mAutoWords[i].msg : string.Empty;
-					pages[2][i] = string.Empty;
-				}
-				chat.initPresetList(pages);
-				ready = true;
-				go.SetActive(true);
-			});
-		});
 	}
 
 	// Guild: the guild background GuildBg with its info ticker "HomeInfo" (MenuHomeInfo), the contributors popup

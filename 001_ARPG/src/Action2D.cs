@@ -26,6 +26,10 @@ public class Action2D : MonoBehaviour
 		MeetingExit,
 		MeetingRestart,
 		Num,
+		// チャットの定型文ボタン（Action2DChatWindow.ButtonUp は 15 から数える）
+		ChatPreset0 = 15,
+		ChatPreset1,
+		ChatPreset2,
 	}
 
 	/// <summary>
@@ -82,7 +86,7 @@ public class Action2D : MonoBehaviour
 		damage_root = t.Find("Damage");
 		for (int i = 0; i < (int)Button.Num; ++i)
 		{
-			GameObject b = t.Find((i < (int)Button.MeetingExit ? "Buttons/" : "Meeting/") + (Button)i).gameObject;
+			GameObject b = t.Find(i < (int)Button.MeetingExit ? "Buttons/" + (Button)i : "Meeting/" + ((Button)i).ToString().Replace("Meeting", "")).gameObject;
 			buttons[i] = b.AddComponent<ButtonEvent>();
 			buttons[i].id = i;
 			buttons[i].cb = pushButton;
@@ -93,7 +97,41 @@ public class Action2D : MonoBehaviour
 		result.SetActive(false);
 		meeting = t.Find("Meeting").gameObject;
 		meeting.SetActive(false);
+		EventDelegate.Set(t.Find("Meeting/Chat").gameObject.GetSafeComponent<UIButton>().onClick, openChat);
+		EventDelegate.Set(t.Find("Meeting/SubQuest").gameObject.GetSafeComponent<UIButton>().onClick, delegate() { GetComponentInChildren<ResultSubQuestReveal>(true).Show(); });
 		activateVirtualKey(false);
+	}
+
+	bool chat_ready;
+
+	/// <summary>ミーティングルームのチャットを開く（はじめは自動発言を取ってから：定型文と自動発言が定型文のページ）</summary>
+	void openChat()
+	{
+		Action2DChatWindow chat = meeting.GetComponentInChildren<Action2DChatWindow>(true);
+		if (chat_ready)
+		{
+			chat.gameObject.SetActive(true);
+			return;
+		}
+		MonoSingleton<RequestManager>.GetInstance().RequestAutoWords(delegate()
+		{
+			UserStatus us = Singleton<UserStatus>.GetInstance();
+			string[][] pages = { new string[3], new string[3], new string[3] };
+			for (int i = 0; i < 3; i++)
+			{
+				pages[0][i] = i < us.mPresetMsgs.Length ? us.mPresetMsgs[i] : string.Empty;
+				pages[1][i] = i < us.mAutoWords.Count ? us.mAutoWords[i].msg : string.Empty;
+				pages[2][i] = string.Empty;
+			}
+			chat.initPresetList(pages);
+			for (int i = 0; i < chat.m_presetList.Count; i++)
+			{
+				Button b = Button.ChatPreset0 + i;
+				EventDelegate.Set(chat.m_presetList[i].gameObject.GetSafeComponent<UIButton>().onClick, delegate() { chat.SendMessage("ButtonUp", b); });
+			}
+			chat_ready = true;
+			chat.gameObject.SetActive(true);
+		});
 	}
 
 	void OnDestroy()

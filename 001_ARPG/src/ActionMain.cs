@@ -227,7 +227,7 @@ public class ActionMain : MonoBehaviour
 		equip_loaded = true;
 	}
 
-	/// <summary>自分と、装備データの中の NPC（CPU）を出す</summary>
+	/// <summary>自分と、一緒に遊ぶユーザ（ルームにいるその端末のプレイヤー）、装備データの中の NPC（CPU）を出す</summary>
 	void createPlayers()
 	{
 		UserStatus us = Singleton<UserStatus>.GetInstance();
@@ -236,29 +236,46 @@ public class ActionMain : MonoBehaviour
 		d.mine = true;
 		d.name = us.playerActor.name;
 		d.level = (us.playerState != null) ? us.playerState.level : 1;
-		my_player = createPlayer(d);
+		my_player = createPlayer(d, null);
+		List<int> party = ActionSettings.getUserList();
+		List<PhotonPlayer> devices = new List<PhotonPlayer>(PhotonNetwork.otherPlayers);
 		int ghost = 0;
 		foreach (ActionPlayer.EquipParameter ep in equip.Values)
 		{
-			if (ep.user_id == us.userId)
+			bool member = party != null && party.Contains(ep.user_id);
+			if (ep.user_id == us.userId || (!member && !ep.is_npc))
 			{
 				continue;
 			}
 			ActionPlayer.InitData c = new ActionPlayer.InitData();
 			c._user_id = ep.user_id;
+			c.level = 1;
+			if (member && devices.Count > 0)
+			{
+				// ネットワークで届くとおり、その端末の持ち物として出て、その装備パラメータが来る
+				c.name = devices[0].name;
+				ActionPlayer ap = createPlayer(c, devices[0]);
+				devices.RemoveAt(0);
+				ap.photonView.RPC("initParameterRPC", PhotonTargets.All, Dorbetor.NewJSON.JsonEncode(ep));
+				continue;
+			}
 			c.ghost_id = ghost++;
 			c.is_npc = true;
 			c.name = "NPC" + ep.user_id;
-			c.level = 1;
-			createPlayer(c);
+			createPlayer(c, null);
 		}
 	}
 
-	ActionPlayer createPlayer(ActionPlayer.InitData d)
+	/// <summary>プレイヤーを出す（owner：持ち主の端末、null なら自分）</summary>
+	ActionPlayer createPlayer(ActionPlayer.InitData d, PhotonPlayer owner)
 	{
 		GameObject go = new GameObject("Player" + d._user_id);
 		go.tag = "Player";
-		go.AddComponent<PhotonView>();
+		PhotonView view = go.AddComponent<PhotonView>();
+		if (owner != null)
+		{
+			view.ownerId = owner.ID;
+		}
 		ActionPlayer ap = go.AddComponent<ActionPlayer>();
 		ap.initPlayer(d);
 		addPlayer(ap);

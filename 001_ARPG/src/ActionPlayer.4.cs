@@ -114,6 +114,7 @@ public partial class ActionPlayer
 	public class EquipParameter
 	{
 		public int user_id;
+		public bool is_npc;
 		public int hp;
 		public float atk;
 		public float def;
@@ -144,6 +145,7 @@ public partial class ActionPlayer
 		public EquipParameter(SSvActionEquip e)
 		{
 			user_id = e.user_id;
+			is_npc = e.is_npc != 0;
 			hp = e.hp;
 			atk = e.atk;
 			def = e.def;

@@ -112,17 +112,17 @@ public class Matching : MonoBehaviour
 			}
 			if (userIds == null)
 			{
-				Connect(room.room_id);
+				Connect(room.room_id, false);
 				return;
 			}
 			Send(MatchingUpdateRoomRequest.Create(1, room.room_id, userIds.Count, userIds.ToArray()), ERROR.DONT_CREATE_ROOM, delegate(ServerWebResponse res2)
 			{
-				Connect(room.room_id);
+				Connect(room.room_id, false);
 			});
 		});
 	}
 
-	// ルームIDのルームがあれば入る
+	// ルームIDのルームがあれば入る. ルームを作った人と遊ぶ
 	void JoinRoom(long roomId)
 	{
 		if (roomId == 0)
@@ -138,14 +138,15 @@ public class Matching : MonoBehaviour
 				SetError(ERROR.DONT_FIND_ROOM);
 				return;
 			}
-			Connect(roomId);
+			ActionSettings.setUserList(new List<int> { status.user_id });
+			Connect(roomId, true);
 		});
 	}
 
-	// Photonのルームに入る
-	void Connect(long roomId)
+	// Photonのルームを作る(_join なら入る)
+	void Connect(long roomId, bool _join)
 	{
-		if (!PhotonRoot.isReady())
+		if (!PhotonRoot.isReady() || !(_join ? PhotonNetwork.JoinRoom(roomId.ToString()) : PhotonNetwork.CreateRoom(roomId.ToString())))
 		{
 			SetError(ERROR.DONT_CONNECT_PHOTON);
 			return;
@@ -153,6 +154,12 @@ public class Matching : MonoBehaviour
 		m_room = new Room();
 		m_room.room_id = roomId;
 		m_state = CONNECTION_STATE.HAS_CONNECTION;
+	}
+
+	// 外されたらルームを出る
+	void OnDestroy()
+	{
+		PhotonNetwork.LeaveRoom();
 	}
 
 	void SetError(ERROR error)

@@ -54,6 +54,7 @@ public class PlayerData
 		public string actorName;
 		public string questName;
 		public long roomId;
+		public int dungeonId;
 
 		public HomePopup()
 		{
@@ -65,6 +66,7 @@ public class PlayerData
 			actorName = _src.actorName;
 			questName = _src.questName;
 			roomId = _src.roomId;
+			dungeonId = _src.dungeonId;
 		}
 	}
 

@@ -210,6 +210,7 @@ public class RequestManager : MonoSingleton<RequestManager>
 				popup.actorName = status.actor_name;
 				popup.questName = status.quest_name;
 				popup.roomId = status.room_id;
+				popup.dungeonId = status.dungeon_id;
 				Singleton<UserStatus>.GetInstance().playerHomePopup = popup;
 			}
 		}, delegate(bool success)

@@ -2,49 +2,88 @@ using System;
 using UnityEngine;
 using Xunit;
 
-// The meeting room's chat window and the sub-quest reveal in the battle scene as the host builds it (a battle
-// played to its end against the game-server stand-in), and the training mode select in the Menu scene.
+// Party play as a user reaches it: the home's ticker offers a recruiting room, its call joins it (the Photon
+// stand-in's joined room holds its maker's player), the story and a two-player battle, then the meeting room with
+// its chat window and sub-quest reveal; and the training mode select in the Menu scene.
 [Collection("Engine")]
-public class ChatTests : IDisposable
+public class ChatTests : GameTest
 {
 	const string Window = "Action2D/Meeting/ChatWindow";
 	const string Reveal = "Action2D/ResultSubQuestReveal";
 
-	BattleScene m_Scene;
-
-	public ChatTests()
+	public ChatTests() : base(false)
 	{
-		GameTest.Fresh<UserStatus>();
-		m_Scene = new BattleScene();
+		Fresh<UserStatus>();
 	}
 
-	public void Dispose()
+	public override void Dispose()
 	{
-		m_Scene.Dispose();
-		GameTest.Fresh<UserStatus>();
+		ActionSettings.setDungeon(null);
+		ActionSettings.setUserList(null);
+		ActionSettings.matchingType = Matching.ConnectType.SINGLE;
+		ActionSettings.ticketId = 0;
+		AdvController.m_dungeonId = 0;
+		base.Dispose();
+		Fresh<UserStatus>();
 	}
 
-	// Attacks until the quest ends and its result is sent, then opens the meeting room as MeetingRoom does
-	// (ActionMain.startMeetingRoom) and its chat window. MeetingRoom itself is held back: alone it leaves at once,
-	// and with a party its stage load (ActionSettings.StageModel) does not keep the battle scene yet.
-	ActionMain OpenChat()
+	// Taps the ticker's join offer and the home call, skips the story: the battle of the joined room.
+	ActionMain Join()
 	{
-		ActionMain main = m_Scene.Load();
+		Player.LoadScene("Menu");
+		Assert.True(Player.RunUntil(() => Text("MenuPanel/MenuHomeInfo/m_trTextBase/InformationText") == "アリアさんがはじまりの森の参加者を募集中！", 3000));
+		Assert.True(Player.Tap("MenuPanel/MenuHomeInfo/BtnInfo"));
+		Assert.True(Shown("MenuPanel/MenuHomeInfo/m_homeCall"));
+		Assert.True(Player.Tap("MenuPanel/MenuHomeInfo/m_homeCall"));
+		Assert.True(Player.RunUntil(() => Application.loadedLevelName == "Adventure" && Shown("AdvController/BtnSkip"), 3000));
+		Assert.True(Player.Tap("AdvController/BtnSkip"));
+		Assert.True(Player.RunUntil(() => ActionMain.getInstance() != null && ActionMain.getInstance().isStarted(), 3000));
+		return ActionMain.getInstance();
+	}
+
+	// Attacks until the quest is cleared and the meeting room opens.
+	static void Clear()
+	{
 		Assert.True(Player.RunUntil(() =>
 		{
 			Player.Tap("Action2D/Buttons/Attack");
-			return main.isResultSent();
+			return Shown("Action2D/Meeting");
 		}, 3000));
-		main.CancelInvoke("startMeeting");
-		main.startMeetingRoom(new GameObject("MeetingRoom").transform);
+	}
+
+	void OpenChat()
+	{
+		Join();
+		Clear();
 		Assert.True(Player.Tap("Action2D/Meeting/Chat"));
 		Assert.True(Player.RunUntil(() => GameObject.Find(Window).activeSelf, 300));
-		return main;
 	}
 
 	int Posts()
 	{
-		lock (m_Scene.Server.Log) return m_Scene.Server.Log.FindAll(l => l.Contains("MeetingFreeChat.do")).Count;
+		lock (m_Server.Log) return m_Server.Log.FindAll(l => l.Contains("MeetingFreeChat.do")).Count;
+	}
+
+	[Fact]
+	public void JoiningFromTheHomeCallMakesATwoPlayerBattleWhoseClearOpensTheMeetingRoom()
+	{
+		ActionMain main = Join();
+		Assert.True(Asked("MatchingRoomStatus.do?room_id=3001"));
+		Assert.True(Asked("QuestStart.do?ticket_id=3001&start_mode=2&user_num=1&user_list=1002"));
+		Assert.Equal(2, main.getPlayers().Count);
+		ActionPlayer maker = main.getPlayers().Find(p => p != main.getActionPlayer());
+		Assert.Equal("1002", maker.getUserId());
+		Assert.False(maker.isMine());
+		Assert.False(maker.photonView.owner.isLocal);
+		Assert.False(maker.isGhost());
+		Assert.Equal(2, main.MeetingPlayerNum);
+
+		Clear();
+		Assert.True(Asked("QuestEnd.do?quest_clear=1&dungeon_uid=101"));
+		Assert.True(Shown("Action2D/Meeting/Exit"));
+		Assert.True(Player.Tap("Action2D/Meeting/Exit"));	// joined from the home: back to the Menu
+		Assert.True(Player.RunUntil(() => Application.loadedLevelName == "Menu", 300));
+		Assert.Null(ActionMain.getInstance());
 	}
 
 	[Fact]
@@ -54,19 +93,20 @@ public class ChatTests : IDisposable
 		Assert.True(Player.Tap(Window + "/Tabs/Input"));
 		Assert.True(Player.Type(Window + "/Input/Text", "こんにちは"));
 		Assert.True(Player.RunUntil(() => !GameObject.Find(Window).activeSelf, 300));
-		Assert.True(m_Scene.Asked("MeetingFreeChat.do?room_id=0&message=" + Uri.EscapeDataString("こんにちは")));
-		Assert.Contains("こんにちは", BattleScene.Text(Window + "/Log/Label"));
+		Assert.True(Asked("MeetingFreeChat.do?room_id=3001&message=" + Uri.EscapeDataString("こんにちは")));
+		Assert.Contains("こんにちは", Text(Window + "/Log/Label"));
 	}
 
 	[Fact]
 	public void EmptyOrUnshowableMessageIsNotSent()
 	{
 		OpenChat();
+		int posts = Posts();	// the start's auto word
 		Assert.True(Player.Tap(Window + "/Tabs/Input"));
 		Assert.True(Player.Type(Window + "/Input/Text", ""));
 		Assert.True(Player.Type(Window + "/Input/Text", "\U0001F600"));
 		Player.Step(30);
-		Assert.Equal(0, Posts());
+		Assert.Equal(posts, Posts());
 		Assert.True(GameObject.Find(Window).activeSelf);
 		Assert.Equal("", GameObject.Find(Window + "/Input/Text").GetComponent<UIInput>().value);
 	}
@@ -75,13 +115,13 @@ public class ChatTests : IDisposable
 	public void AutoWordIsSentByItsButton()
 	{
 		OpenChat();
-		Assert.True(m_Scene.Asked("AutowordsList.do"));
+		Assert.True(Asked("AutowordsList.do"));
 		Assert.True(Player.Tap(Window + "/Tabs/Preset2"));
-		Assert.Equal("回復ありがとう！", BattleScene.Text(Window + "/Preset/Btn1"));
+		Assert.Equal("回復ありがとう！", Text(Window + "/Preset/Btn1"));
 		Assert.True(Player.Tap(Window + "/Preset/Btn1"));
 		Assert.False(GameObject.Find(Window).activeSelf);
-		Assert.Contains("回復ありがとう！", BattleScene.Text(Window + "/Log/Label"));
-		Assert.Contains("回復ありがとう！", BattleScene.Text("Action2D/Message"));
+		Assert.Contains("回復ありがとう！", Text(Window + "/Log/Label"));
+		Assert.Contains("回復ありがとう！", Text("Action2D/Message"));
 	}
 
 	[Fact]
@@ -93,13 +133,13 @@ public class ChatTests : IDisposable
 		string frame = Reveal + "/RewardFrame/";
 		UILabel msg = GameObject.Find(frame + "ContentWrapper/MessageBoard/Msg").GetComponent<UILabel>();
 		Assert.True(Player.RunUntil(() => msg.alpha == 1f, 300));
-		Assert.Equal("サラマンダー", BattleScene.Text(frame + "ContentWrapper/Soul1/Name"));
-		Assert.Equal("ウンディーネ", BattleScene.Text(frame + "ContentWrapper/Soul2/Name"));
+		Assert.Equal("サラマンダー", Text(frame + "ContentWrapper/Soul1/Name"));
+		Assert.Equal("ウンディーネ", Text(frame + "ContentWrapper/Soul2/Name"));
 		Assert.Equal("火と水の精霊が手を結んだ", msg.text);
 		Assert.Equal(1f, GameObject.Find(frame).transform.localScale.x);
 
 		Assert.True(Player.Tap(frame + "OkBtn"));
-		Assert.True(Player.RunUntil(() => BattleScene.Text(frame + "ContentWrapper/Soul1/Name") == "シルフ", 300));
+		Assert.True(Player.RunUntil(() => Text(frame + "ContentWrapper/Soul1/Name") == "シルフ", 300));
 		Assert.Equal("風と土の精霊が手を結んだ", msg.text);
 		Assert.True(Player.Tap(frame + "OkBtn"));
 		Assert.True(Player.RunUntil(() => !GameObject.Find(Reveal).activeSelf, 300));

@@ -11,6 +11,7 @@ public class MapTests : GameTest
 	public override void Dispose()
 	{
 		ActionSettings.setDungeon(null);
+		ActionSettings.setUserList(null);
 		ActionSettings.matchingType = Matching.ConnectType.SINGLE;
 		ActionSettings.ticketId = 0;
 		AdvController.m_dungeonId = 0;

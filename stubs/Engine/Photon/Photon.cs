@@ -1,6 +1,9 @@
-// Stand-in for Photon PUN 1.x classic, offline: there is one (local) player, every PhotonView is
-// mine, and RPC calls the [PunRPC] methods on the view's own GameObject for targets that include
-// this client (All..., MasterClient, or the local player); Others/OthersBuffered reach nobody.
+// Stand-in for Photon PUN 1.x classic, offline: the local player is this client (and the master client);
+// a PhotonView is mine when the local player owns it (the default), and RPC calls the [PunRPC] methods on
+// the view's own GameObject for targets that include this client (All..., MasterClient, or the local
+// player); Others/OthersBuffered reach nobody. PhotonNetwork holds the room: one that this client creates
+// holds only the local player; one that it joins was made by another device, so it also holds that
+// device's player (a second PhotonPlayer, ID 2), which sends nothing.
 using System;
 using System.Collections.Generic;
 using System.Reflection;
@@ -82,8 +85,8 @@ public class PhotonView : Photon.MonoBehaviour
 	public int viewID = ++sLastViewID;
 	public int ownerId = PhotonPlayer.Local.ID;
 
-	public bool isMine { get { return true; } }
-	public PhotonPlayer owner { get { return ownerId == PhotonPlayer.Local.ID ? PhotonPlayer.Local : null; } }
+	public bool isMine { get { return ownerId == PhotonPlayer.Local.ID; } }
+	public PhotonPlayer owner { get { return ownerId == PhotonPlayer.Local.ID ? PhotonPlayer.Local : PhotonNetwork.Find(ownerId); } }
 
 	public void RPC(string methodName, PhotonTargets target, params object[] parameters)
 	{
@@ -137,6 +140,38 @@ public class PhotonView : Photon.MonoBehaviour
 			else return null;
 		}
 		return call;
+	}
+}
+
+// The room this client is in (see the top of the file).
+public static class PhotonNetwork
+{
+	static readonly List<PhotonPlayer> sOthers = new List<PhotonPlayer>();
+
+	public static PhotonPlayer[] otherPlayers { get { return sOthers.ToArray(); } }
+
+	public static bool CreateRoom(string roomName)
+	{
+		sOthers.Clear();
+		return true;
+	}
+
+	public static bool JoinRoom(string roomName)
+	{
+		sOthers.Clear();
+		sOthers.Add(new PhotonPlayer(2, false));
+		return true;
+	}
+
+	public static bool LeaveRoom()
+	{
+		sOthers.Clear();
+		return true;
+	}
+
+	internal static PhotonPlayer Find(int id)
+	{
+		return sOthers.Find(p => p.ID == id);
 	}
 }
 
