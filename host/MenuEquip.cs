@@ -1,17 +1,14 @@
-// Menu scene: the equipment panels (issue 14) under MenuPanel/MenuController. Their opener (the menu
-// controller's mode switch) is not in the commit: the equip screen is opened here through its entry, the
-// blacksmith and addon screens by buttons calling theirs.
+// Menu scene: the equipment panels (issue 14) under MenuPanel/MenuController, built inactive: MenuController
+// opens the equip screen, the artifact making and the addon screen for the mode the training select chooses.
 using UnityEngine;
 
 public static class MenuEquip
 {
 	public static void Build(Transform root)
 	{
-		UserStatus us = Singleton<UserStatus>.GetInstance();
-
 		GameObject ctrlGo = new GameObject("MenuController");
 		ctrlGo.transform.parent = root;
-		MenuController ctrl = ctrlGo.AddComponent<MenuController>();
+		ctrlGo.AddComponent<MenuController>();
 		MenuController.mMenuSortCondition = Child(ctrlGo.transform, "MenuSortCondition").AddComponent<MenuSortCondition>();
 
 		// Equip screen: weapon and support count, recommend window, support-deck picker, model view.
@@ -47,7 +44,6 @@ public static class MenuEquip
 		// Blacksmith artifact making.
 		GameObject artGo = Child(ctrlGo.transform, "MenuArtifactSel");
 		MenuArtifactSel art = artGo.AddComponent<MenuArtifactSel>();
-		art.menuController = ctrl;
 		art.transform.Find("MenuCardInfoS").gameObject.AddComponent<MenuCardInfoFrameS>();
 		art.transform.Find("MenuMatListFrameS").gameObject.AddComponent<MenuMatListFrameS>();
 		art.transform.Find("MenuFactoryChara").gameObject.AddComponent<MenuFactoryChara>();
@@ -56,13 +52,6 @@ public static class MenuEquip
 		art.transform.Find("HomeBtn").gameObject.AddComponent<UIButton>();
 		art.m_tutorial.gameObject.SetActive(false);
 		art.Init();
-		// Blacksmith button: the card to make an artifact of (the card pick is not in the commit) is the first
-		// one with a recipe.
-		Button(ctrlGo.transform, "BlackSmithBtn", () =>
-		{
-			art.baseCard = us.cardStock.Find(c => c.isArtifactQualified);
-			art.SetBegin();
-		});
 
 		// Addon screen: the card's addon slots and the addon-stone toggles.
 		GameObject addonGo = Child(ctrlGo.transform, "MenuAddon");
@@ -87,17 +76,6 @@ public static class MenuEquip
 			stone.transform.Find("Eff");
 			addonSel.m_stones[i] = stone.AddComponent<MenuAddonBtnStone>();
 		}
-
-		// Addon button: the equipped weapon's slots, two addon stones held.
-		Button(ctrlGo.transform, "AddonBtn", () =>
-		{
-			addonGo.SetActive(true);
-			frame.SetBegin(us.GetMainEquipedCard(CardData.TYPE.WEAPON));
-			addonSel.SetBegin(2);
-		});
-
-		// The equip screen asks for the card stock and equip sets; the buttons above work once they are in.
-		main.SetBegin();
 	}
 
 	// An inactive child (a panel opened later by its entry).

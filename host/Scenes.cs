@@ -71,9 +71,9 @@ public static class Scenes
 		EventDelegate.Add(go.AddComponent<UIButton>().onClick, onClick);
 	}
 	// Menu: the home panels under "MenuPanel" (UIRoot). Started here directly, it boots first (the Title/story
-	// flow has booted before it otherwise). Their opener (the menu controller) is not in the commit: the
-	// builder opens each panel through its own entry; MenuHomeMain loads the home data and opens the exchange
-	// menu and the login bonus itself.
+	// flow has booted before it otherwise). The builder only builds them: MenuHomeMain loads the home data and
+	// opens the exchange menu and the login bonus itself; MenuController opens the home panels once the data is
+	// in, and each screen the training mode select chooses.
 	static void Menu()
 	{
 		if (!Boot.isFinishedBoot())
@@ -90,13 +90,11 @@ public static class Scenes
 		info.m_homeCall.m_message = info.m_homeCall.transform.Find("Message").gameObject.AddComponent<UILabel>();
 		info.m_homeCall.gameObject.SetActive(false);
 		info.Init();
-		info.Show();
 
 		// Options.
 		MenuHomeControlSetting control = Panel<MenuHomeControlSetting>(root, "MenuHomeControlSetting");
 		control.gameObject.AddComponent<UIWidget>();
 		control.Init();
-		control.Activate(true);
 		new GameObject("MenuHomeSoundSetting").transform.parent = root;
 		root.Find("MenuHomeSoundSetting").gameObject.AddComponent<MenuHomeSoundSetting>();
 		new GameObject("MenuHomeInviRequestSetting").transform.parent = root;
@@ -105,7 +103,6 @@ public static class Scenes
 		// Chat presets and auto words.
 		MenuMsgSetting msg = Panel<MenuMsgSetting>(root, "MenuMsgSetting");
 		msg.Init();
-		msg.gameObject.SetActive(true);
 
 		// Facility badges (1: chemist, 2: magic).
 		for (int type = 1; type <= 2; type++)
@@ -155,7 +152,6 @@ public static class Scenes
 		MenuModelTransfer transfer = Panel<MenuModelTransfer>(root, "MenuModelTransfer");
 		transfer.gameObject.AddComponent<UIWidget>();
 		transfer.Init();
-		transfer.Show();
 
 		// The home screen itself: loads the home data, then fills the exchange menu and opens the login bonus.
 		GameObject home = new GameObject("MenuHomeMain");
@@ -170,8 +166,8 @@ public static class Scenes
 
 		MenuEquip.Build(root);
 
-		// Training mode select: each button chooses its mode and closes the select (its reader, the menu
-		// controller, is not in the commit); Map goes to the map.
+		// Training mode select (MenuController opens it on the home): each button chooses its mode and closes the
+		// select, MenuController then opens that mode's screen; Map goes to the map.
 		TrainSelMode train = Panel<TrainSelMode>(root, "TrainSelMode");
 		Button(Child(train.gameObject, "BtnTrain"), train.SetSelTrain);
 		Button(Child(train.gameObject, "BtnEvolution"), train.SetSelEvolution);
@@ -181,7 +177,6 @@ public static class Scenes
 		Button(Child(train.gameObject, "BtnEquip"), train.SetSelEquip);
 		Button(Child(train.gameObject, "BtnGacha"), train.SetSelGacha);
 		Button(Child(train.gameObject, "BtnMap"), train.SetChangeMap);
-		train.gameObject.SetActive(true);
 	}
 
 	// A panel object under root, inactive, with its component (fields filled with placeholders).

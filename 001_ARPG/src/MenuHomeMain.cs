@@ -1,4 +1,4 @@
-// ホーム画面: 開くときにホームのデータを取り, 交換メニューとログインボーナスを出す.
+// ホーム画面: 開くときにホームのデータ (プレイヤーの状態とお知らせも) を取り, 交換メニューとログインボーナスを出す.
 public class MenuHomeMain : Base
 {
 	// 交換メニューの何番目を開くか (-1: 指定なし)
@@ -20,6 +20,7 @@ public class MenuHomeMain : Base
 	{
 		RequestManager requestManager = MonoSingleton<RequestManager>.GetInstance();
 		requestManager.RequestPlayerBasic();
+		requestManager.RequestPlayerState();
 		requestManager.RequestHome(SetSubExchange);
 		requestManager.RequestLoginBonus(OpenLoginBonus);
 	}

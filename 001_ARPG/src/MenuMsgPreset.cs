@@ -1,11 +1,11 @@
 using UnityEngine;
 
-// チャットの定型文 (2つ) の表示と編集. 編集内容は UpdateDb でサーバーに保存する.
+// チャットの定型文 (2つ) の表示と編集 (入力欄). 編集内容は UpdateDb でサーバーに保存する.
 public class MenuMsgPreset : MonoBehaviour
 {
 	static readonly int PRESET_NUM = 2;
 
-	UILabel[] mLbls = null;
+	UIInput[] mInputs = null;
 	bool[] mIsSet = new bool[PRESET_NUM];
 	bool mIsShown = false;
 
@@ -19,19 +19,19 @@ public class MenuMsgPreset : MonoBehaviour
 		}
 	}
 
-	UILabel[] lbls
+	UIInput[] inputs
 	{
 		get
 		{
-			if (mLbls == null)
+			if (mInputs == null)
 			{
-				mLbls = new UILabel[PRESET_NUM];
+				mInputs = new UIInput[PRESET_NUM];
 				for (int i = 0; i < PRESET_NUM; i++)
 				{
-					mLbls[i] = transform.Find("Preset" + (i + 1) + "/Lbl").GetComponent<UILabel>();
+					mInputs[i] = transform.Find("Preset" + (i + 1) + "/Input").GetComponent<UIInput>();
 				}
 			}
-			return mLbls;
+			return mInputs;
 		}
 	}
 
@@ -49,7 +49,7 @@ public class MenuMsgPreset : MonoBehaviour
 
 	public void SetData(int _index, string _msg)
 	{
-		lbls[_index].text = _msg == null ? string.Empty : _msg;
+		inputs[_index].value = _msg == null ? string.Empty : _msg;
 		mIsSet[_index] = true;
 	}
 
@@ -70,7 +70,7 @@ public class MenuMsgPreset : MonoBehaviour
 		gameObject.SetActive(false);
 	}
 
-	// 表示中の定型文を保存する. 読み込み前なら保存するものは無い.
+	// 入力された定型文を保存する (空の入力は空の定型文). 読み込み前なら保存するものは無い.
 	public void UpdateDb(RequestManager.voidBoolDlg _cb)
 	{
 		if (!IsDataReady())
@@ -83,7 +83,7 @@ public class MenuMsgPreset : MonoBehaviour
 		for (int i = 0; i < PRESET_NUM; i++)
 		{
 			ids[i] = i + 1;
-			msgs[i] = lbls[i].text;
+			msgs[i] = inputs[i].value;
 		}
 		MonoSingleton<RequestManager>.GetInstance().RequestOrderEditMsgSetting(_cb, ids, msgs);
 	}

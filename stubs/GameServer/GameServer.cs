@@ -1,7 +1,8 @@
 // Stand-in for the game's HTTP server (a game's server is not rebuilt here): listens on 127.0.0.1 at a free port,
 // speaks HTTP and, on the same port, HTTPS with a self-signed certificate (the client turns "http:" into "https:" for
 // some calls), answers every ".../<Api>.do" (any prefix) with {"res_code":0} merged with data/<Api>.json when that
-// file exists, and logs each request line.
+// file exists, and logs each request line. A save is kept as the game's server keeps it: after PresetEdit, PresetList
+// answers with what was saved.
 using System;
 using System.Collections.Generic;
 using System.IO;
@@ -109,16 +110,23 @@ public class GameServer
 	string Route(string target, List<string> headers)
 	{
 		string path = target.Split('?')[0];
-		if (path.EndsWith(".do")) return Api(Path.GetFileNameWithoutExtension(path), headers);
+		if (path.EndsWith(".do")) return Api(Path.GetFileNameWithoutExtension(path), target.Substring(path.Length), headers);
 		if (path.StartsWith("/dcs/connector/")) return DcsConnector.Reply(BaseUrl);
 		if (path.StartsWith("/AssetBundle/")) return "";	// a blank asset bundle
 		return null;
 	}
 
-	string Api(string api, List<string> headers)
+	string Api(string api, string query, List<string> headers)
 	{
 		if (api == "Login") headers.Add("Set-Cookie: JSESSIONID=" + (++m_Session) + "; Path=/");
 		lock (Replies) if (Replies.ContainsKey(api)) return Replies[api];
+		Keep(api, query);
+		return Data(api).ToJsonString();
+	}
+
+	// {"res_code":0} merged with data/<api>.json.
+	JsonObject Data(string api)
+	{
 		JsonObject reply = new JsonObject { ["res_code"] = 0 };
 		string file = Path.Combine(DataDir, api + ".json");
 		if (File.Exists(file))
@@ -128,7 +136,35 @@ public class GameServer
 				reply[field.Key] = field.Value?.DeepClone();
 			}
 		}
-		return reply.ToJsonString();
+		return reply;
+	}
+
+	// The saved presets (ids, messages) into PresetList's datas.
+	void Keep(string api, string query)
+	{
+		string list = api == "PresetEdit" ? "PresetList" : null;
+		if (list == null) return;
+		Dictionary<string, List<string>> form = new Dictionary<string, List<string>>();
+		foreach (string pair in query.TrimStart('?').Split('&', StringSplitOptions.RemoveEmptyEntries))
+		{
+			string[] kv = pair.Split('=');
+			string key = Uri.UnescapeDataString(kv[0]);
+			if (!form.ContainsKey(key)) form[key] = new List<string>();
+			form[key].Add(kv.Length > 1 ? Uri.UnescapeDataString(kv[1].Replace('+', ' ')) : "");
+		}
+		lock (Replies)
+		{
+			JsonObject reply = Replies.ContainsKey(list) ? JsonNode.Parse(Replies[list]).AsObject() : Data(list);
+			JsonArray datas = reply["datas"] as JsonArray;
+			if (datas == null) reply["datas"] = datas = new JsonArray();
+			for (int i = 0; i < form["ids"].Count; i++)
+			{
+				int index = int.Parse(form["ids"][i]) - 1;
+				while (datas.Count <= index) datas.Add("");
+				datas[index] = form["messages"][i];
+			}
+			Replies[list] = reply.ToJsonString();
+		}
 	}
 
 	static void Main(string[] args)

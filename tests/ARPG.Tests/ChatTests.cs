@@ -3,7 +3,7 @@ using UnityEngine;
 using Xunit;
 
 // The meeting room's chat window and the sub-quest reveal in the battle scene as the host builds it (a battle
-// played to its end against the game-server stand-in), and the training mode select in the Menu scene.
+// played to its end against the game-server stand-in).
 [Collection("Engine")]
 public class ChatTests : IDisposable
 {
@@ -108,27 +108,5 @@ public class ChatTests : IDisposable
 		Assert.True(Player.Tap("Action2D/Meeting/SubQuest"));
 		Player.Step(10);
 		Assert.False(GameObject.Find(Reveal).activeSelf);
-	}
-
-	[Fact]
-	public void EachTrainSelModeButtonChoosesItsMode()
-	{
-		Player.LoadScene("Menu");
-		Player.Step(2);
-		TrainSelMode train = GameObject.Find("MenuPanel/TrainSelMode").GetComponent<TrainSelMode>();
-		string[] buttons = { "BtnTrain", "BtnEvolution", "BtnAddon", "BtnPharmacy", "BtnMagic", "BtnEquip", "BtnGacha" };
-		MenuController.MODE[] modes = { MenuController.MODE.TRAIN, MenuController.MODE.EVOLUTION, MenuController.MODE.ADDON,
-			MenuController.MODE.PHARMACY, MenuController.MODE.MAGIC, MenuController.MODE.EQUIP, MenuController.MODE.GACHA };
-		for (int i = 0; i < buttons.Length; i++)
-		{
-			train.gameObject.SetActive(true);
-			Assert.Equal(MenuController.MODE.NO, train.GetMode());
-			Assert.True(Player.Tap("MenuPanel/TrainSelMode/" + buttons[i]));
-			Assert.Equal(modes[i], train.GetMode());
-			Assert.False(train.gameObject.activeSelf);
-		}
-		train.gameObject.SetActive(true);
-		Assert.True(Player.Tap("MenuPanel/TrainSelMode/BtnMap"));
-		Assert.True(Player.RunUntil(() => Application.loadedLevelName == "Map", 300));
 	}
 }

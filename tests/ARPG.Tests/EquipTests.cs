@@ -3,8 +3,8 @@ using System.Collections.Generic;
 using UnityEngine;
 using Xunit;
 
-// Equipment panels (Menu scene as the host builds them) against the game-server stand-in: support-deck
-// picker, artifact making, recommended arms, addon slots/stones, equip model drag.
+// Equipment panels (Menu scene as the host builds them, opened through the training mode select) against the
+// game-server stand-in: support-deck picker, artifact making, recommended arms, addon slots/stones, equip model drag.
 [Collection("Engine")]
 public class EquipTests : GameTest
 {
@@ -54,17 +54,19 @@ public class EquipTests : GameTest
 		throw new Exception(name + " not listed");
 	}
 
-	// The Menu scene with the card stock in.
-	static void LoadMenu()
+	// The Menu scene, then that mode's screen from the training mode select, with the card stock in.
+	static void Open(string modeBtn)
 	{
 		Player.LoadScene("Menu");
+		Assert.True(Player.RunUntil(() => Shown("MenuPanel/TrainSelMode"), 3000));
+		Tap("MenuPanel/TrainSelMode/" + modeBtn);
 		Assert.True(Player.RunUntil(() => Us.cardStock != null && !MonoSingleton<RequestManager>.GetInstance().GetIsRequesting(), 3000));
-		Player.Step();
+		Player.Step(2);
 	}
 
 	static void OpenPicker()
 	{
-		LoadMenu();
+		Open("BtnEquip");
 		Tap(MAIN + "SupportBtn");
 		Player.Step(40);
 	}
@@ -123,8 +125,7 @@ public class EquipTests : GameTest
 	[Fact]
 	public void ArtifactOrderSendsCardEvolveAndShowsTheResult()
 	{
-		LoadMenu();
-		Tap("MenuPanel/MenuController/BlackSmithBtn");
+		Open("BtnEvolution");
 		Player.Step(30);
 		Assert.Equal("2/2", Text(ART + "MenuMatListFrameS/MatList/Mat0/Num"));
 		Tap(ART + "MenuBtnDecide");
@@ -135,7 +136,9 @@ public class EquipTests : GameTest
 		Assert.Equal(12000, Us.playerState.money);	// 12500 - 500
 		Assert.False(Us.cardStock.Exists(c => c.stdId == 9001));	// materials used
 
-		Tap("MenuPanel/MenuController/BlackSmithBtn");
+		Tap(ART + "HomeBtn");	// back to the home, and the artifact making again
+		Assert.True(Player.RunUntil(() => Shown("MenuPanel/TrainSelMode"), 300));
+		Tap("MenuPanel/TrainSelMode/BtnEvolution");
 		Player.Step(5);
 		Assert.Equal("賢者の剣フレイムブレード", Text(ART + "MenuCardInfoS/Name"));
 		Assert.Equal("320", Text(ART + "MenuCardInfoS/Atk"));
@@ -145,8 +148,7 @@ public class EquipTests : GameTest
 	[Fact]
 	public void ArtifactWithoutEnoughMoneyIsRefused()
 	{
-		LoadMenu();
-		Tap("MenuPanel/MenuController/BlackSmithBtn");
+		Open("BtnEvolution");
 		Player.Step(30);
 		Us.playerState.money = 100;
 		Tap(ART + "MenuBtnDecide");
@@ -158,7 +160,7 @@ public class EquipTests : GameTest
 	[Fact]
 	public void RecommendWindowSetsTheRecommendedArms()
 	{
-		LoadMenu();
+		Open("BtnEquip");
 		Assert.Equal("ロングソード", Text(MAIN + "Weapon/Name"));
 		Tap(MAIN + "RecommendBtn");
 		Assert.True(Shown(MAIN + "EquipRecommendWindow"));
@@ -172,8 +174,7 @@ public class EquipTests : GameTest
 	[Fact]
 	public void AddonSlotAndStoneTogglesShowTheirStates()
 	{
-		LoadMenu();
-		Tap("MenuPanel/MenuController/AddonBtn");
+		Open("BtnAddon");
 		string slot = ADDON + "MenuAddonFrameCard/Addon";
 		Assert.Equal("AddonType2", GameObject.Find(slot + "0/m_title").GetComponent<UISprite>().spriteName);
 		Assert.False(Shown(slot + "1/m_title"));
@@ -194,7 +195,7 @@ public class EquipTests : GameTest
 	[Fact]
 	public void DraggingTurnsAndScalesTheEquipModel()
 	{
-		LoadMenu();
+		Open("BtnEquip");
 		EquipModelView view = GameObject.Find(MAIN + "EquipModelView").GetComponent<EquipModelView>();
 		Quaternion before = view.TargetModel.localRotation;
 		view.SendMessage("OnDrag", new Vector2(40f, 50f));

@@ -1,7 +1,7 @@
 using UnityEngine;
 using Xunit;
 
-// Home (Menu scene) panels as the host builds them, against the game-server stand-in.
+// Home (Menu scene) panels as the host builds them and MenuController opens them, against the game-server stand-in.
 [Collection("Engine")]
 public class HomeTests : GameTest
 {
@@ -37,11 +37,34 @@ public class HomeTests : GameTest
 		return Go(path).activeInHierarchy;
 	}
 
+	// The Menu scene on its home (the panels open once the home data is in).
 	void LoadMenu()
 	{
 		Player.LoadScene("Menu");
-		Assert.True(Player.RunUntil(() => Singleton<UserStatus>.GetInstance().playerLoginBonus != null
+		Assert.True(Player.RunUntil(() => Singleton<UserStatus>.GetInstance().playerLoginBonus != null && Shown("TrainSelMode")
 			&& !MonoSingleton<RequestManager>.GetInstance().GetIsRequesting(), 3000));
+	}
+
+	[Fact]
+	public void TrainingModeSelectOpensTheChosenScreenAndTheRedirectOnesStayHome()
+	{
+		LoadMenu();
+		Assert.False(Shown("MenuController/MenuEquipMain"));
+		Assert.True(Player.Tap("MenuPanel/TrainSelMode/BtnTrain"));	// no training screen in the commit: home again
+		Player.Step(2);
+		Assert.True(Shown("TrainSelMode"));
+		Assert.True(Player.Tap("MenuPanel/TrainSelMode/BtnEquip"));
+		Assert.True(Player.RunUntil(() => Shown("MenuController/MenuEquipMain/Weapon/Name") && Text("MenuController/MenuEquipMain/Weapon/Name") == "ロングソード", 3000));
+		Assert.False(Shown("TrainSelMode"));
+
+		// The exchange menu's shop button reloads the scene on the shop, which the commit does not hold: the home.
+		Assert.True(Player.Tap("MenuPanel/SubExchange/Btn0"));
+		Assert.Equal(MenuController.MODE.ITEM_SHOP, MenuController.mInitModeRedirect);
+		Assert.True(Player.RunUntil(() => Shown("TrainSelMode"), 3000));
+		Assert.Equal(MenuController.MODE.NO, MenuController.mInitModeRedirect);
+		Assert.False(Shown("MenuController/MenuEquipMain"));
+		Assert.True(Player.Tap("MenuPanel/TrainSelMode/BtnGacha"));
+		Assert.True(Player.RunUntil(() => Application.loadedLevelName == "Gacha", 30));
 	}
 
 	[Fact]
@@ -93,10 +116,11 @@ public class HomeTests : GameTest
 	{
 		m_Server.Replies["PresetList"] = "{\"res_code\":0,\"datas\":[\"よろしく！\"]}";
 		LoadMenu();
-		Assert.True(Player.RunUntil(() => Text("MenuMsgSetting/MenuMsgPreset/Preset1/Lbl") == "よろしく！"));
-		Assert.Equal("", Text("MenuMsgSetting/MenuMsgPreset/Preset2/Lbl"));
+		UIInput preset1 = Go("MenuMsgSetting/MenuMsgPreset/Preset1/Input").GetComponent<UIInput>();
+		Assert.True(Player.RunUntil(() => preset1.value == "よろしく！"));
+		Assert.Equal("", Go("MenuMsgSetting/MenuMsgPreset/Preset2/Input").GetComponent<UIInput>().value);
 
-		Go("MenuMsgSetting/MenuMsgPreset/Preset2/Lbl").GetComponent<UILabel>().text = "またね";
+		Assert.True(Player.Type("MenuPanel/MenuMsgSetting/MenuMsgPreset/Preset2/Input", "またね"));
 		Assert.True(Player.Tap("MenuPanel/MenuMsgSetting/Options/OptionsGoAutoWord"));	// saves the presets, then shows the auto words
 		Assert.True(Player.RunUntil(() => Singleton<UserStatus>.GetInstance().mPresetMsgs[1] == "またね", 3000));
 		Assert.Contains(m_Server.Log, l => l.Contains("/PresetEdit.do?ids=1&ids=2&messages=") && l.EndsWith("&messages=%E3%81%BE%E3%81%9F%E3%81%AD"));
@@ -106,6 +130,10 @@ public class HomeTests : GameTest
 		Assert.Equal("開始", Text("MenuMsgSetting/MenuAutoWord/List/Word1/Title"));
 		Assert.Equal("回復ありがとう！", Text("MenuMsgSetting/MenuAutoWord/List/Word2/Msg"));
 		Assert.False(Shown("MenuMsgSetting/MenuMsgPreset"));
+
+		LoadMenu();	// the server keeps them
+		UIInput preset2 = Go("MenuMsgSetting/MenuMsgPreset/Preset2/Input").GetComponent<UIInput>();
+		Assert.True(Player.RunUntil(() => preset2.value == "またね"));
 	}
 
 	[Fact]
@@ -156,7 +184,7 @@ public class HomeTests : GameTest
 	{
 		LoadMenu();
 		Assert.Equal("K7Q2M9XA", Text("MenuModelTransfer/EmailRegister2/PasswordWrapper/Bg/PasswordLbl"));
-		Assert.StartsWith("あと", Text("MenuModelTransfer/EmailRegister2/PasswordWrapper/LblPrefixPeriod"));
+		Assert.Equal("あと7日0時間", Text("MenuModelTransfer/EmailRegister2/PasswordWrapper/LblPrefixPeriod"));	// in server time
 		Assert.False(Shown("MenuModelTransfer/EmailRegister2/Declaration"));
 		Assert.Contains(m_Server.Log, l => l.Contains("/common/GetAccountTransferInfo.do"));
 
