@@ -82,8 +82,8 @@ public class HomeTests : GameTest
 		Assert.True(Player.RunUntil(() => Text(label) == "アリアさんがはじまりの森の参加者を募集中！", 400));
 		Assert.True(Player.RunUntil(() => Text(label) == "グループチャット：今夜ボス行きませんか？", 400));
 		Assert.True(Player.RunUntil(() => Text(label) == "新イベント開催中", 400));
-		Assert.Contains(m_Server.Log, l => l.Contains("/MatchingFindCurrentStatus.do"));
-		Assert.Contains(m_Server.Log, l => l.Contains("/ChatPopup.do?pre_time=0"));
+		Assert.True(Asked("/MatchingFindCurrentStatus.do"));
+		Assert.True(Asked("/ChatPopup.do?pre_time=0"));
 	}
 
 	[Fact]
@@ -123,7 +123,7 @@ public class HomeTests : GameTest
 		Assert.True(Player.Type("MenuPanel/MenuMsgSetting/MenuMsgPreset/Preset2/Input", "またね"));
 		Assert.True(Player.Tap("MenuPanel/MenuMsgSetting/Options/OptionsGoAutoWord"));	// saves the presets, then shows the auto words
 		Assert.True(Player.RunUntil(() => Singleton<UserStatus>.GetInstance().mPresetMsgs[1] == "またね", 3000));
-		Assert.Contains(m_Server.Log, l => l.Contains("/PresetEdit.do?ids=1&ids=2&messages=") && l.EndsWith("&messages=%E3%81%BE%E3%81%9F%E3%81%AD"));
+		Assert.True(Asked("/PresetEdit.do?ids=1&ids=2&messages=%E3%82%88%E3%82%8D%E3%81%97%E3%81%8F%EF%BC%81&messages=%E3%81%BE%E3%81%9F%E3%81%AD"));
 		MenuAutoWord autoWord = Go("MenuMsgSetting/MenuAutoWord").GetComponent<MenuAutoWord>();
 		Assert.True(Player.RunUntil(() => autoWord.isShown && Singleton<UserStatus>.GetInstance().mAutoWords.Count == 3, 3000));
 		Player.Step(1);
@@ -186,7 +186,7 @@ public class HomeTests : GameTest
 		Assert.Equal("K7Q2M9XA", Text("MenuModelTransfer/EmailRegister2/PasswordWrapper/Bg/PasswordLbl"));
 		Assert.Equal("あと7日0時間", Text("MenuModelTransfer/EmailRegister2/PasswordWrapper/LblPrefixPeriod"));	// in server time
 		Assert.False(Shown("MenuModelTransfer/EmailRegister2/Declaration"));
-		Assert.Contains(m_Server.Log, l => l.Contains("/common/GetAccountTransferInfo.do"));
+		Assert.True(Asked("/common/GetAccountTransferInfo.do"));
 
 		Assert.True(Player.Tap("MenuPanel/MenuModelTransfer/EmailRegister2/PasswordWrapper/CopyBtn"));
 		Assert.Equal("K7Q2M9XA", CopyClipBoardPlugin.text);
