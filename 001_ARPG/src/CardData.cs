@@ -133,6 +133,14 @@ public class CardData
 				a.type = addonId;
 				a.spriteType = "AddonType" + addonId;
 				a.spriteRarity = "AddonRarity" + _data.rarity;
+				// 強さはマスターデータのアドオンから
+				foreach (SSvAddon master in GameData.addonList)
+				{
+					if (master.std_id == addonId)
+					{
+						a.power = master.power;
+					}
+				}
 				addon.Add(a);
 			}
 		}

@@ -123,6 +123,8 @@ public class GameData
 	public static int stpHealSec = 0;
 	// スタミナ全回復に使うCP (マスターデータ)
 	public static int stpRecoverCp = 0;
+	// アドオン (マスターデータ)
+	public static SSvAddon[] addonList = new SSvAddon[0];
 
 	// ワールドID (50以下は通常ワールド)
 	public enum WORLD_ID

@@ -6,6 +6,7 @@ public class ItemData
 	{
 		NORMAL = 1,
 		BOOST = 2,
+		ADDON_STONE = 3,
 	}
 
 	public int stdId;

@@ -23,21 +23,36 @@ public class MenuAddonSel : Base
 		SetStoneNum();
 	}
 
-	// 選んだストーンの数を表示する
+	// 選んだストーンの数を表示する. 持っていない分は CP で買う: CP が足りなければ選択を戻して CP の購入を出す
 	public void SetStoneNum()
 	{
 		int num = 0;
+		int buyNum = 0;
 		for (int i = 0; i < m_stones.Length; i++)
 		{
-			if (m_stones[i].isSelected)
-			{
-				num++;
-			}
 			if (i < m_haveNum)
 			{
+				if (m_stones[i].isSelected)
+				{
+					num++;
+				}
 				m_stones[i].SetFrame(m_stones[i].isSelected ? MenuAddonBtnStone.STATE.ON : MenuAddonBtnStone.STATE.OFF);
 			}
+			else if (m_stones[i].isSelected)
+			{
+				buyNum++;
+			}
 		}
-		m_stoneNum.text = num.ToString();
+		UserStatus us = Singleton<UserStatus>.GetInstance();
+		if (us.playerState.cp < buyNum * us.playerHomePub.addonStoneCp)
+		{
+			for (int i = m_haveNum; i < m_stones.Length; i++)
+			{
+				m_stones[i].isSelected = false;
+			}
+			buyNum = 0;
+			CpPurchase.StartPurchasingSomeCp(null, null);
+		}
+		m_stoneNum.text = (num + buyNum).ToString();
 	}
 }

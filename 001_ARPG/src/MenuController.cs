@@ -74,18 +74,33 @@ public class MenuController : Base
 		}
 	}
 
-	// 選ばれた画面へ. カードを使う画面は所持カードを受け取ってから開く.
+	// 選ばれた画面へ. カードを使う画面は所持カード (アドオン画面はアドオンストーンの所持数と価格も) を受け取ってから開く.
 	void ChangeMode(MODE _mode)
 	{
 		mMode = _mode;
-		if ((_mode == MODE.EVOLUTION || _mode == MODE.ADDON) && Singleton<UserStatus>.GetInstance().cardStock == null)
+		if (_mode == MODE.EVOLUTION || _mode == MODE.ADDON)
 		{
 			RequestManager rm = MonoSingleton<RequestManager>.GetInstance();
-			rm.RequestPlayerState();
-			rm.RequestCardStock();
+			if (_mode == MODE.ADDON)
+			{
+				rm.RequestItemStock();
+			}
+			if (!rm.GetIsEnableMasterData())
+			{
+				// カードのアドオンの強さとアドオンストーンの価格はマスターデータから
+				rm.RequestMasterData(delegate() { rm.RequestPlayerState(); rm.RequestCardStock(); });
+			}
+			else if (Singleton<UserStatus>.GetInstance().cardStock == null)
+			{
+				rm.RequestPlayerState();
+				rm.RequestCardStock();
+			}
 			mNextMode = _mode;
-			mIsLoading = true;
-			return;
+			mIsLoading = rm.GetIsRequesting();
+			if (mIsLoading)
+			{
+				return;
+			}
 		}
 		Open(_mode);
 	}
@@ -124,9 +139,14 @@ public class MenuController : Base
 			{
 				break;
 			}
+			int stoneNum = 0;
+			foreach (ItemData item in us.CategorisedItemStock(ItemData.TYPE.ADDON_STONE, ItemData.TYPE.ADDON_STONE))
+			{
+				stoneNum += item.num;
+			}
 			transform.Find("MenuAddon").gameObject.SetActive(true);
 			GetComponentInChildren<MenuAddonFrameCard>(true).SetBegin(weapon);
-			GetComponentInChildren<MenuAddonSel>(true).SetBegin(2);
+			GetComponentInChildren<MenuAddonSel>(true).SetBegin(stoneNum);
 			return;
 		}
 		case MODE.GACHA:

@@ -32,14 +32,14 @@ public class MenuEquipMain : MenuBase
 		RequestManager rm = MonoSingleton<RequestManager>.GetInstance();
 		if (!rm.GetIsEnableMasterData())
 		{
-			// スロット数はマスターデータのランクから
-			rm.RequestMasterData(delegate() { rm.RequestPlayerState(); });
+			// スロット数はマスターデータのランクから, カードのアドオンの強さもマスターデータから
+			rm.RequestMasterData(delegate() { rm.RequestPlayerState(); rm.RequestCardStock(); });
 		}
 		else
 		{
 			rm.RequestPlayerState();
+			rm.RequestCardStock();
 		}
-		rm.RequestCardStock();
 	}
 
 	void Update()
@@ -91,7 +91,7 @@ public class MenuEquipMain : MenuBase
 		mSupportSel.gameObject.SetActive(true);
 	}
 
-	// その属性の武器で一番強いものを使用中の装備セットの武器にする
+	// その属性の武器で一番強いものを使用中の装備セットの武器にして保存する. 応答のあと, サーバーが保存したセットを表示する
 	public void SetRecommendArms(int _attr)
 	{
 		UserStatus us = Singleton<UserStatus>.GetInstance();
@@ -109,13 +109,27 @@ public class MenuEquipMain : MenuBase
 			return;
 		}
 		CardData weapon = us.GetMainEquipedCard(CardData.TYPE.WEAPON);
-		if (weapon != null)
+		List<long> sheet = new List<long>(us.equipCardIds);
+		int index = weapon != null ? sheet.IndexOf(weapon.id) : -1;
+		if (index < 0)
 		{
-			us.equipedCards.Remove(weapon);
-			us.equipCardIds.Remove(weapon.id);
+			sheet.Add(best.id);
 		}
-		us.equipedCards.Add(best);
-		us.equipCardIds.Add(best.id);
+		else
+		{
+			sheet[index] = best.id;
+		}
+		// セットの戦力: カードの能力の合計
+		int score = 0;
+		foreach (CardData card in us.cardStock)
+		{
+			if (sheet.Contains(card.id))
+			{
+				score += card.atk + card.matk + card.def + card.mdef;
+			}
+		}
+		MonoSingleton<RequestManager>.GetInstance().RequestOrderDeckEdit(us.actorEquiped.now, score, sheet.ToArray(), null);
+		mIsLoading = true;
 	}
 
 	// サポートデッキの決定ボタン: 選択画面を閉じる

@@ -320,10 +320,11 @@ public class RequestManager : MonoSingleton<RequestManager>
 	// マップ(Mapシーン)のリクエスト.
 	//------------------------------------------------------------
 
-	// STP回復の即時回復魔法の種類.
+	// STP回復とアドオンストーン購入の即時回復魔法の種類.
 	private const int CP_IMMEDIATE_STP = 1;
+	private const int CP_IMMEDIATE_ADDON_STONE = 2;
 
-	// マスターデータ(プレイヤーランク、スタミナ回復秒、即時回復のCP、開放コンテンツ).
+	// マスターデータ(プレイヤーランク、スタミナ回復秒、即時回復のCP、開放コンテンツ、アドオン、ゲームパラメータ).
 	public void RequestMasterData(RequestCb cb = null)
 	{
 		SendHome(GetBaseDataRequest.Create(0, 0, 1), false, delegate(ServerWebResponse res)
@@ -339,6 +340,7 @@ public class RequestManager : MonoSingleton<RequestManager>
 			{
 				GameData.lineMessages = data.line_mes;
 			}
+			UserStatus userStatus = Singleton<UserStatus>.GetInstance();
 			if (data.cp_immediate_list != null)
 			{
 				foreach (SSvCpImmediate cpImmediate in data.cp_immediate_list)
@@ -347,9 +349,23 @@ public class RequestManager : MonoSingleton<RequestManager>
 					{
 						GameData.stpRecoverCp = cpImmediate.value;
 					}
+					else if (cpImmediate.type == CP_IMMEDIATE_ADDON_STONE)
+					{
+						userStatus.playerHomePub.addonStoneCp = cpImmediate.value;
+					}
 				}
 			}
-			UserStatus userStatus = Singleton<UserStatus>.GetInstance();
+			if (data.equip_addon_list != null)
+			{
+				GameData.addonList = data.equip_addon_list;
+			}
+			if (data.game_param_list != null)
+			{
+				foreach (SSvGameParam param in data.game_param_list)
+				{
+					GameParam.mParams[param.key] = param.value;
+				}
+			}
 			if (data.menu_list != null)
 			{
 				foreach (SSvMenuInfo menu in data.menu_list)
@@ -870,6 +886,32 @@ public class RequestManager : MonoSingleton<RequestManager>
 					us.supportEquipCardIds.Add(id);
 				}
 			}
+		}, _cb);
+	}
+
+	// 装備セットの保存 (DeckEdit.do). 成功したら使用中の装備セットを入れ替える.
+	public void RequestOrderDeckEdit(int _setId, int _actorScore, long[] _sheet, voidBoolDlg _cb)
+	{
+		SendHome(DeckEditRequest.Create(_setId, _actorScore, _sheet), true, delegate(ServerWebResponse res)
+		{
+			UserStatus us = Singleton<UserStatus>.GetInstance();
+			us.actorEquiped.sheet[_setId].actorScore = _actorScore;
+			if (_setId != us.actorEquiped.now)
+			{
+				return;
+			}
+			us.equipCardIds.Clear();
+			us.equipCardIds.AddRange(_sheet);
+			us.equipedCards.Clear();
+			foreach (CardData card in us.cardStock)
+			{
+				if (us.equipCardIds.Contains(card.id))
+				{
+					us.equipedCards.Add(card);
+				}
+			}
+			CardData weapon = us.GetMainEquipedCard(CardData.TYPE.WEAPON);
+			us.actorEquiped.sheet[_setId].weaponAttr = weapon != null ? weapon.attr : CardData.ATTRIBUTE.NO;
 		}, _cb);
 	}
 

@@ -1,8 +1,8 @@
 // Stand-in for the game's HTTP server (a game's server is not rebuilt here): listens on 127.0.0.1 at a free port,
 // speaks HTTP and, on the same port, HTTPS with a self-signed certificate (the client turns "http:" into "https:" for
 // some calls), answers every ".../<Api>.do" (any prefix) with {"res_code":0} merged with data/<Api>.json when that
-// file exists, and logs each request line. A save is kept as the game's server keeps it: after PresetEdit, PresetList
-// answers with what was saved.
+// file exists, and logs each request line. A save is kept as the game's server keeps it: after PresetEdit / DeckEdit,
+// PresetList / DeckList answer with what was saved.
 using System;
 using System.Collections.Generic;
 using System.IO;
@@ -139,10 +139,11 @@ public class GameServer
 		return reply;
 	}
 
-	// The saved presets (ids, messages) into PresetList's datas.
+	// The saved presets (ids, messages) into PresetList's datas; the saved equip set (set_id, equip_sheet) into
+	// DeckList's sheet of that number.
 	void Keep(string api, string query)
 	{
-		string list = api == "PresetEdit" ? "PresetList" : null;
+		string list = api == "PresetEdit" ? "PresetList" : api == "DeckEdit" ? "DeckList" : null;
 		if (list == null) return;
 		Dictionary<string, List<string>> form = new Dictionary<string, List<string>>();
 		foreach (string pair in query.TrimStart('?').Split('&', StringSplitOptions.RemoveEmptyEntries))
@@ -155,13 +156,22 @@ public class GameServer
 		lock (Replies)
 		{
 			JsonObject reply = Replies.ContainsKey(list) ? JsonNode.Parse(Replies[list]).AsObject() : Data(list);
-			JsonArray datas = reply["datas"] as JsonArray;
-			if (datas == null) reply["datas"] = datas = new JsonArray();
-			for (int i = 0; i < form["ids"].Count; i++)
+			if (api == "DeckEdit")
 			{
-				int index = int.Parse(form["ids"][i]) - 1;
-				while (datas.Count <= index) datas.Add("");
-				datas[index] = form["messages"][i];
+				JsonArray eq = new JsonArray();
+				if (form.ContainsKey("equip_sheet")) foreach (string id in form["equip_sheet"]) eq.Add(long.Parse(id));
+				reply["equiped"][0]["sheet"][int.Parse(form["set_id"][0])]["eq"] = eq;
+			}
+			else
+			{
+				JsonArray datas = reply["datas"] as JsonArray;
+				if (datas == null) reply["datas"] = datas = new JsonArray();
+				for (int i = 0; i < form["ids"].Count; i++)
+				{
+					int index = int.Parse(form["ids"][i]) - 1;
+					while (datas.Count <= index) datas.Add("");
+					datas[index] = form["messages"][i];
+				}
 			}
 			Replies[list] = reply.ToJsonString();
 		}

@@ -4,7 +4,8 @@ using UnityEngine;
 using Xunit;
 
 // Equipment panels (Menu scene as the host builds them, opened through the training mode select) against the
-// game-server stand-in: support-deck picker, artifact making, recommended arms, addon slots/stones, equip model drag.
+// game-server stand-in: support-deck picker, artifact making, recommended arms (DeckEdit), addon slots/stones,
+// equip model drag.
 [Collection("Engine")]
 public class EquipTests : GameTest
 {
@@ -76,6 +77,7 @@ public class EquipTests : GameTest
 	{
 		OpenPicker();
 		Assert.Equal("1/3", Text(SEL + "CardSortPanel/SupportStatus/Stock/Label"));	// the deck's card, preselected
+		Assert.Equal("25", Text(SEL + "CardSortPanel/SupportStatus/SDef/Label"));	// its 10 and its addon's 15 (GetBaseData)
 		Tap(Card("風の指輪"));
 		Tap(Card("光の兜"));
 		Assert.Equal("3/3", Text(SEL + "CardSortPanel/SupportStatus/Stock/Label"));
@@ -154,11 +156,11 @@ public class EquipTests : GameTest
 		Tap(ART + "MenuBtnDecide");
 		Assert.Equal("ゴールドが足りません。", Text("CommonWindow/Window/Body"));
 		Player.Step(10);
-		Assert.DoesNotContain(m_Server.Log, l => l.Contains("CardEvolve"));
+		Assert.False(Asked("CardEvolve"));
 	}
 
 	[Fact]
-	public void RecommendWindowSetsTheRecommendedArms()
+	public void RecommendedArmsAreSavedWithDeckEditAndKeptByTheServer()
 	{
 		Open("BtnEquip");
 		Assert.Equal("ロングソード", Text(MAIN + "Weapon/Name"));
@@ -166,13 +168,29 @@ public class EquipTests : GameTest
 		Assert.True(Shown(MAIN + "EquipRecommendWindow"));
 		Tap(MAIN + "EquipRecommendWindow/WaterBtn");
 		Assert.False(Shown(MAIN + "EquipRecommendWindow"));
+		Assert.True(Sent("/DeckEdit.do?set_id=0&actor_score=260&equip_sheet=5003&equip_sheet=5002"));
+		Assert.True(Player.RunUntil(() => Text(MAIN + "Weapon/Name") == "ウォーターハンマー", 300));
+
+		Open("BtnEquip");	// the deck from the server again
 		Assert.Equal("ウォーターハンマー", Text(MAIN + "Weapon/Name"));
-		Assert.Contains(5003L, Us.equipCardIds);
-		Assert.DoesNotContain(5001L, Us.equipCardIds);
+		Assert.Equal(new List<long> { 5003, 5002 }, Us.equipCardIds);
 	}
 
 	[Fact]
-	public void AddonSlotAndStoneTogglesShowTheirStates()
+	public void DeckEditErrorShowsTheWindowAndTheDeckTheServerKept()
+	{
+		m_Server.Replies["DeckEdit"] = "{\"res_code\":1}";
+		Open("BtnEquip");
+		Tap(MAIN + "RecommendBtn");
+		Tap(MAIN + "EquipRecommendWindow/WaterBtn");
+		Assert.True(Player.RunUntil(() => Shown("CommonWindow/Window"), 300));
+		Player.Step(2);
+		Assert.Equal("ロングソード", Text(MAIN + "Weapon/Name"));
+		Assert.Contains(5001L, Us.equipCardIds);
+	}
+
+	[Fact]
+	public void AddonScreenShowsTheStockedStonesAndOffersCpForMore()
 	{
 		Open("BtnAddon");
 		string slot = ADDON + "MenuAddonFrameCard/Addon";
@@ -182,13 +200,22 @@ public class EquipTests : GameTest
 		Assert.True(Shown(slot + "1/m_goEff"));
 		Assert.False(Shown(slot + "0/m_goEff"));
 
+		// One stone in the item stock (ItemList); the others to buy at the master data's price.
 		string stone = ADDON + "MenuAddonSel/Stone";
-		Assert.Equal("MenuAddonBtnStoneBuy", GameObject.Find(stone + "2").GetComponent<UISprite>().spriteName);
+		Assert.Equal("MenuAddonBtnStoneOff", GameObject.Find(stone + "0").GetComponent<UISprite>().spriteName);
+		Assert.Equal("MenuAddonBtnStoneBuy", GameObject.Find(stone + "1").GetComponent<UISprite>().spriteName);
+		Assert.Equal("20CPで購入", Text(stone + "1/m_price"));
 		Tap(stone + "0");
 		Assert.Equal("MenuAddonBtnStoneOn", GameObject.Find(stone + "0").GetComponent<UISprite>().spriteName);
 		Assert.Equal("1", Text(ADDON + "MenuAddonSel/m_stoneNum"));
+		Tap(stone + "1");	// 20 CP, 15 held: not bought, the CP purchase is offered
+		Assert.Equal("1", Text(ADDON + "MenuAddonSel/m_stoneNum"));
+		Assert.True(Player.RunUntil(() => Shown("CommonWindow/Window"), 3000));
+		Assert.Equal("魂玉購入", Text("CommonWindow/Window/Head"));
+		Tap("CommonWindow/Window/Btn1");
+		Assert.True(Player.RunUntil(() => Text("CommonWindow/Window/Body") == "決済が完了しませんでした。\n購入は行われていません。", 3000));
+		Assert.Equal(15, Us.playerState.cp);
 		Tap(stone + "0");
-		Assert.Equal("MenuAddonBtnStoneOff", GameObject.Find(stone + "0").GetComponent<UISprite>().spriteName);
 		Assert.Equal("0", Text(ADDON + "MenuAddonSel/m_stoneNum"));
 	}
 
