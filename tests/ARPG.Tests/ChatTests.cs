@@ -4,7 +4,7 @@ using Xunit;
 
 // Party play as a user reaches it: the home's ticker offers a recruiting room, its call joins it (the Photon
 // stand-in's joined room holds its maker's player), the story and a two-player battle, then the meeting room with
-// its chat window and sub-quest reveal; and the training mode select in the Menu scene.
+// its chat window and sub-quest reveal.
 [Collection("Engine")]
 public class ChatTests : GameTest
 {
@@ -148,27 +148,5 @@ public class ChatTests : GameTest
 		Assert.True(Player.Tap("Action2D/Meeting/SubQuest"));
 		Player.Step(10);
 		Assert.False(GameObject.Find(Reveal).activeSelf);
-	}
-
-	[Fact]
-	public void EachTrainSelModeButtonChoosesItsMode()
-	{
-		Player.LoadScene("Menu");
-		Player.Step(2);
-		TrainSelMode train = GameObject.Find("MenuPanel/TrainSelMode").GetComponent<TrainSelMode>();
-		string[] buttons = { "BtnTrain", "BtnEvolution", "BtnAddon", "BtnPharmacy", "BtnMagic", "BtnEquip", "BtnGacha" };
-		MenuController.MODE[] modes = { MenuController.MODE.TRAIN, MenuController.MODE.EVOLUTION, MenuController.MODE.ADDON,
-			MenuController.MODE.PHARMACY, MenuController.MODE.MAGIC, MenuController.MODE.EQUIP, MenuController.MODE.GACHA };
-		for (int i = 0; i < buttons.Length; i++)
-		{
-			train.gameObject.SetActive(true);
-			Assert.Equal(MenuController.MODE.NO, train.GetMode());
-			Assert.True(Player.Tap("MenuPanel/TrainSelMode/" + buttons[i]));
-			Assert.Equal(modes[i], train.GetMode());
-			Assert.False(train.gameObject.activeSelf);
-		}
-		train.gameObject.SetActive(true);
-		Assert.True(Player.Tap("MenuPanel/TrainSelMode/BtnMap"));
-		Assert.True(Player.RunUntil(() => Application.loadedLevelName == "Map", 300));
 	}
 }

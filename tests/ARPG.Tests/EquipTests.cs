@@ -3,8 +3,9 @@ using System.Collections.Generic;
 using UnityEngine;
 using Xunit;
 
-// Equipment panels (Menu scene as the host builds them) against the game-server stand-in: support-deck
-// picker, artifact making, recommended arms, addon slots/stones, equip model drag.
+// Equipment panels (Menu scene as the host builds them, opened through the training mode select) against the
+// game-server stand-in: support-deck picker, artifact making, recommended arms (DeckEdit), addon slots/stones,
+// equip model drag.
 [Collection("Engine")]
 public class EquipTests : GameTest
 {
@@ -54,17 +55,19 @@ public class EquipTests : GameTest
 		throw new Exception(name + " not listed");
 	}
 
-	// The Menu scene with the card stock in.
-	static void LoadMenu()
+	// The Menu scene, then that mode's screen from the training mode select, with the card stock in.
+	static void Open(string modeBtn)
 	{
 		Player.LoadScene("Menu");
+		Assert.True(Player.RunUntil(() => Shown("MenuPanel/TrainSelMode"), 3000));
+		Tap("MenuPanel/TrainSelMode/" + modeBtn);
 		Assert.True(Player.RunUntil(() => Us.cardStock != null && !MonoSingleton<RequestManager>.GetInstance().GetIsRequesting(), 3000));
-		Player.Step();
+		Player.Step(2);
 	}
 
 	static void OpenPicker()
 	{
-		LoadMenu();
+		Open("BtnEquip");
 		Tap(MAIN + "SupportBtn");
 		Player.Step(40);
 	}
@@ -74,6 +77,7 @@ public class EquipTests : GameTest
 	{
 		OpenPicker();
 		Assert.Equal("1/3", Text(SEL + "CardSortPanel/SupportStatus/Stock/Label"));	// the deck's card, preselected
+		Assert.Equal("25", Text(SEL + "CardSortPanel/SupportStatus/SDef/Label"));	// its 10 and its addon's 15 (GetBaseData)
 		Tap(Card("風の指輪"));
 		Tap(Card("光の兜"));
 		Assert.Equal("3/3", Text(SEL + "CardSortPanel/SupportStatus/Stock/Label"));
@@ -123,8 +127,7 @@ public class EquipTests : GameTest
 	[Fact]
 	public void ArtifactOrderSendsCardEvolveAndShowsTheResult()
 	{
-		LoadMenu();
-		Tap("MenuPanel/MenuController/BlackSmithBtn");
+		Open("BtnEvolution");
 		Player.Step(30);
 		Assert.Equal("2/2", Text(ART + "MenuMatListFrameS/MatList/Mat0/Num"));
 		Tap(ART + "MenuBtnDecide");
@@ -135,7 +138,9 @@ public class EquipTests : GameTest
 		Assert.Equal(12000, Us.playerState.money);	// 12500 - 500
 		Assert.False(Us.cardStock.Exists(c => c.stdId == 9001));	// materials used
 
-		Tap("MenuPanel/MenuController/BlackSmithBtn");
+		Tap(ART + "HomeBtn");	// back to the home, and the artifact making again
+		Assert.True(Player.RunUntil(() => Shown("MenuPanel/TrainSelMode"), 300));
+		Tap("MenuPanel/TrainSelMode/BtnEvolution");
 		Player.Step(5);
 		Assert.Equal("賢者の剣フレイムブレード", Text(ART + "MenuCardInfoS/Name"));
 		Assert.Equal("320", Text(ART + "MenuCardInfoS/Atk"));
@@ -145,34 +150,36 @@ public class EquipTests : GameTest
 	[Fact]
 	public void ArtifactWithoutEnoughMoneyIsRefused()
 	{
-		LoadMenu();
-		Tap("MenuPanel/MenuController/BlackSmithBtn");
+		Open("BtnEvolution");
 		Player.Step(30);
 		Us.playerState.money = 100;
 		Tap(ART + "MenuBtnDecide");
 		Assert.Equal("ゴールドが足りません。", Text("CommonWindow/Window/Body"));
 		Player.Step(10);
-		Assert.DoesNotContain(m_Server.Log, l => l.Contains("CardEvolve"));
+		Assert.False(Asked("CardEvolve"));
 	}
 
 	[Fact]
-	public void RecommendWindowSetsTheRecommendedArms()
+	public void RecommendedArmsAreSavedWithDeckEditAndKeptByTheServer()
 	{
-		LoadMenu();
+		Open("BtnEquip");
 		Assert.Equal("ロングソード", Text(MAIN + "Weapon/Name"));
 		Tap(MAIN + "RecommendBtn");
 		Assert.True(Shown(MAIN + "EquipRecommendWindow"));
 		Tap(MAIN + "EquipRecommendWindow/WaterBtn");
 		Assert.False(Shown(MAIN + "EquipRecommendWindow"));
+		Assert.True(Sent("/DeckEdit.do?set_id=0&actor_score=260&equip_sheet=5003&equip_sheet=5002"));
+		Assert.True(Player.RunUntil(() => Text(MAIN + "Weapon/Name") == "ウォーターハンマー", 300));
+
+		Open("BtnEquip");	// the deck from the server again
 		Assert.Equal("ウォーターハンマー", Text(MAIN + "Weapon/Name"));
-		Assert.Contains(5003L, Us.equipCardIds);
-		Assert.DoesNotContain(5001L, Us.equipCardIds);
+		Assert.Equal(new List<long> { 5003, 5002 }, Us.equipCardIds);
 	}
 
 	[Fact]
 	public void KeysGoToTheTopOfTheFocusStack()
 	{
-		LoadMenu();
+		Open("BtnEquip");
 		GamepadInput.Start();	// the story starts the key reader before the home
 		MenuLoginBonus bonus = GameObject.Find("MenuPanel/LoginBonus").GetComponent<MenuLoginBonus>();
 		Assert.True(Player.RunUntil(() => GameObject.Find("MenuPanel/LoginBonus/Frame/Icon11").GetComponent<MenuLoginBonusIcon>().isPlay));
@@ -188,10 +195,22 @@ public class EquipTests : GameTest
 	}
 
 	[Fact]
-	public void AddonSlotAndStoneTogglesShowTheirStates()
+	public void DeckEditErrorShowsTheWindowAndTheDeckTheServerKept()
 	{
-		LoadMenu();
-		Tap("MenuPanel/MenuController/AddonBtn");
+		m_Server.Replies["DeckEdit"] = "{\"res_code\":1}";
+		Open("BtnEquip");
+		Tap(MAIN + "RecommendBtn");
+		Tap(MAIN + "EquipRecommendWindow/WaterBtn");
+		Assert.True(Player.RunUntil(() => Shown("CommonWindow/Window"), 300));
+		Player.Step(2);
+		Assert.Equal("ロングソード", Text(MAIN + "Weapon/Name"));
+		Assert.Contains(5001L, Us.equipCardIds);
+	}
+
+	[Fact]
+	public void AddonScreenShowsTheStockedStonesAndOffersCpForMore()
+	{
+		Open("BtnAddon");
 		string slot = ADDON + "MenuAddonFrameCard/Addon";
 		Assert.Equal("AddonType2", GameObject.Find(slot + "0/m_title").GetComponent<UISprite>().spriteName);
 		Assert.False(Shown(slot + "1/m_title"));
@@ -199,20 +218,29 @@ public class EquipTests : GameTest
 		Assert.True(Shown(slot + "1/m_goEff"));
 		Assert.False(Shown(slot + "0/m_goEff"));
 
+		// One stone in the item stock (ItemList); the others to buy at the master data's price.
 		string stone = ADDON + "MenuAddonSel/Stone";
-		Assert.Equal("MenuAddonBtnStoneBuy", GameObject.Find(stone + "2").GetComponent<UISprite>().spriteName);
+		Assert.Equal("MenuAddonBtnStoneOff", GameObject.Find(stone + "0").GetComponent<UISprite>().spriteName);
+		Assert.Equal("MenuAddonBtnStoneBuy", GameObject.Find(stone + "1").GetComponent<UISprite>().spriteName);
+		Assert.Equal("20CPで購入", Text(stone + "1/m_price"));
 		Tap(stone + "0");
 		Assert.Equal("MenuAddonBtnStoneOn", GameObject.Find(stone + "0").GetComponent<UISprite>().spriteName);
 		Assert.Equal("1", Text(ADDON + "MenuAddonSel/m_stoneNum"));
+		Tap(stone + "1");	// 20 CP, 15 held: not bought, the CP purchase is offered
+		Assert.Equal("1", Text(ADDON + "MenuAddonSel/m_stoneNum"));
+		Assert.True(Player.RunUntil(() => Shown("CommonWindow/Window"), 3000));
+		Assert.Equal("魂玉購入", Text("CommonWindow/Window/Head"));
+		Tap("CommonWindow/Window/Btn1");
+		Assert.True(Player.RunUntil(() => Text("CommonWindow/Window/Body") == "決済が完了しませんでした。\n購入は行われていません。", 3000));
+		Assert.Equal(15, Us.playerState.cp);
 		Tap(stone + "0");
-		Assert.Equal("MenuAddonBtnStoneOff", GameObject.Find(stone + "0").GetComponent<UISprite>().spriteName);
 		Assert.Equal("0", Text(ADDON + "MenuAddonSel/m_stoneNum"));
 	}
 
 	[Fact]
 	public void DraggingTurnsAndScalesTheEquipModel()
 	{
-		LoadMenu();
+		Open("BtnEquip");
 		EquipModelView view = GameObject.Find(MAIN + "EquipModelView").GetComponent<EquipModelView>();
 		Quaternion before = view.TargetModel.localRotation;
 		Assert.True(Player.Touch(MAIN + "EquipModelView", null, new Vector2(40f, 50f), 5));
