@@ -233,6 +233,7 @@ public class EquipTests : GameTest
 		Tap("CommonWindow/Window/Btn1");
 		Assert.True(Player.RunUntil(() => Text("CommonWindow/Window/Body") == "決済が完了しませんでした。\n購入は行われていません。", 3000));
 		Assert.Equal(15, Us.playerState.cp);
+		Tap("CommonWindow/Window/Btn1");	// the purchase ends
 		Tap(stone + "0");
 		Assert.Equal("0", Text(ADDON + "MenuAddonSel/m_stoneNum"));
 	}
