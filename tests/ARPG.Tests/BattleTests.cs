@@ -18,7 +18,6 @@ public class BattleScene : GameTest
 	public override void Dispose()
 	{
 		Singleton<UserStatus>.GetInstance().playerBasic.tutorialStep = m_TutorialStep;
-		ActionSettings.setDungeon(null);
 		base.Dispose();
 	}
 

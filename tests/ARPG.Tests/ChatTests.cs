@@ -18,11 +18,6 @@ public class ChatTests : GameTest
 
 	public override void Dispose()
 	{
-		ActionSettings.setDungeon(null);
-		ActionSettings.setUserList(null);
-		ActionSettings.matchingType = Matching.ConnectType.SINGLE;
-		ActionSettings.ticketId = 0;
-		AdvController.m_dungeonId = 0;
 		base.Dispose();
 		Fresh<UserStatus>();
 	}

@@ -27,6 +27,13 @@ public class GameTest : IDisposable
 
 	public virtual void Dispose()
 	{
+		// a quest chosen or begun in the test
+		ActionSettings.setDungeon(null);
+		ActionSettings.setUserList(null);
+		ActionSettings.matchingType = Matching.ConnectType.SINGLE;
+		ActionSettings.ticketId = 0;
+		AdvController.m_dungeonId = 0;
+		AdvController.m_advType = AdvData.TYPE.BEFORE_DUNGEON;
 		Player.RegisterScene("Title", delegate { });	// the reboot's title does not boot again
 		Boot.reboot(Boot.Reboot.Logout);
 		Dorbetor.Http.Destroy();

@@ -8,17 +8,6 @@ using Xunit;
 [Collection("Engine")]
 public class MapTests : GameTest
 {
-	public override void Dispose()
-	{
-		ActionSettings.setDungeon(null);
-		ActionSettings.setUserList(null);
-		ActionSettings.matchingType = Matching.ConnectType.SINGLE;
-		ActionSettings.ticketId = 0;
-		AdvController.m_dungeonId = 0;
-		AdvController.m_advType = AdvData.TYPE.BEFORE_DUNGEON;
-		base.Dispose();
-	}
-
 	const string HOME = "{\"res_code\":0,\"server_time\":1797120000,\"state\":{\"level\":12,\"exp\":340,\"stp_val\":8,\"stp_time\":1797119880,\"cp\":{0},\"boost_time\":{1},\"boost_title\":\"経験値ブースト\"}}";
 
 	void LoadMap(int cp = 15, long boostTime = 0)

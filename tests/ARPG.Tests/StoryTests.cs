@@ -16,16 +16,6 @@ public class StoryTests : GameTest
 		AdvController.m_advType = AdvData.TYPE.BEFORE_DUNGEON;
 	}
 
-	public override void Dispose()
-	{
-		ActionSettings.setDungeon(null);
-		AdvController.m_dungeonId = 0;
-		AdvController.m_advType = AdvData.TYPE.BEFORE_DUNGEON;
-		ActionSettings.matchingType = Matching.ConnectType.SINGLE;
-		ActionSettings.ticketId = 0;
-		base.Dispose();
-	}
-
 	static bool ErrorShown()
 	{
 		return MonoSingleton<CommonWindow>.Exists() && MonoSingleton<CommonWindow>.GetInstance().GetActive();
