@@ -119,16 +119,7 @@ public class MenuEquipMain : MenuBase
 		{
 			sheet[index] = best.id;
 		}
-		// セットの戦力: カードの能力の合計
-		int score = 0;
-		foreach (CardData card in us.cardStock)
-		{
-			if (sheet.Contains(card.id))
-			{
-				score += card.atk + card.matk + card.def + card.mdef;
-			}
-		}
-		MonoSingleton<RequestManager>.GetInstance().RequestOrderDeckEdit(us.actorEquiped.now, score, sheet.ToArray(), null);
+		MonoSingleton<RequestManager>.GetInstance().RequestOrderDeckEdit(us.actorEquiped.now, sheet.ToArray(), null);
 		mIsLoading = true;
 	}
 

@@ -835,19 +835,7 @@ public class RequestManager : MonoSingleton<RequestManager>
 			{
 				SSvEquipSetSheet data = equip.sheet[i];
 				List<long> ids = new List<long>(data.eq != null ? data.eq : new long[0]);
-				// セットの戦力: カードの能力の合計と武器の属性
-				CardData.ActorParam param = new CardData.ActorParam();
-				foreach (CardData card in us.cardStock)
-				{
-					if (ids.Contains(card.id))
-					{
-						param.actorScore += card.atk + card.matk + card.def + card.mdef;
-						if (card.type == CardData.TYPE.WEAPON)
-						{
-							param.weaponAttr = card.attr;
-						}
-					}
-				}
+				CardData.ActorParam param = GetSheetParam(ids);
 				PlayerData.SupportEquipSheet support = new PlayerData.SupportEquipSheet();
 				if (data.supports != null)
 				{
@@ -872,14 +860,39 @@ public class RequestManager : MonoSingleton<RequestManager>
 					us.allCardIdsButCurrentSet.AddRange(ids);
 				}
 			}
-			foreach (CardData card in us.cardStock)
+			SetEquipedCards(us);
+		}, null);
+	}
+
+	// 装備セットの戦力: カードの能力の合計と武器の属性
+	private static CardData.ActorParam GetSheetParam(ICollection<long> _ids)
+	{
+		CardData.ActorParam param = new CardData.ActorParam();
+		foreach (CardData card in Singleton<UserStatus>.GetInstance().cardStock)
+		{
+			if (_ids.Contains(card.id))
 			{
-				if (us.equipCardIds.Contains(card.id))
+				param.actorScore += card.atk + card.matk + card.def + card.mdef;
+				if (card.type == CardData.TYPE.WEAPON)
 				{
-					us.equipedCards.Add(card);
+					param.weaponAttr = card.attr;
 				}
 			}
-		}, null);
+		}
+		return param;
+	}
+
+	// 使用中の装備セットのカード
+	private static void SetEquipedCards(UserStatus us)
+	{
+		us.equipedCards.Clear();
+		foreach (CardData card in us.cardStock)
+		{
+			if (us.equipCardIds.Contains(card.id))
+			{
+				us.equipedCards.Add(card);
+			}
+		}
 	}
 
 	// サポートデッキの保存 (SupportDeckEdit.do). 成功したら使用中のサポートセットを入れ替える.
@@ -904,28 +917,20 @@ public class RequestManager : MonoSingleton<RequestManager>
 	}
 
 	// 装備セットの保存 (DeckEdit.do). 成功したら使用中の装備セットを入れ替える.
-	public void RequestOrderDeckEdit(int _setId, int _actorScore, long[] _sheet, voidBoolDlg _cb)
+	public void RequestOrderDeckEdit(int _setId, long[] _sheet, voidBoolDlg _cb)
 	{
-		SendHome(DeckEditRequest.Create(_setId, _actorScore, _sheet), true, delegate(ServerWebResponse res)
+		CardData.ActorParam param = GetSheetParam(_sheet);
+		SendHome(DeckEditRequest.Create(_setId, param.actorScore, _sheet), true, delegate(ServerWebResponse res)
 		{
 			UserStatus us = Singleton<UserStatus>.GetInstance();
-			us.actorEquiped.sheet[_setId].actorScore = _actorScore;
+			us.actorEquiped.sheet[_setId] = param;
 			if (_setId != us.actorEquiped.now)
 			{
 				return;
 			}
 			us.equipCardIds.Clear();
 			us.equipCardIds.AddRange(_sheet);
-			us.equipedCards.Clear();
-			foreach (CardData card in us.cardStock)
-			{
-				if (us.equipCardIds.Contains(card.id))
-				{
-					us.equipedCards.Add(card);
-				}
-			}
-			CardData weapon = us.GetMainEquipedCard(CardData.TYPE.WEAPON);
-			us.actorEquiped.sheet[_setId].weaponAttr = weapon != null ? weapon.attr : CardData.ATTRIBUTE.NO;
+			SetEquipedCards(us);
 		}, _cb);
 	}
 
