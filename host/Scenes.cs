@@ -298,13 +298,11 @@ public static class Scenes
 		}
 		if (ActionSettings.getDungeon() == null)
 		{
-			SSvQuestDungeon d = new SSvQuestDungeon();
-			d.dungeon_id = 101;
-			d.world_id = 1;
-			d.area_id = 1;
-			d.title = "森の入口";
-			d.gacha_id = 201;
-			ActionSettings.setDungeon(new Quest.Dungeon(d));
+			// The first dungeon of the map's first area, as the map reads it (QuestDungeon).
+			bool read = false;
+			MonoSingleton<RequestManager>.GetInstance().RequestQuestDungeon(1, 1, () => read = true);
+			if (!Player.RunUntil(() => read, 3000)) return;
+			ActionSettings.setDungeon(Singleton<UserStatus>.GetInstance().mapDungeons[0]);
 			// The quest starts as the matching screen starts it before loading the battle (QuestStart).
 			bool begun = false;
 			MonoSingleton<RequestManager>.GetInstance().RequestOrderBeginDungeon(ActionSettings.ticketId, ActionSettings.matchingType, ActionSettings.getUserList(), res => begun = true, true);

@@ -220,8 +220,7 @@ public class Action2D : MonoBehaviour
 			}
 			break;
 		case Button.Soul:
-			buttons[id].disabled = true;
-			player.useMagic(dp.skill[2], 2);
+			buttons[id].disabled = player.useMagic(dp.skill[2], 2);
 			break;
 		case Button.LockOn:
 			ActionCamera.getInstance().searchLockOn2(20.0f, false, -1, true, true);

@@ -58,7 +58,7 @@ public class RequestManager : MonoSingleton<RequestManager>
 	private long m_chatPopupPreTime = 0;
 
 	// 送って、応答が来たら成功ならonOk、失敗ならエラーウィンドウを出してresultCb(false).
-	// resultCbがなければ、ウィンドウを閉じたら送り直す (成功するまで応答待ちに数える).
+	// 注文でなくresultCbもなければ、ウィンドウを閉じたら送り直す (成功するまで応答待ちに数える).
 	private void SendHome(ServerWebRequestFunctions funcs, bool isOrder, System.Action<ServerWebResponse> onOk, voidBoolDlg resultCb)
 	{
 		++m_requestCount;
@@ -80,7 +80,7 @@ public class RequestManager : MonoSingleton<RequestManager>
 			delegate(ServerWebRequestFunctions.SERVER_TYPE type)
 			{
 				ServerWebResponse res = ServerWebAccessManager.Instance(type).GetResponseData();
-				if (resultCb == null)
+				if (resultCb == null && !isOrder)
 				{
 					MonoSingleton<CommonWindow>.GetInstance().Open(res, delegate()
 					{

@@ -120,8 +120,9 @@ public class GameServer
 	{
 		if (api == "Login") headers.Add("Set-Cookie: JSESSIONID=" + (++m_Session) + "; Path=/");
 		lock (Replies) if (Replies.ContainsKey(api)) return Replies[api];
-		Keep(api, query);
-		return Data(api).ToJsonString();
+		JsonObject reply = Data(api);
+		if ((int)reply["res_code"] == 0) Keep(api, query);
+		return reply.ToJsonString();
 	}
 
 	// {"res_code":0} merged with data/<api>.json.

@@ -126,6 +126,23 @@ public class BattleTests : BattleScene
 	}
 
 	[Fact]
+	public void SoulTappedWhileReelingStaysReadyAndFiresOnceIdle()
+	{
+		ActionMain main = Load();
+		ActionPlayer ap = main.getActionPlayer();
+		ap.setTutorialSP();
+		ActionEnemy.AttackData hit = new ActionEnemy.AttackData();
+		hit.power = 1;
+		hit.vec = Vector3.forward;
+		ap.getDamaged(hit);
+		Assert.True(Player.Tap("Action2D/Buttons/Soul"));	// reeling: the soul does not run
+		Assert.Equal("SP 100/100", Text("Action2D/Status/SP"));
+		Player.Step(60);
+		Assert.True(Player.Tap("Action2D/Buttons/Soul"));
+		Assert.Equal("SP 0/100", Text("Action2D/Status/SP"));
+	}
+
+	[Fact]
 	public void PlayerAtZeroHpIsDeadAndTheQuestFails()
 	{
 		ActionMain main = Load();
@@ -146,9 +163,15 @@ public class BattleTests : BattleScene
 	public void KillingTheLastEnemyClearsTheStageAndSendsTheResult()
 	{
 		Singleton<UserStatus>.GetInstance().playerBasic.tutorialStep = 20;	// past the tutorial: back to the map
+		// the map's second dungeon, 102, whose data has a gacha (201) for its chests
+		Assert.True(Player.RunUntil(Boot.isFinishedBoot, 300));	// the title boots
+		bool read = false;
+		MonoSingleton<RequestManager>.GetInstance().RequestQuestDungeon(1, 1, () => read = true);
+		Assert.True(Player.RunUntil(() => read, 3000));
+		ActionSettings.setDungeon(Singleton<UserStatus>.GetInstance().mapDungeons[1]);
 		ActionMain main = Load();
 		Assert.True(Player.Tap("Action2D/Buttons/Item0"));	// a potion
-		// attack until both goblins fall (their kills fill the soul gauge), then the soul on the boss of stage 1
+		// attack until the three goblins fall (their kills fill the soul gauge), then the soul on the boss of stage 1
 		Assert.True(Player.RunUntil(() =>
 		{
 			Player.Tap("Action2D/Buttons/Attack");
@@ -164,10 +187,10 @@ public class BattleTests : BattleScene
 			return Asked("QuestEnd.do");
 		}, 3000));
 		Assert.True(main.isCleared());
-		Assert.True(Asked("QuestEnd.do?quest_clear=1&dungeon_uid=101"));
+		Assert.True(Asked("QuestEnd.do?quest_clear=1&dungeon_uid=102"));
 		// the potion used, the two chests of the dungeon's gacha 201, the damage to the boss up to its 600 HP
 		Assert.True(Asked("&item_num=1&item_list=301501&tbox_num=2&tbox_list=201&tbox_list=201&"));
-		Assert.True(Asked("&kill=3&"));
+		Assert.True(Asked("&kill=4&"));
 		Assert.True(Asked("&apollo_info_list=1&"));	// one soul
 		lock (m_Server.Log) Assert.True(m_Server.Log.Exists(l => l.EndsWith("&dm_num=1&dm_ids=102&dm_vls=600")));
 

@@ -38,7 +38,7 @@ public class EquipTests : GameTest
 
 	bool Sent(string start)
 	{
-		return Player.RunUntil(() => m_Server.Log.Exists(l => l.Contains(start)), 3000);
+		return Player.RunUntil(() => Asked(start), 3000);
 	}
 
 	// The card row in the picker's list that shows this card name.
@@ -202,9 +202,12 @@ public class EquipTests : GameTest
 		Tap(MAIN + "RecommendBtn");
 		Tap(MAIN + "EquipRecommendWindow/WaterBtn");
 		Assert.True(Player.RunUntil(() => Shown("CommonWindow/Window"), 300));
-		Player.Step(2);
+		Tap("CommonWindow/Window/Btn1");	// a refused order is not sent again
+		Player.Step(30);
 		Assert.Equal("ロングソード", Text(MAIN + "Weapon/Name"));
 		Assert.Contains(5001L, Us.equipCardIds);
+		lock (m_Server.Log) Assert.Single(m_Server.Log, l => l.Contains("DeckEdit.do"));
+		Assert.False(MonoSingleton<RequestManager>.GetInstance().GetIsRequesting());
 	}
 
 	[Fact]

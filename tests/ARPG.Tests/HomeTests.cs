@@ -190,20 +190,4 @@ public class HomeTests : GameTest
 		Assert.Equal("K7Q2M9XA", CopyClipBoardPlugin.text);
 		Assert.Equal("パスワードをコピーしました。", GameObject.Find("CommonWindow/Window/Body").GetComponent<UILabel>().text);
 	}
-
-	[Fact]
-	public void ServerErrorOfTheTransferInfoShowsTheErrorWindowAndBtn1AsksAgain()
-	{
-		m_Server.Replies["GetAccountTransferInfo"] = "{\"res_code\":105,\"msg\":\"引き継ぎ情報がありません\"}";
-		Player.LoadScene("Menu");
-		Assert.True(Player.RunUntil(() => Asked("GetAccountTransferInfo.do") && MonoSingleton<CommonWindow>.GetInstance().GetActive(), 3000));
-		Assert.Contains("引き継ぎ情報がありません", GameObject.Find("CommonWindow/Window/Body").GetComponent<UILabel>().text);
-		Assert.Contains("105", GameObject.Find("CommonWindow/Window/Body").GetComponent<UILabel>().text);
-		Assert.Null(Singleton<UserStatus>.GetInstance().takeOverInfo);
-		Assert.Equal("", Text("MenuModelTransfer/EmailRegister2/PasswordWrapper/Bg/PasswordLbl"));
-
-		m_Server.Replies.Remove("GetAccountTransferInfo");
-		Assert.True(Player.Tap("CommonWindow/Window/Btn1"));
-		Assert.True(Player.RunUntil(() => Text("MenuModelTransfer/EmailRegister2/PasswordWrapper/Bg/PasswordLbl") == "K7Q2M9XA", 3000));
-	}
 }

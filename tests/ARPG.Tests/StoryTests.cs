@@ -112,7 +112,7 @@ public class StoryTests : GameTest
 		m_Server.Replies.Remove("GetBaseData");
 		Assert.True(Player.Tap("CommonWindow/Window/Btn1"));
 		Assert.True(Player.RunUntil(() => Asked("AdvData.do"), 3000));
-		Assert.Equal(2, m_Server.Log.FindAll(l => l.Contains("GetBaseData.do")).Count);
+		lock (m_Server.Log) Assert.Equal(2, m_Server.Log.FindAll(l => l.Contains("GetBaseData.do")).Count);
 		Assert.True(MonoSingleton<RequestManager>.GetInstance().GetIsEnableMasterData());
 
 		Assert.True(Player.RunUntil(ErrorShown, 3000));
@@ -125,7 +125,7 @@ public class StoryTests : GameTest
 		m_Server.Replies.Remove("AdvData");
 		Assert.True(Player.Tap("CommonWindow/Window/Btn1"));
 		Assert.True(Player.RunUntil(() => Shown("AdvController/AdvMesWindow"), 3000));
-		Assert.Equal(2, m_Server.Log.FindAll(l => l.Contains("AdvData.do")).Count);
+		lock (m_Server.Log) Assert.Equal(2, m_Server.Log.FindAll(l => l.Contains("AdvData.do")).Count);
 	}
 
 	[Fact]

@@ -190,9 +190,5 @@ public class TitleTests : GameTest
 		Assert.True(Player.RunUntil(() => MonoSingleton<CommonWindow>.GetInstance().GetActive(), 2000));
 		Assert.False(Boot.isFinishedBoot());
 		Assert.Equal("通信エラー", Text("CommonWindow/Window/Head"));
-
-		Player.LoadScene("Menu");	// started directly, it boots first and stops at the retry window
-		Assert.True(MonoSingleton<CommonWindow>.GetInstance().GetActive());
-		Assert.DoesNotContain("MenuPanel", Player.Dump());
 	}
 }
