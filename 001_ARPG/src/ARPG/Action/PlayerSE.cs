@@ -83,7 +83,7 @@ namespace ARPG.Action {
 		}
 
 		public static void PlayActionVoice(string name, int rnd_num, int per) {
-			if (Random.value * per*0.01f > 1) {
+			if (Random.value > per*0.01f) {
 				return;
 			}
 			int num = Random.Range(1, rnd_num);
