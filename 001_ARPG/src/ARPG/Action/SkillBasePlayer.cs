@@ -30,7 +30,7 @@ namespace ARPG.Action {
         public SkillHpRecover1(ActionPlayer p, int i, MagicParam d) : base(p, i, d) { }
 		protected override bool cond(ActionPlayer p) 
 		{
-			return p.getHpRate() < 0.5f;
+			return p != null && p.getHpRate() < 0.5f;
 		}
 	}
 
@@ -38,7 +38,7 @@ namespace ARPG.Action {
         public SkillTroubleCancel(ActionPlayer p, int i, MagicParam d) : base(p, i, d) { }
         protected override bool cond(ActionPlayer p)
         {
-            return p.getStatus().Down.Status != ARPG.Action.Define.StatusTrouble.None;
+            return p != null && p.getStatus().Down.Status != ARPG.Action.Define.StatusTrouble.None;
         }
     }
 }
