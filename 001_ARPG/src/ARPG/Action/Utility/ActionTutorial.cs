@@ -92,6 +92,9 @@ public class ActionTutorial : MonoBehaviour {
     /// <returns></returns>
     int show(int i) {
         Tips tp = null;
+        if (dic.Count == 0) {
+            return i;
+        }
         for ( ; ; ) {
             if (dic.ContainsKey(i)) {
                 tp = dic[i];
