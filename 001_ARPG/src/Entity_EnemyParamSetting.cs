@@ -47,6 +47,7 @@ public class Entity_EnemyParamSetting : ScriptableObject
 		public float mshield;
 		public string attw;
 		public string atts;
+		public float attnc;
 		public float attwc;
 		public float attsc;
 		public float stiff_rate;

@@ -98,7 +98,7 @@ namespace ARPG
 					ret.mshield = param.mshield;
 					ret.attw = (int)CardData.getAttr(param.attw);
 					ret.atts = (int)CardData.getAttr(param.atts);
-					ret.attnc = param.attsc;
+					ret.attnc = param.attnc;
 					ret.attwc = param.attwc;
 					ret.attsc = param.attsc;
 
