@@ -335,11 +335,13 @@ public class Action2D : MonoBehaviour
 			o.SetActive(false);
 			o.transform.parent = damage_root;
 			d = o.AddComponent<Action2DDamage>();
+			new GameObject("offset").transform.parent = o.transform;
 			d.offset = o.transform.Find("offset");
 			d.anim = o.AddComponent<Animation>();
 			d.nums = new GameObject[9];
 			for (int i = 0; i < d.nums.Length; ++i)
 			{
+				new GameObject("n" + i).transform.parent = d.offset;
 				d.nums[i] = d.offset.Find("n" + i).gameObject;
 				d.nums[i].AddComponent<UISprite>();
 			}
@@ -355,6 +357,9 @@ public class Action2D : MonoBehaviour
 		o.SetActive(false);
 		o.transform.parent = transform.Find("EnemyGauges");
 		Action2DEnemyGauge g = o.AddComponent<Action2DEnemyGauge>();
+		new GameObject("hp").transform.parent = o.transform;
+		new GameObject("hp_r").transform.parent = o.transform;
+		new GameObject("attr").transform.parent = o.transform;
 		g.hp = o.transform.Find("hp");
 		g.hp_r = o.transform.Find("hp_r");
 		g.attr = o.transform.Find("attr").gameObject.AddComponent<UISprite>();
