@@ -43,7 +43,7 @@ public class ActionEnemy : MonoBehaviour
 		public int calcDamage(ActionPlayer.DamageParameter dp, PlayerStatus ps)
 		{
 			float pdef = dp.PDef * ps.Up.PDef * ps.Down.PDef;
-			float mdef = dp.MDef * ps.Up.MDef;
+			float mdef = dp.MDef * ps.Up.MDef * ps.Down.MDef;
 			float val = power * 100.0f / (100.0f + pdef) + mpower * 100.0f / (100.0f + mdef);
 			int v = (int)val;
 			return v < 1 ? 1 : v;
