@@ -148,6 +148,10 @@ public class CardData
 		{
 			artifactRecipe = new RecipeData(_data.art.rcp);
 		}
+		else
+		{
+			artifactRecipe = null;
+		}
 		isArtifact = _data.art != null && _data.art.abl != 0;
 	}
 }
