@@ -50,6 +50,7 @@ public class CardObjHolder
 	static int mFirst = -1;
 	static int mCount = 0;
 	static bool mShowAddOn = false;
+	static GameObject mDetailWin;
 
 	GameObject mGo;
 	UILabel mName;
@@ -292,7 +293,11 @@ public class CardObjHolder
 	// カード詳細ウィンドウ (閉じたら _closeCb)
 	public static void DetailCard(CardData _card, bool _canLock, System.Action<CardData> _closeCb)
 	{
-		GameObject win = GameObject.Find("CardDetailWindow");
+		if (mDetailWin == null)
+		{
+			mDetailWin = GameObject.Find("CardDetailWindow");
+		}
+		GameObject win = mDetailWin;
 		Transform tr = win.transform;
 		tr.Find("Name").GetComponent<UILabel>().text = _card.name;
 		tr.Find("Lv").GetComponent<UILabel>().text = _card.level.ToString();
