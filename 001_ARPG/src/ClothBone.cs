@@ -224,7 +224,7 @@ public class ClothBone : MonoBehaviour {
 					Vector3 dif = c.position - c.parent.position;
 					mNowPos = c.position;
 					mBaseTop = dif.y/scale;
-					mBaseLen = dif.sqrMagnitude/scale;
+					mBaseLen = dif.magnitude/scale;
 					mBaseRote = c.eulerAngles-c.parent.eulerAngles;
 					mNowRotY = c.parent.eulerAngles.y;
 					mIsInit = false;
