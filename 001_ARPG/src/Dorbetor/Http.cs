@@ -141,11 +141,15 @@ namespace Dorbetor
 				var stat = set.con.status();
 				// 合格データの返却 通信に用いるセットを破棄する
 				if (stat == HttpConnector.Status.LOADED) {
-					set.handle.loaded(set.con.data());
+					if (set.handle.loaded != null) {
+						set.handle.loaded(set.con.data());
+					}
 					mWorker.Remove(set);
 				// エラー処理 通信に用いるセットを破棄する
 				} else if (stat == HttpConnector.Status.ERROR) {
-					set.handle.error(set.con.error(), set.handle);
+					if (set.handle.error != null) {
+						set.handle.error(set.con.error(), set.handle);
+					}
 					mWorker.Remove(set);
 				// ローディング処理
 				} else if (stat == HttpConnector.Status.WORKING) {
