@@ -353,6 +353,7 @@ public class KeyboardGamepad
 	public static void _EnablingColliders( ViewIds viewId, bool enabled )
 	{
 		int vidNo = (int)viewId;
+		if ( mClliderSet[vidNo] == null ) { return; }
 		mClliderSet[vidNo].EnablingColliders( enabled );
 	}
 
