@@ -12,5 +12,6 @@ public class MenuBtnDecide : MenuBase
 	public void SetEnd()
 	{
 		m_isDecide = false;
+		GetComponent<BoxCollider>().enabled = true;
 	}
 }
