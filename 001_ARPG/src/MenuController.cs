@@ -144,7 +144,8 @@ public class MenuController : Base
 			{
 				stoneNum += item.num;
 			}
-			transform.Find("MenuAddon").gameObject.SetActive(true);
+			mScreen = transform.Find("MenuAddon").gameObject;
+			mScreen.SetActive(true);
 			GetComponentInChildren<MenuAddonFrameCard>(true).SetBegin(weapon);
 			GetComponentInChildren<MenuAddonSel>(true).SetBegin(stoneNum);
 			return;
