@@ -199,7 +199,7 @@ public class MenuLoginBonus : Base
 
 	void SetShow()
 	{
-		int num = Singleton<UserStatus>.GetInstance().playerLoginBonus.loginNum;
+		int num = Singleton<UserStatus>.GetInstance().playerLoginBonus != null ? Singleton<UserStatus>.GetInstance().playerLoginBonus.loginNum : 0;
 		if (num > 0 && num <= LOGIN_BONUS_MAX)
 		{
 			m_iconList[num - 1].Play();
