@@ -49,7 +49,10 @@ public class ProceduralTweenPos3Pts
 	
 	public	bool	Step(PtpDlg shownCb,PtpDlg hiddenCb)
 	{
-		if( mEvX.Step() || mEvY.Step() || mEvZ.Step() )
+		bool stepX = mEvX.Step();
+		bool stepY = mEvY.Step();
+		bool stepZ = mEvZ.Step();
+		if( stepX || stepY || stepZ )
 		{
 			Vector3 p = new Vector3(mEvX.Get(),mEvY.Get(),mEvZ.Get());
 			mTran.localPosition = p;
