@@ -242,6 +242,8 @@ public class SupportCardSelector : MenuBase
                 j++;
             }
             
+            if ( j >= mDObjs.Count )
+                continue;
             CardObjHolder.SelectCardNew( mVObjs, ref mSelections, mDObjs[j], mDObjs, mFilteredDObjs );
 		}
 

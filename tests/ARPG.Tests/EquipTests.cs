@@ -110,6 +110,16 @@ public class EquipTests : GameTest
 	}
 
 	[Fact]
+	public void PickerSkipsASupportCardNoLongerInTheStock()
+	{
+		string deckList = System.IO.File.ReadAllText(System.IO.Path.Combine(m_Server.DataDir, "DeckList.json"));
+		m_Server.Replies["DeckList"] = deckList.Replace("\"supports\": [5003, 0, 0]", "\"supports\": [5003, 5099, 0]");	// 5099 sold
+		OpenPicker();
+		Assert.Equal("1/3", Text(SEL + "CardSortPanel/SupportStatus/Stock/Label"));
+		Assert.True(Shown(Card("ウォーターハンマー") + "/Selected"));
+	}
+
+	[Fact]
 	public void SupportDeckEditErrorShowsTheWindowAndKeepsTheDeck()
 	{
 		m_Server.Replies["SupportDeckEdit"] = "{\"res_code\":1}";
