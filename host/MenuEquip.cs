@@ -1,4 +1,4 @@
-// Menu scene: the equipment panels (issue 14) under MenuPanel/MenuController, built inactive: MenuController
+// Menu scene: the equipment panels under MenuPanel/MenuController, built inactive: MenuController
 // opens the equip screen, the artifact making and the addon screen for the mode the training select chooses.
 using UnityEngine;
 

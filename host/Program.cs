@@ -1,4 +1,4 @@
-// The start (DESIGN §3): plays Unity's part. Loads the named scene (default Title), then reads commands
+// The start: plays Unity's part. Loads the named scene (default Title), then reads commands
 // from standard input: tap <path> [at <object>], drag <path> <dx> <dy>, hold <path> <frames>, key <KeyCode>,
 // type <path> <text>, frames <n>, dump, scene <name>, quit. Exits on quit or end of input.
 using System;

@@ -1,5 +1,5 @@
-// The scenes the game loads, registered by name (DESIGN §3): each builder creates the root objects the
-// scene would hold. Later issues add their builders here.
+// The scenes the game loads, registered by name: each builder creates the root objects the
+// scene would hold.
 using UnityEngine;
 
 public static class Scenes

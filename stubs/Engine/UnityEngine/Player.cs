@@ -723,7 +723,7 @@ namespace UnityEngine
 			return found;
 		}
 
-		// GameObject.Find: the object at the path; a path that is not there gets a blank placeholder (DESIGN §3).
+		// GameObject.Find: the object at the path; a path that is not there gets a blank placeholder.
 		internal static GameObject FindPath(string path)
 		{
 			string p = path.TrimStart('/');
@@ -768,7 +768,7 @@ namespace UnityEngine
 		}
 
 		// A component a scene builder adds gets its null serialized reference fields filled with blank
-		// placeholder objects named after the field, as the scene file would (DESIGN §3).
+		// placeholder objects named after the field, as the scene file would.
 		static void FillPlaceholders(Component c)
 		{
 			s_building = false;

@@ -112,7 +112,7 @@ namespace UnityEngine
 		public int childCount { get { return m_children.Count; } }
 		public Transform GetChild(int index) { return m_children[index]; }
 
-		// Finds a child by path ("a/b/c"); a path that is not there gets blank placeholder objects (DESIGN §3).
+		// Finds a child by path ("a/b/c"); a path that is not there gets blank placeholder objects.
 		public Transform Find(string path)
 		{
 			Transform t = Player.FindChildPath(this, path, false);
