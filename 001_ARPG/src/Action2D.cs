@@ -335,14 +335,14 @@ public class Action2D : MonoBehaviour
 			o.SetActive(false);
 			o.transform.parent = damage_root;
 			d = o.AddComponent<Action2DDamage>();
-			new GameObject("offset").transform.parent = o.transform;
-			d.offset = o.transform.Find("offset");
+			d.offset = new GameObject("offset").transform;
+			d.offset.parent = o.transform;
 			d.anim = o.AddComponent<Animation>();
 			d.nums = new GameObject[9];
 			for (int i = 0; i < d.nums.Length; ++i)
 			{
-				new GameObject("n" + i).transform.parent = d.offset;
-				d.nums[i] = d.offset.Find("n" + i).gameObject;
+				d.nums[i] = new GameObject("n" + i);
+				d.nums[i].transform.parent = d.offset;
 				d.nums[i].AddComponent<UISprite>();
 			}
 			damages.Add(d);
@@ -357,12 +357,13 @@ public class Action2D : MonoBehaviour
 		o.SetActive(false);
 		o.transform.parent = transform.Find("EnemyGauges");
 		Action2DEnemyGauge g = o.AddComponent<Action2DEnemyGauge>();
-		new GameObject("hp").transform.parent = o.transform;
-		new GameObject("hp_r").transform.parent = o.transform;
-		new GameObject("attr").transform.parent = o.transform;
-		g.hp = o.transform.Find("hp");
-		g.hp_r = o.transform.Find("hp_r");
-		g.attr = o.transform.Find("attr").gameObject.AddComponent<UISprite>();
+		g.hp = new GameObject("hp").transform;
+		g.hp.parent = o.transform;
+		g.hp_r = new GameObject("hp_r").transform;
+		g.hp_r.parent = o.transform;
+		GameObject attr = new GameObject("attr");
+		attr.transform.parent = o.transform;
+		g.attr = attr.AddComponent<UISprite>();
 		o.SetActive(true);
 		return g;
 	}

@@ -30,6 +30,8 @@ public class ActionEnemyBullet : MonoBehaviour {
 		public GameObject m_Prefab = null;
 		public float m_timerBase = -1.0f;
 		public Quaternion m_rotationBase = Quaternion.identity;
+
+		public bulletParam copy() { return (bulletParam)MemberwiseClone(); }
 	};
 	bulletParam mParam = new bulletParam();
 
@@ -564,37 +566,12 @@ public class ActionEnemyBullet : MonoBehaviour {
 			{
 				bulletScript = obj.AddComponent<ActionEnemyBullet>();
 			}
-			bulletScript.mParam = copyParam(mParam);
+			bulletScript.mParam = mParam.copy();
 			bulletScript.m_timer = m_timerBase + ActionMain.Time_realtimeSinceStartup;
 			m_restartCount++;
 			bulletScript.m_restartCount = m_restartCount;
 			bulletScript.setBulletID(m_bulletID+7);
 		}
-	}
-
-	private static bulletParam copyParam(bulletParam _s){
-		bulletParam d = new bulletParam();
-		d.m_vec = _s.m_vec;
-		d.m_speed = _s.m_speed;
-		d.m_horming = _s.m_horming;
-		d.m_target = _s.m_target;
-		d.m_target_height = _s.m_target_height;
-		d.m_gravity = _s.m_gravity;
-		d.m_hormingAngle = _s.m_hormingAngle;
-		d.m_isCollisionCheck = _s.m_isCollisionCheck;
-		d.m_hormingStartTimer = _s.m_hormingStartTimer;
-		d.m_hormingEndTimer = _s.m_hormingEndTimer;
-		d.m_homingMode = _s.m_homingMode;
-		d.m_hormingStatueTrouble = _s.m_hormingStatueTrouble;
-		d.m_stage = _s.m_stage;
-		d.m_only_myplayer = _s.m_only_myplayer;
-		d.m_atkData = _s.m_atkData;
-		d.m_isMine = _s.m_isMine;
-		d.m_effectParam = _s.m_effectParam;
-		d.m_Prefab = _s.m_Prefab;
-		d.m_timerBase = _s.m_timerBase;
-		d.m_rotationBase = _s.m_rotationBase;
-		return d;
 	}
 
 	/// <summary>
